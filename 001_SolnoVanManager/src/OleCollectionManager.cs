@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using SolnoVan.Sky;
+using System.Data;
+using System.Data.OleDb;
+using SolnoVan.Sky.Messaging;
+using SolnoVan.Data;
+using SolnoVan.Helper;
+using SolnoVan.Manager;
+using System.Resources;
+
+
+using System.IO.Compression;
+namespace SolnoVan.Manager
+{
+  public  class OleCollectionManager
+    {
+
+        private string connStr;
+
+
+        public OleCollectionManager(string connStr)
+        {
+            this.connStr = connStr;
+        }
+
+
+    public  object GetAmuletCount() 
+    {
+        using( OleDbConnection conn = new OleDbConnection(connStr)) 
+        {
+            conn.Open();
+
+            string sql = "SELECT Count(*) FROM tb_Amulet_Key";
+            object objAmuletCount = OleDataHelper.ExecuteScalar(conn, sql, CommandType.Text, new OleDbParameter[] { });
+            return objAmuletCount;
+        }
+    }
+
+     public object GetAmuletLastKey() 
+     {
+         using( OleDbConnection conn = new OleDbConnection(connStr)) 
+         {
+             conn.Open();
+
+             int rowcount;
+             int firstKey = 0;
+               
+             object objAmuletCount;
+             objAmuletCount = GetAmuletCount();
+
+             DataSet ds= null;
+
+             int j = 0;
+             int amuletkeyMax = 0;
+             string  sql = string.Empty;
+
+             while(true) 
+             {
+                 sql = "SELECT TOP 1 AmuletKey FROM tb_Amulet_Key where AmuletKey < @AmuletKey ORDER BY AmuletKey DESC";
+
+                 ds = OleDataHelper.ExecuteDataSet(conn, sql, CommandType.Text, new OleDbParameter[] { new OleDbParameter("@AmuletKey",amuletkeyMax) } , new String[] { "CollectionInfo" });
+
+                 if (ds.Tables["CollectionInfo"].Rows.Count <= 0)
+                     break;
+
+                 firstKey = Convert.ToInt32(ds.Tables["CollectionInfo"].Rows[0]["AmuletKey"]);
+
+                 rowcount = Convert.ToInt32(ds.Tables["CollectionInfo"].Rows[ds.Tables["CollectionInfo"].Rows.Count-1]["AmuletKey"]);
+
+                 amuletkeyMax = rowcount;
+
+                 j += 15;
+                
+                 if (j > (int)objAmuletCount)
+                   break;
+             }
+
+            return (firstKey - 1);
+         }
+     }
+
+       public DataSet GetRecord(int ajarnKey,int provinceKey,int categoryKey,int materialKey,int status,bool isColOrdCode)
+       {
+           DataSet ds = null;
+
+          using(OleDbConnection conn = new OleDbConnection(connStr)) 
+           {
+               conn.Open();
+                     
+               List<OleDbParameter> param = new List<OleDbParameter>();
+
+               string sql = "SELECT * FROM tb_Amulet_Key";
+
+               if (ajarnKey > 0) 
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "AjarnKey = @AjarnKey");
+                   param.Add(new OleDbParameter("@AjarnKey",ajarnKey));
+               }
+
+               if (provinceKey > 0) 
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "ProvinceKey = @ProvinceKey");
+                   param.Add(new OleDbParameter("@ProvinceKey",provinceKey));
+               }
+
+               if (categoryKey > 0) 
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "CategoryKey = @CategoryKey");
+                   param.Add(new OleDbParameter("@CategoryKey",categoryKey));
+               }
+
+               if (materialKey > 0) 
+               {
+                   sql = OleAmuletManager.JoinStrings(sql,"MaterialKey = @MaterialKey");
+                   param.Add(new OleDbParameter("@MaterialKey",materialKey));
+               }
+
+               if (status == 1)
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "CollStatus <> 'Sell'");
+               }
+
+               if (status == 2)
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "CollStatus = 'Sell'");
+               }
+
+               if (isColOrdCode)
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "ColOrdCode = ''");
+               }
+               else
+               {
+                   sql = OleAmuletManager.JoinStrings(sql, "ColOrdCode <> ''");
+               }
+
+               ds = OleDataHelper.ExecuteDataSet(conn, sql,
+                   CommandType.Text, param.ToArray(), new String[] { "CollectionInfo" });
+           }
+
+           return ds;
+       }
+
+      public DataSet GetAjarnCollectionList() 
+      {
+          DataSet ds = null;
+
+          using(OleDbConnection conn = new OleDbConnection(connStr)) 
+          {
+              conn.Open();
+              string sql = "SELECT * FROM tb_Ajarn_Key";  
+              
+              ds = OleDataHelper.ExecuteDataSet(conn, sql, CommandType.Text, new OleDbParameter[] { }, new String[] { "AjarnCollectionList" });            
+          }
+           return ds;
+      }
+
+      public DataSet GetProvinceCollectionList() 
+      {             
+          DataSet ds = null;
+          using(OleDbConnection conn = new OleDbConnection(connStr)) 
+          {
+              conn.Open();
+              string sql = "SELECT * FROM tb_Province_Key";              
+              ds = OleDataHelper.ExecuteDataSet(conn, sql, CommandType.Text, new OleDbParameter[] { }, new String[] { "ProvinceCollectionList" });            
+          }
+          return ds;
+      }
+
+      public DataSet GetCategoryCollectionList() 
+      {
+          DataSet ds = null;
+          using(OleDbConnection conn = new OleDbConnection(connStr)) 
+          {
+              conn.Open();
+              string sql = "SELECT * FROM tb_Category_Key";
+
+              ds = OleDataHelper.ExecuteDataSet(conn, sql, CommandType.Text, new OleDbParameter[] { }, new String[] { "CategoryCollectionList" });            
+          }
+          return ds;
+      }
+
+      public DataSet GetMaterialCollectionList()
+      {
+          DataSet ds = null;
+
+
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              string sql = "SELECT * FROM tb_Material_Key";
+
+              ds = OleDataHelper.ExecuteDataSet(conn, sql, CommandType.Text, new OleDbParameter[] { }, new String[] { "MaterialCollectionList" });
+          }
+
+          return ds;
+      }
+    }
+}

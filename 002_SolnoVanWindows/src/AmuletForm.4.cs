@@ -1,0 +1,506 @@
+namespace SolnoVan.Windows {
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Data.OleDb;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using SolnoVan.Sky;
+    using SolnoVan.Helper;
+    using SolnoVan.Resource;
+    using SolnoVan.Manager;
+    using SolnoVan.Report.Windows;
+
+    public partial class AmuletForm : Form {
+        #region event Method
+        #region Button Method
+        /// <summary>Check the required input.</summary>
+        private bool ValidateInput()
+        {
+            bool result = true;
+            List<string> errors = new List<string>();
+            {
+                // When og is set the code is generated on save, so an empty code box is accepted.
+                if (!og) {
+                    if (rs.Text.Trim().Length == 0) {
+                        errors.Add(string.Format(
+                            MessageSystem.MissData,
+                            os.Text));
+                    }
+                }
+
+                // A lookup counts as filled if either an item is selected or a lookup name is set.
+                if (ph.SelectedItem == null && ph.LookupName == null) {
+                    errors.Add(string.Format(
+                        MessageSystem.MissData,
+                        oq.Text));
+                }
+
+                if (ov.SelectedItem == null && ov.LookupName == null) {
+                    errors.Add(string.Format(
+                        MessageSystem.MissData,
+                        oz.Text));
+                }
+
+                // All missing fields are gathered first so the user sees them in one dialog
+                // instead of one per attempt.
+                if (errors.Count > 0) {
+                    ShareMessageDialog.Show(
+                        MessageSystem.FailToSaveHeader,
+                        MessageSystem.FailToValidate,
+                        errors.ToArray(),
+                        null,
+                        this.Text);
+                    result = false;
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>Save the data to database.</summary>
+        private bool SaveData(bool checkInput)
+        {
+            bool result = true;
+            // Form.Validate pushes the focused control's pending edit into its binding before
+            // anything is read.
+            base.Validate();
+
+            // A save without input checks, as done by SaveAsNew, skips validation and ႰႥ but still
+            // runs ႭႰ.
+            if (checkInput) {
+                if (!this.ValidateInput()) {
+                    return false;
+                }
+                this.ႭႰ();
+                this.ႰႥ();
+            }
+            else {
+                this.ႭႰ();
+            }
+
+            try {
+                // oe stays true while the saved record is reloaded into the controls; it is reset
+                // only on success, so a failing save leaves it true.
+                this.oe = true;
+                string code;
+                if (og) {
+                    code = nv.GetNewAmuletCode();
+                }
+                else {
+                    code = rs.Text.Trim();
+                }
+
+                // The duplicate check runs only on a validated save whose code text differs from
+                // ob, so re-saving a record under its unchanged code never reports itself as a
+                // duplicate; a generated code (og) is checked too when the text changed.
+                if (checkInput && ob != rs.Text && nv.IsDuplicateCode(code)) {
+                    this.ShowDuplicateCodeMessage();
+                    return false;
+                }
+
+                // The saved DataSet returns the stored row, whose key becomes the current record
+                // id oa before reloading.
+                DataSet saved = nv.Save(rl);
+                DataRow row = saved.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
+                oa = (int)row[TradeHistosyForm.ႰႥ(182639857)];
+                this.ႭႭ();
+                this.ႰႤ();
+                this.Ⴀ(false);
+                saved = null;
+                this.oe = false;
+            }
+            catch (OleDbException ex) {
+                // -2147217900 is the HRESULT the OLE DB provider returns here; only that code
+                // shows the duplicate-code message, and every other OleDbException fails the save
+                // with no dialog.
+                if (ex.ErrorCode == -2147217900) {
+                    this.ShowDuplicateCodeMessage();
+                }
+
+                result = false;
+            }
+            catch (Exception ex) {
+                ShareMessageDialog.Show(
+                    MessageSystem.FailToSaveHeader,
+                    MessageSystem.FailToSave,
+                    null,
+                    ex,
+                    this.Text,
+                    TradeHistosyForm.ႰႥ(182640321));
+
+                result = false;
+            }
+
+            return result;
+        }
+
+        /// <summary>Display failure message.</summary>
+        private void ShowDuplicateCodeMessage()
+        {
+            string message;
+            if (og) {
+                message = MessageSystem.FailToAmuletCodeDuplicate2;
+            }
+            else {
+                message = MessageSystem.FailToAmuletCodeDuplicate;
+            }
+
+            ShareMessageDialog.Show(
+                MessageSystem.FailToSaveHeader,
+                message,
+                null,
+                null,
+                this.Text,
+                TradeHistosyForm.ႰႥ(182640061));
+        }
+
+        private bool DeleteData()
+        {
+            bool result = true;
+            // A stored record is refused for deletion while of is set, and no confirmation is
+            // shown.
+            if (oa.HasValue && of) {
+                ShareMessageDialog.Show(
+                    TradeHistosyForm.ႰႥ(182640320),
+                    TradeHistosyForm.ႰႥ(182640327),
+                    null,
+                    null,
+                    this.Text);
+                return false;
+            }
+
+            if (oa.HasValue) {
+                if (ShareMessageDialog.ShowConfirm(
+                    MessageSystem.DeleteDataHeader,
+                    string.Format(MessageSystem.DeleteData, rs.Text),
+                    this.Text) == DialogResult.OK) {
+                    try {
+                        int nextId = 0;
+                        // The following id is fetched before the delete, since the deleted id can
+                        // no longer be used to find its neighbour.
+                        nextId = nv.GetNextId(oa.Value, true);
+                        nv.Delete(oa.Value, nn.UserName);
+                        // rh is clicked after deletion, and the next record is loaded only if ႭႠ
+                        // returns false.
+                        rh.PerformClick();
+
+                        // Zero or less means no further record exists, so the form is left as rh
+                        // left it.
+                        if (nextId > 0) {
+                            if (!this.ႭႠ()) {
+                                this.ႰႭ();
+                                oa = nextId;
+                                this.oe = true;
+                                this.ႭႭ();
+                                this.ႰႤ();
+                                this.Ⴀ(false);
+                                this.oe = false;
+                            }
+                        }
+                    }
+                    catch (Exception ex) {
+                        ShareMessageDialog.Show(
+                            MessageSystem.FailToDeleteHeader,
+                            MessageSystem.FailToDelete,
+                            null,
+                            ex,
+                            this.Text,
+                            TradeHistosyForm.ႰႥ(182639933));
+                        result = false;
+                    }
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>Save the current record as a new one.</summary>
+        private bool SaveAsNew()
+        {
+            bool result = true;
+            // Only a record that has been stored can be copied; with no id nothing happens.
+            if (oa.HasValue) {
+                if (ShareMessageDialog.ShowConfirm(
+                    TradeHistosyForm.ႰႥ(182640326),
+                    TradeHistosyForm.ႰႥ(182640325),
+                    this.Text) == DialogResult.OK) {
+                    try {
+                        DataRow row = rl.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
+                        // These columns are cleared in the loaded row so the copy is saved without
+                        // them, and SaveData then reads the new id back into oa.
+                        row[TradeHistosyForm.ႰႥ(182639749)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639748)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639755)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639753)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639752)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639759)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639758)] = DBNull.Value;
+                        row[TradeHistosyForm.ႰႥ(182639757)] = DBNull.Value;
+
+                        // Its result is ignored, so a failed save still returns true here;
+                        // SaveData shows its own message.
+                        this.SaveData(false);
+                        row = null;
+                    }
+                    catch (Exception ex) {
+                        ShareMessageDialog.Show(
+                            MessageSystem.FailToSaveHeader,
+                            MessageSystem.FailToSave,
+                            null,
+                            ex,
+                            this.Text,
+                            TradeHistosyForm.ႰႥ(182640324));
+                        result = false;
+                    }
+                }
+            }
+
+            return result;
+        }
+
+        private void AmountWithDefault_Changed(object sender, EventArgs e)
+        {
+            this.CalculateTotal();
+
+            // When the second amount is empty it is filled with nn.CreditCardRate, which raises
+            // the change events again.
+            if (!qo.IsValidValue) {
+                UIHelper.FillControl(qo,
+                    nn.CreditCardRate);
+            }
+
+            this.Ⴄ(sender, e);
+        }
+
+        private void Amount_Changed(object sender, EventArgs e)
+        {
+            this.CalculateTotal();
+            this.Ⴄ(sender, e);
+        }
+
+        private void Amount2_Changed(object sender, EventArgs e)
+        {
+            this.CalculateTotal();
+            this.Ⴄ(sender, e);
+        }
+
+        private void Amount3_Changed(object sender, EventArgs e)
+        {
+            this.CalculateTotal();
+            this.Ⴄ(sender, e);
+        }
+
+        /// <summary>
+        /// Empty or invalid amount boxes count as zero; for example 100, empty, 50 and 25 give a
+        /// total of 175.
+        /// </summary>
+        private void CalculateTotal()
+        {
+            decimal total = 0;
+            total = (total + ((qp.IsValidValue) ? qp.Value : 0));
+            total = (total + ((qo.IsValidValue) ? qo.Value : 0));
+            total = (total + ((qn.IsValidValue) ? qn.Value : 0));
+            total = (total + ((tf.IsValidValue) ? tf.Value : 0));
+            qi.Value = total;
+        }
+
+        private void PreviousButton_Click(object sender, EventArgs e)
+        {
+            this.MoveRecord(false);
+        }
+
+        private void NextButton_Click(object sender, EventArgs e)
+        {
+            this.MoveRecord(true);
+        }
+
+        private void MoveRecord(bool forward)
+        {
+            int targetId;
+
+            if (oa.HasValue) {
+                try {
+                    targetId = nv.GetNextId(oa.Value, forward);
+                    // A target of zero or less, or ႭႠ returning true, leaves the current record
+                    // loaded and runs ႭႼ forward or ႤႠ backward.
+                    if (targetId > 0 && !this.ႭႠ()) {
+                        this.ႰႭ();
+                        oa = targetId;
+                        this.oe = true;
+                        this.ႭႭ();
+                        this.ႰႤ();
+                        this.Ⴀ(false);
+                        this.oe = false;
+                    }
+                    else {
+                        if (forward) {
+                            this.ႭႼ();
+                        }
+                        else {
+                            this.ႤႠ();
+                        }
+                    }
+                }
+                catch (Exception ex) {
+                    ShareMessageDialog.Show(
+                    MessageSystem.FailToReadHeader,
+                    MessageSystem.FailToRead,
+                    null,
+                    ex,
+                    this.Text,
+                    TradeHistosyForm.ႰႥ(182640331));
+                }
+            }
+            else {
+                // With no stored record there is nothing to step from, so the same end-of-list
+                // action runs.
+                if (forward) {
+                    this.ႭႼ();
+                }
+                else {
+                    this.ႤႠ();
+                }
+            }
+        }
+
+        private void ShortcutRh_Click(object sender, EventArgs e)
+        {
+            rh.PerformClick();
+        }
+
+        private void ShortcutRd_Click(object sender, EventArgs e)
+        {
+            rd.PerformClick();
+        }
+
+        private void ShortcutRc_Click(object sender, EventArgs e)
+        {
+            rc.PerformClick();
+        }
+
+        private void ShortcutRe_Click(object sender, EventArgs e)
+        {
+            re.PerformClick();
+        }
+
+        private void ShortcutPk_Click(object sender, EventArgs e)
+        {
+            pk.PerformClick();
+        }
+
+        #region Print Button
+        private void PrintButton1_Click(object sender, EventArgs e)
+        {
+            this.ShowPreview(TradeHistosyForm.ႰႥ(182640330));
+        }
+
+        private void PrintButton2_Click(object sender, EventArgs e)
+        {
+            this.ShowPreview(TradeHistosyForm.ႰႥ(182640329));
+        }
+
+        private void PrintButton3_Click(object sender, EventArgs e)
+        {
+            this.ShowPreview(TradeHistosyForm.ႰႥ(182640328));
+        }
+
+        private void PrintButton4_Click(object sender, EventArgs e)
+        {
+            this.ShowPreview(TradeHistosyForm.ႰႥ(182640335));
+        }
+        #endregion Print Button
+
+        #endregion Button Method
+
+        #region Other Method
+        private void FirstPaymentType_CheckedChanged(object sender, EventArgs e)
+        {
+            this.UpdatePaymentControls();
+            this.Ⴄ(sender, e);
+        }
+
+        private void SecondPaymentType_CheckedChanged(object sender, EventArgs e)
+        {
+            this.UpdatePaymentControls();
+
+            // Today's date is filled in only for a new record whose date box is still empty, so a
+            // stored date is never overwritten.
+            if (qv.Checked && !oa.HasValue && !pe.IsValidValue) {
+                pe.Value = DateTime.Today;
+            }
+
+            this.Ⴄ(sender, e);
+        }
+
+        /// <summary>
+        /// Every payment control is cleared whenever the payment type changes, so entered values
+        /// are lost on each toggle; while qu is checked they are disabled and shown in the
+        /// read-only colour.
+        /// </summary>
+        private void UpdatePaymentControls()
+        {
+            Color backColor;
+            if (qu.Checked) {
+                backColor = UIHelper.ReadOnlyColor;
+            }
+            else {
+                backColor = SystemColors.Window;
+            }
+
+            pd.Clear();
+            pd.Enabled = !qu.Checked;
+            pd.BackColor = backColor;
+
+            qp.Clear();
+            qp.Enabled = !qu.Checked;
+            qp.BackColor = backColor;
+
+            pe.Clear();
+            pe.Enabled = !qu.Checked;
+            pe.BackColor = backColor;
+
+            qq.Clear();
+            qq.Enabled = !qu.Checked;
+            qq.BackColor = backColor;
+
+            qo.Clear();
+            qo.Enabled = !qu.Checked;
+            qo.BackColor = backColor;
+
+            qn.Clear();
+            qn.Enabled = !qu.Checked;
+            qn.BackColor = backColor;
+        }
+
+        /// <summary>Show the print preview of the current record.</summary>
+        private void ShowPreview(string title)
+        {
+            // The preview opens only when Ⴍ accepts the table name, and it reads oa.Value.
+            if (!this.Ⴍ(TradeHistosyForm.ႰႥ(182639858))) {
+                return;
+            }
+
+            try {
+                PreviewDocDialog previewDialog = new PreviewDocDialog(
+                    nn,
+                    nw.GetPrintData(nn.CompanyCode, oa.Value),
+                    title);
+                try {
+                    previewDialog.ShowDialog();
+                }
+                finally {
+                    // Dispose in finally releases the dialog even when ShowDialog throws.
+                    if (previewDialog != null) {
+                        previewDialog.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex) {
+                UIHelper.PrintException(ex);
+            }
+        }
+        #endregion Other Method
+        #endregion event Method
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using SolnoVan.XDRSecurity;
+using SolnoVan.SCCommon;
+using SolnoVan.Session;
+using SolnoVan.Master;
+using SolnoVan.Helper;
+using SolnoVan.Amulet.UtilShareOLE;
+using SolnoVan.Amulet.MasterOLE;
+using SolnoVan.Amulet.AmuletOLE;
+
+namespace SolnoVan.Windows
+{
+	/// <summary>
+	/// Summary description for TradeHistosyForm.
+	/// </summary>
+	public partial class TradeHistosyForm : System.Windows.Forms.Form
+	{
+		string IGR_ART_NUM;
+		string IGR_SKC;
+		string IGR_KRA_NUM;
+		string IGR_KRA_STN;
+		string IGR_VPO;
+		string IGR_STR_PODR;
+	}
+}

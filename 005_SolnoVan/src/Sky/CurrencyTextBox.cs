@@ -1,0 +1,132 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+namespace SolnoVan.Sky
+{
+    public class CurrencyTextBox : TextBox
+    {
+        private IContainer components;
+        private string formatText = "#,##0.00";
+
+        public CurrencyTextBox()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Nilai mata uang yang akan ditampilkan pada textbox. Default adalah 
+        /// #,##0.00
+        /// </summary>
+        [Category("SolnoVan"), DefaultValue("#,##0.00")]
+        public string CurrencyFormat
+        {
+            get
+            {
+                return formatText;
+            }
+            set
+            {
+                // Existing text is not reformatted; the new format applies on the next Value set
+                // or Leave.
+                formatText = value;
+            }
+        }
+
+        /// <summary>
+        /// Digunakan untuk menampung nilai yang diInput pada kontrol ini.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public decimal Value
+        {
+            get
+            {
+                decimal result = 0;
+
+                // Throws when the converted text does not parse, so check IsValidValue before
+                // reading it.
+                if (!decimal.TryParse(ConversionHelper.ConvertToDecimalString(Text), out result))
+                    throw new Exception("Format kolom dengan benar");
+
+                return result;
+            }
+            set
+            {
+                // Formats with the current culture, e.g. 1234.5 becomes "1,234.50" under
+                // "#,##0.00" in en-US.
+                Text = value.ToString(formatText);
+            }
+        }
+
+        /// <summary>
+        /// Mengecek apakah nilai yang diinputkan valid 
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool IsValidValue
+        {
+            get
+            {
+                decimal val = 0;
+                return decimal.TryParse(ConversionHelper.ConvertToDecimalString(Text), out val);
+            }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            // Read-only boxes keep their formatted text, and the Enter event is not raised for
+            // them.
+            if (ReadOnly)
+                return;
+
+            // Shows the raw number for editing.
+            Text = ConversionHelper.ConvertToDecimalString(Text);
+
+            base.OnEnter(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (ReadOnly)
+                return;
+
+            decimal val = 0;
+
+            // Input that does not parse is cleared instead of kept.
+            if (decimal.TryParse(ConversionHelper.ConvertToDecimalString(Text), out val))
+                Text = val.ToString(formatText);
+            else
+                Text = string.Empty;
+
+            // Leave handlers run after reformatting, so they see the formatted text.
+            base.OnLeave(e);
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            TextAlign = HorizontalAlignment.Right;
+            ResumeLayout(false);
+        }
+        #endregion
+    }
+}

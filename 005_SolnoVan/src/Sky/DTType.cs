@@ -1,0 +1,19 @@
+namespace SolnoVan.Sky
+{
+    using System;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// 0x01 marks the date, 0x10 short time and 0x20 long time, so DateShortTime = 0x01 | 0x10 =
+    /// 0x11.
+    /// </summary>
+    [Flags]
+    public enum DTType : byte
+    {
+        Date = 1,
+        DateLongTime = 0x21,
+        DateShortTime = 0x11,
+        LongTime = 0x20,
+        ShortTime = 0x10
+    }
+}

@@ -1,0 +1,15 @@
+namespace SolnoVan.Sky
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// The explicit values hold even though the members are declared out of numeric order.
+    /// </summary>
+    public enum DateFilterMode : int
+    {
+        All = 0,
+        Custom = 3,
+        CurrentDate = 1,
+        CurrentMonth = 2
+    }
+}
