@@ -128,5 +128,59 @@ namespace SolnoVan.Sky
             ResumeLayout(false);
         }
         #endregion
+
+        /// <summary>
+        /// XOR 39 sets RowHeadersVisible, 38 ReadOnly, 33 AllowUserToAddRows and 40 AllowUserToResizeRows.
+        /// </summary>
+        internal static void Ⴃ(DataGridView grid, bool flag, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 39:
+                    grid.RowHeadersVisible = flag;
+                    return;
+                case 38:
+                    grid.ReadOnly = flag;
+                    return;
+                case 33:
+                    grid.AllowUserToAddRows = flag;
+                    return;
+                case 40:
+                    grid.AllowUserToResizeRows = flag;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// XOR 79 sets the grid's BackgroundColor and 80 its GridColor.
+        /// </summary>
+        internal static void Ⴅ(DataGridView grid, System.Drawing.Color color, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 79:
+                    grid.BackgroundColor = color;
+                    return;
+                case 80:
+                    grid.GridColor = color;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void Ⴗ(DataGridViewCellStyle style, DataGridViewTriState wrapMode, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 54:
+                    style.WrapMode = wrapMode;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 namespace SolnoVan.Sky
 {
     using SolnoVan.Sky;
-    using SolnoVan.Sky.My;
     using SolnoVan.Windows;
     using System.CodeDom.Compiler;
     using System.ComponentModel.Design;

@@ -87,5 +87,19 @@ namespace SolnoVan.Sky
             base.OnMouseClick(e);
             Refresh2();
         }
+
+        /// <summary>
+        /// Called by the static constructors of the helper classes; registers the resource resolver once,
+        /// as ResourceStrings.RegisterResolver does.
+        /// </summary>
+        internal static void ႰႤ()
+        {
+            DataAccess.ResourceStrings.RegisterResolver();
+        }
+
+        internal static void Initialize()
+        {
+            DataAccess.ResourceStrings.RegisterResolver();
+        }
     }
 }

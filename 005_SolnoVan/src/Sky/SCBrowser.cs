@@ -61,5 +61,17 @@ namespace SolnoVan.Sky
             // index beyond args, throws. For example, "<p>{0}</p>" with {"A"} gives "<p>A</p>".
             DocumentText = string.Format(_htmlTemplate, args);
         }
+
+        internal static void Ⴅ(DataGridView grid, DataGridViewColumnHeadersHeightSizeMode mode, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 88:
+                    grid.ColumnHeadersHeightSizeMode = mode;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

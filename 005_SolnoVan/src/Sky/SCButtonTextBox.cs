@@ -334,5 +334,23 @@ namespace SolnoVan.Sky
             base.Dispose(disposing);
         }
         #endregion
+
+        /// <summary>
+        /// XOR 37 sets the column headers' border style and 38 the row headers'.
+        /// </summary>
+        internal static void ႰႠ(DataGridView grid, DataGridViewHeaderBorderStyle style, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 37:
+                    grid.ColumnHeadersBorderStyle = style;
+                    return;
+                case 38:
+                    grid.RowHeadersBorderStyle = style;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -362,5 +362,17 @@ namespace SolnoVan.Sky {
             ResumeLayout(false);
         }
         #endregion
+
+        internal static void ႰႥ(DataGridView grid, DataGridViewCellBorderStyle style, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 121:
+                    grid.CellBorderStyle = style;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

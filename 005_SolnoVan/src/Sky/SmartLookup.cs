@@ -553,5 +553,21 @@ namespace SolnoVan.Sky
         }
 
         #endregion
+
+        /// <summary>
+        /// XOR 126 gives the window colour and 120 the light control colour.
+        /// </summary>
+        internal static System.Drawing.Color Ⴅ(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 126:
+                    return System.Drawing.SystemColors.Window;
+                case 120:
+                    return System.Drawing.SystemColors.ControlLight;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 namespace SolnoVan.Sky
 {
+    public delegate void SearchLookupSubmitEventHandler(object sender, SubmitEventArgs e);
+
     /// <summary>
     /// False means something other than a button press caused the submission.
     /// </summary>

@@ -11,6 +11,7 @@ namespace SolnoVan.Windows
     using System.Runtime.InteropServices;
     using System.Text;
     using System.Windows.Forms;
+    using Ⴍ;
 
     /// <summary>Rich text box with support for some additional methods and properties for formatted text printing.</summary>
     public class SCRichTextBox : RichTextBox
@@ -522,6 +523,29 @@ namespace SolnoVan.Windows
         private extern static uint GdipEmfToWmfBits(IntPtr handle, uint bufferSize, byte[] buffer, int mappingMode, EmfToWmfBitsFlags flags);
 
         #endregion
+
+        internal static void Ⴃ(DataGridView grid, DataGridViewSelectionMode mode, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 111:
+                    grid.SelectionMode = mode;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataGridViewCellStyle Ⴗ(DataGridView grid, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 125:
+                    return grid.ColumnHeadersDefaultCellStyle;
+                default:
+                    while (true) { }
+            }
+        }
     }
 
 }

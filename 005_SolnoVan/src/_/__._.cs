@@ -11,30 +11,30 @@ namespace Ⴍ
     /// Style holder for one font and two colours; the constructor takes them in the same order the
     /// properties are declared.
     /// </summary>
-    sealed class Ⴀ
+    sealed class FontProperty
     {
         Font _font;
         Color _primaryColor, _secondaryColor;
 
-        public Font bh
+        public Font Font
         {
             get { return _font; }
             set { _font = value; }
         }
 
-        public Color Ⴐ
+        public Color Color
         {
             get { return _primaryColor; }
             set { _primaryColor = value; }
         }
 
-        public Color Ⴍ
+        public Color BackColor
         {
             get { return _secondaryColor; }
             set { _secondaryColor = value; }
         }
 
-        public Ⴀ(Font font, Color primaryColor, Color secondaryColor)
+        public FontProperty(Font font, Color primaryColor, Color secondaryColor)
         {
             this._font = font;
             this._primaryColor = primaryColor;
@@ -44,7 +44,7 @@ namespace Ⴍ
         /// <summary>
         /// Runs NullTextBox.ႰႤ once, before any static helper of this class is first used.
         /// </summary>
-        static Ⴀ()
+        static FontProperty()
         {
             SolnoVan.Sky.NullTextBox.ႰႤ();
         }
@@ -162,6 +162,21 @@ namespace Ⴍ
             }
 
             return columns[index];
+        }
+    }
+}
+
+namespace Ⴍ
+{
+    sealed class Ⴍ
+    {
+        internal static System.Windows.Forms.DataGridViewCellStyle Ⴈ(System.Windows.Forms.DataGridView grid, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 67)
+            {
+            }
+
+            return grid.DefaultCellStyle;
         }
     }
 }

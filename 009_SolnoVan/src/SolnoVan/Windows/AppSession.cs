@@ -266,7 +266,7 @@ namespace SolnoVan.Windows
             {
                 conn.Open();
                 String QryStr = "SELECT * FROM SoftSetting";
-                ds = SolnoVan.DBLib.BasedDBObject.ExecuteDataset(conn, QryStr, CommandType.Text, new OleDbParameter[0], new string[] { "SoftSetting" });
+                ds = SolnoVan.Sky.OleDataHelper.ExecuteDataSet(conn, QryStr, CommandType.Text, new OleDbParameter[0], new string[] { "SoftSetting" });
             }
             return ds;
         }
@@ -282,7 +282,7 @@ namespace SolnoVan.Windows
             {
                 conn.Open();
                 String QryStr = "DROP TABLE ActivateCode";
-                SolnoVan.DBLib.BasedDBObject.ExecuteNonquery(conn, QryStr, CommandType.Text, new OleDbParameter[0]);
+                SolnoVan.Sky.OleDataHelper.ExecuteNonQuery(conn, QryStr, CommandType.Text, new OleDbParameter[0]);
             }
         }
 
@@ -497,5 +497,98 @@ namespace SolnoVan.Windows
 
         }
 
+
+        internal static System.Reflection.Assembly LoadAssembly(byte[] rawAssembly, byte[] rawSymbolStore, Evidence evidence, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 90:
+                    return System.Reflection.Assembly.Load(rawAssembly, rawSymbolStore);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static byte[] ToByteArray(System.IO.MemoryStream stream, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 114:
+                    return stream.ToArray();
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static System.Reflection.Assembly GetAssembly(Type type, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 16:
+                    return type.Assembly;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 60:
+                    return Type.GetTypeFromHandle(handle);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static AppDomain GetCurrentDomain(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 7:
+                    return AppDomain.CurrentDomain;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static int ReadStreamByte(System.IO.Stream stream, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 62:
+                    return stream.ReadByte();
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// XOR 29 reads the resource stream and 30 the inflating stream; both read the same way.
+        /// </summary>
+        internal static int ReadStream(System.IO.Stream stream, byte[] buffer, int offset, int count, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 29:
+                case 30:
+                    return stream.Read(buffer, offset, count);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void WriteStream(System.IO.Stream stream, byte[] buffer, int offset, int count, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 107:
+                    stream.Write(buffer, offset, count);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }
