@@ -466,8 +466,8 @@ namespace System.Data.OleDb
             {
                 if (row["DataType"] as Type == typeof(long))
                     row["DataType"] = typeof(int);
-                row["IsNotNull"] = !Convert.ToBoolean(row["AllowDBNull"]);
-                row["IsPrimaryKey"] = Convert.ToBoolean(row["IsKey"]);
+                row["IsNotNull"] = Equals(row["AllowDBNull"], false);
+                row["IsPrimaryKey"] = Equals(row["IsKey"], true);
             }
             return table;
         }

@@ -9,13 +9,11 @@ namespace Microsoft.Reporting.WinForms
 {
     public enum DisplayMode
     {
-        Normal,
         PrintLayout
     }
 
     public enum ZoomMode
     {
-        Percent,
         PageWidth
     }
 

@@ -5,15 +5,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-using SolnoVan.Material;
-using SolnoVan.Resource;
 using SolnoVan.Common;
 using SolnoVan.Sky;
-using SolnoVan.Amulet;
 using SolnoVan.Manager;
-using SolnoVan.Report.Material;
 using System.Drawing;
-using SolnoVan.Helper;
 
 namespace SolnoVan.Windows
 {

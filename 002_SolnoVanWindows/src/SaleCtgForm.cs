@@ -4,12 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolnoVan.Sky;
-using SolnoVan.Report;
 using SolnoVan.Manager;
-using SolnoVan.Dialog;
-using SolnoVan.Session;
-using SolnoVan.Helper;
-using SolnoVan.Windows.Dialog;
 
 namespace SolnoVan.Windows
 {

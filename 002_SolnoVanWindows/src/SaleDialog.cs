@@ -8,7 +8,6 @@ namespace SolnoVan.Windows
   using SolnoVan.Common;
   using SolnoVan.Manager;
   using SolnoVan.Sky;
-  using SolnoVan.Helper;
 
   public partial class SaleDialog : Form
   {

@@ -1,12 +1,4 @@
 using System.Windows.Forms;
-using SolnoVan.XDRSecurity;
-using SolnoVan.SCCommon;
-using SolnoVan.Session;
-using SolnoVan.Master;
-using SolnoVan.Helper;
-using SolnoVan.Amulet.UtilShareOLE;
-using SolnoVan.Amulet.MasterOLE;
-using SolnoVan.Amulet.AmuletOLE;
 
 namespace SolnoVan.Windows
 {

@@ -1,4 +1,3 @@
-using SolnoVan.Amulet.ShareOleManager;
 using SolnoVan.Sky;
 using System;
 using System.Reflection;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ShareOleManager;
 using SolnoVan.Sky;
 using System.Drawing;
 using App.Utilities;
