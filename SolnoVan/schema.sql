@@ -58,13 +58,8 @@ CREATE TABLE Amulet (
     SalePrice REAL,
     SalePrice2 REAL,
     Remark TEXT,
-    Note TEXT
-);
-
--- 001 OleAmuletManager
-CREATE TABLE tbl_Amulet_OLE (
-    amt_Key INTEGER PRIMARY KEY AUTOINCREMENT,
-    amt_Code TEXT,
+    Note TEXT,
+    -- read by 001 OleAmuletManager through the view tbl_Amulet_OLE below
     amt_ImageContentTypeFlag INTEGER,
     amt_ImageContent_CompressMethod TEXT,
     amt_No_Image_File TEXT,
@@ -76,6 +71,20 @@ CREATE TABLE tbl_Amulet_OLE (
     amt_Amulet_Qty INTEGER,
     amt_Register_Date DATETIME
 );
+
+-- 001 OleAmuletManager reads and deletes here what 008 AmuletOleDbData writes to Amulet
+-- (its mapping takes amt_Key and amt_Code of the manager table for AmuletKey and AmuletCode).
+CREATE VIEW tbl_Amulet_OLE AS
+    SELECT AmuletKey AS amt_Key, AmuletCode AS amt_Code, amt_ImageContentTypeFlag,
+        amt_ImageContent_CompressMethod, amt_No_Image_File, amt_Amulet_Catalog_Key,
+        amt_Amulet_Ajarn_Key, amt_Amulet_Material_Key, amt_Amulet_TempleName,
+        amt_Amulet_ModelName, amt_Amulet_Qty, amt_Register_Date
+    FROM Amulet;
+
+CREATE TRIGGER tbl_Amulet_OLE_Delete INSTEAD OF DELETE ON tbl_Amulet_OLE
+BEGIN
+    DELETE FROM Amulet WHERE AmuletKey = OLD.amt_Key;
+END;
 
 -- 001 OleAmuletManager; saved through 008 AwardOleDbData (its SQL and key column are hidden).
 -- Customer, CaptionCustomer, DiscountDate: 002 AwardDialog row columns (placement inferred, see report)
@@ -92,10 +101,6 @@ CREATE TABLE tbl_Embedding_History (
     amt_Key INTEGER
 );
 
--- 001 OleAmuletManager.UpdateTempleNameRecord
-CREATE TABLE tbl_Temple (
-    tml_Temple TEXT
-);
 
 -- 001 OleCollectionManager (likely Access queries over the amulet data)
 CREATE TABLE tb_Amulet_Key (
@@ -125,13 +130,6 @@ CREATE TABLE tb_Material_Key (
     MaterialKey INTEGER
 );
 
--- 006 OleAjarnManager (SQL table ajarn, DataSet table "Ajarn")
-CREATE TABLE ajarn (
-    tt_id INTEGER PRIMARY KEY AUTOINCREMENT,
-    tt_name TEXT,
-    is_delete INTEGER
-);
-
 -- 008 ClassSqlAmuletData.cs AjarnOleDbData
 CREATE TABLE tbAjarn (
     AjarnKey INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -142,20 +140,43 @@ CREATE TABLE tbAjarn (
     OtherInfo INTEGER
 );
 
--- 006 OleCountryManager (008 CountryOleDbData's SQL is in the missing _KeyConstants)
+-- 006 OleAjarnManager (SQL table ajarn, DataSet table "Ajarn") reads what AjarnOleDbData writes
+-- (its mapping takes tt_id and tt_name of the Ajarn table for AjarnKey and AjarnFirstName).
+CREATE VIEW ajarn AS
+    SELECT AjarnKey AS tt_id, AjarnFirstName AS tt_name, 0 AS is_delete FROM tbAjarn;
+
+-- 006 OleCountryManager; 008 CountryOleDbData (SQL in _KeyConstants)
 CREATE TABLE Country (
     tt_id INTEGER PRIMARY KEY AUTOINCREMENT,
     tt_name TEXT,
+    tt_note TEXT,
     is_delete INTEGER
 );
 
--- 008 TempleOleDbData (temple_key, templeName, name); 006 OleTempleManager (temple: tt_name)
+-- 008 LocationOleDbData (SQL in _KeyConstants)
+CREATE TABLE Location (
+    tt_id INTEGER PRIMARY KEY AUTOINCREMENT,
+    tt_name TEXT,
+    tt_note TEXT,
+    is_delete INTEGER
+);
+
+-- 008 TempleOleDbData writes name (its mapping takes the manager table's tt_name for it);
+-- 006 OleTempleManager reads tt_name, the same value.
 CREATE TABLE Temple (
     temple_key INTEGER PRIMARY KEY AUTOINCREMENT,
     templeName TEXT,
     name TEXT,
-    tt_name TEXT
+    tt_name TEXT GENERATED ALWAYS AS (name) VIRTUAL
 );
+
+-- 001 OleAmuletManager.UpdateTempleNameRecord adds a temple name to the same list.
+CREATE VIEW tbl_Temple AS SELECT name AS tml_Temple FROM Temple;
+
+CREATE TRIGGER tbl_Temple_Insert INSTEAD OF INSERT ON tbl_Temple
+BEGIN
+    INSERT INTO Temple (name) VALUES (NEW.tml_Temple);
+END;
 
 -- 006 OleProvinceManager ("ชื่این" is how its list query's text reads, see report)
 CREATE TABLE "จังหวัด" (

@@ -384,5 +384,26 @@ namespace SolnoVan.Manager
             string strSQL = "select * from [tbl_Amulet_OLE] where ";
             return OleCollectionManager.GetDataSet(connStr, strSQL, key, "amt_Key", tableName, 999, 964);
         }
+
+                /// <summary>
+                /// Adds a condition to a query: the first after WHERE, the next ones after AND.
+                /// </summary>
+                internal static string JoinStrings(string sqlText, string condition)
+                {
+                    if (sqlText.IndexOf(" WHERE ", StringComparison.OrdinalIgnoreCase) < 0)
+                        return sqlText + " WHERE " + condition;
+                    return sqlText + " AND " + condition;
+                }
+
+                internal static DataRowCollection GetRows(DataTable table, int key1, int key2)
+                {
+                    switch ((key2 ^ key1))
+                    {
+                        case 22:
+                            return table.Rows;
+                        default:
+                            while (true) { }
+                    }
+                }
     }
 }

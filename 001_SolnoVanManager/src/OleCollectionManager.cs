@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using SolnoVan.Sky;
 using System.Data;
 using System.Data.OleDb;
-using SolnoVan.Sky.Messaging;
 using SolnoVan.Data;
-using SolnoVan.Helper;
 using SolnoVan.Manager;
 using System.Resources;
 
@@ -196,5 +194,64 @@ namespace SolnoVan.Manager
 
           return ds;
       }
+
+                /// <summary>
+                /// A hidden string of the managers; none is held here, so every one is empty.
+                /// </summary>
+                internal static string DecodeString(int id)
+                {
+                    return string.Empty;
+                }
+
+                internal static void OpenConnection(OleDbConnection connection, int key1, int key2)
+                {
+                    switch ((key2 ^ key1))
+                    {
+                        case 85:
+                            connection.Open();
+                            return;
+                        default:
+                            while (true) { }
+                    }
+                }
+
+                internal static int ConvertToInt(object value, int key1, int key2)
+                {
+                    switch ((key2 ^ key1))
+                    {
+                        case 108:
+                            return Convert.ToInt32(value);
+                        default:
+                            while (true) { }
+                    }
+                }
+
+                /// <summary>
+                /// Reads one record by key into a table of the given name. A query that ends at its WHERE
+                /// gets the key condition (keyName = ?) appended; an empty keyName reads without a key.
+                /// </summary>
+                internal static DataSet GetDataSet(string connStr, string sqlText, int key, string keyName, string tableName, int key1, int key2)
+                {
+                    switch ((key2 ^ key1))
+                    {
+                        case 35:
+                            if (keyName.Length > 0 && sqlText.IndexOf('?') < 0)
+                                sqlText += keyName + "=?";
+                            return OleManagerHelper.GetRecord(connStr, sqlText, (object)key, keyName, tableName);
+                        default:
+                            while (true) { }
+                    }
+                }
+
+                internal static int UpdateSaleCtgRecord(SaleCtgOleDbData data, DataTable table, int key1, int key2)
+                {
+                    switch ((key2 ^ key1))
+                    {
+                        case 111:
+                            return data.UpdateRecord(table);
+                        default:
+                            while (true) { }
+                    }
+                }
     }
 }

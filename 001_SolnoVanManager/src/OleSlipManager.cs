@@ -27,6 +27,14 @@ namespace SolnoVan.Manager
 		}
 
 		/// <summary>
+		/// The slip of an amulet: its record and its sale rows.
+		/// </summary>
+		public DataSet GetAmuletSlip(int amuletKey)
+		{
+			return new OleAmuletManager(this._strConn).GetRecord(amuletKey);
+		}
+
+		/// <summary>
 		/// The slip of a sale catalogue: its header row and its amulets.
 		/// </summary>
 		public DataSet GetSaleCtgSlip(int saleCtgKey)

@@ -6,10 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using SolnoVan;
-using SolnoVan.Helper;
-using SolnoVan.Application;
 
-using SolnoVan.Report;
 using SolnoVan.Manager;
 using SolnoVan.Sky;
 using SolnoVan.Media;

@@ -557,5 +557,35 @@ namespace SolnoVan.Windows
             ShowReport();
         }
         #endregion
+
+        /// <summary>
+        /// Asks whether the unsaved edits may be discarded.
+        /// </summary>
+        internal static DialogResult ႥႳ(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 36:
+                    return ShareConfirmDialog.Show(MessageSystem.CancelEditConfirmHeader, MessageSystem.CancelEditConfirm, string.Empty);
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// XOR 72 checks the tables before a record is added, 73 before printing.
+        /// </summary>
+        internal static bool ႥႣ(AppSession session, string[] tableNames, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 72:
+                    return AmuletHelper.ValidateDatabase(session, tableNames);
+                case 73:
+                    return AmuletHelper.ValidatePrintDatabase(session, tableNames);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -144,12 +144,12 @@ namespace SolnoVan.Windows
             string name = string.IsNullOrEmpty(txtNameLock.Text) ? string.Empty : txtNameLock.Text;
             // A lookup with nothing selected sends 0 for that filter; the same applies to place
             // and status below.
-            int amountAmuletCtg = (smartLookupAmuletCtg.SelectedValue != null) ?
-                Convert.ToInt32(smartLookupAmuletCtg.SelectedValue) : 0;
-            int amountAmuletLoc = (smartLookuplAmuletLoc.SelectedValue != null) ?
-                Convert.ToInt32(smartLookuplAmuletLoc.SelectedValue) : 0;
-            int amountAmuletSts = (smartLookupAmuletSts.SelectedValue != null) ?
-                Convert.ToInt32(smartLookupAmuletSts.SelectedValue) : 0;
+            int amountAmuletCtg = (smartLookupAmuletCtg.LookupValue != null) ?
+                Convert.ToInt32(smartLookupAmuletCtg.LookupValue) : 0;
+            int amountAmuletLoc = (smartLookuplAmuletLoc.LookupValue != null) ?
+                Convert.ToInt32(smartLookuplAmuletLoc.LookupValue) : 0;
+            int amountAmuletSts = (smartLookupAmuletSts.LookupValue != null) ?
+                Convert.ToInt32(smartLookupAmuletSts.LookupValue) : 0;
             string clientName = string.IsNullOrEmpty(txtClientName.Text) ? string.Empty : txtClientName.Text;
             string idNumber = string.IsNullOrEmpty(txtIdNumber.Text) ? string.Empty : txtIdNumber.Text;
             AmuletStatus status = AmuletStatus.All;
@@ -226,8 +226,8 @@ namespace SolnoVan.Windows
                 // The record form is a shared instance; its MDI parent is set before Show so it
                 // opens inside the main window.
                 _openForm = AmuletForm.GetInstance(_session);
-                _openForm.MdiParent = _session.MainForm;
-                _openForm.Icon = _session.MainForm.Icon;
+                _openForm.MdiParent = _session.MdiParent;
+                _openForm.Icon = _session.MdiParent.Icon;
                 _openForm.Text = "護身符資料";
                 _openForm.Show();
                 _openForm.BringToFront();
@@ -1095,6 +1095,38 @@ namespace SolnoVan.Windows
             ((ISupportInitialize)(this.dgvTradeHistosy)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        /// <summary>
+        /// 依名稱查詢交易商的 SQL，名稱以參數傳入。
+        /// </summary>
+        internal static string TraderQuery(string connectionString, string tableName)
+        {
+            return "SELECT * FROM [" + tableName + "] WHERE " + MessageSystem.TraderName + " = ?";
+        }
+
+        internal static DataSet ႥႥ(OleSaleCtgManager manager, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 119:
+                    return manager.GetSchema();
+                case 120:
+                    return manager.GetList();
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataSet ႥႭ(OleSaleCtgManager manager, int key, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 83:
+                    return manager.GetRecord(key);
+                default:
+                    while (true) { }
+            }
         }
     }
 }

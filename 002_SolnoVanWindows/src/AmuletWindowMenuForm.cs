@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolnoVan.Session;
 using SolnoVan.Common;
 
 namespace SolnoVan.Windows
@@ -166,5 +165,24 @@ namespace SolnoVan.Windows
 
         #endregion
 
+
+        /// <summary>
+        /// A message followed by the name it is about, e.g. "Missing Data : Date".
+        /// </summary>
+        public static string ConcateMessage(string message, string text)
+        {
+            return string.Concat(message, " : ", text);
+        }
+
+        internal static System.Data.DataTable ႳႨ(AmuletDialog dialog, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 31:
+                    return dialog.SelectedRows;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

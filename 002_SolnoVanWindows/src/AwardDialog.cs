@@ -238,5 +238,114 @@ namespace SolnoVan.Windows {
 			this.FillControls();
 			this.FocusFirstControl();
 		}
+
+		internal static void ႷႨ(Form form, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 93:
+					form.Validate();
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void ႷႭ(SolnoVan.Sky.SCBrowser browser, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 117:
+					UIHelper.FillSCBrowserDef(browser);
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static bool ႥႭ(object value, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 69:
+					return UIHelper.IsNotNull(value);
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static Form ႷႤ(AppSession session, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 46:
+					return session.MdiParent;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static Icon ႷႠ(Form form, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 106:
+					return form.Icon;
+				default:
+					while (true) { }
+			}
+		}
+
+	    /// <summary>
+	    /// Designer colours: 3 footer panels, 5 white boxes and text, 6 the amount label, 12 navy
+	    /// titles, 13 the transparent colour of button images, 14 the info panel.
+	    /// </summary>
+	    internal static Color ႷႥ(int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 3:
+	    			return SystemColors.GradientActiveCaption;
+	    		case 5:
+	    			return Color.White;
+	    		case 6:
+	    			return Color.DarkRed;
+	    		case 12:
+	    			return Color.Navy;
+	    		case 13:
+	    			return Color.Magenta;
+	    		case 14:
+	    			return SystemColors.Info;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    /// <summary>
+	    /// 1 sets FullRowSelect and 3 ShowItemToolTips.
+	    /// </summary>
+	    internal static void ႥႣ(ListView listView, bool value, int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 1:
+	    			listView.FullRowSelect = value;
+	    			return;
+	    		case 3:
+	    			listView.ShowItemToolTips = value;
+	    			return;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    internal static DialogResult ႳႠ(ImageFullSizeDialog dialog, Image image, int mediaKey, int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 10:
+	    			return dialog.ShowDialog(image, mediaKey);
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    /// <summary>
+	    /// The amulet record with its awards.
+	    /// </summary>
+	    internal static DataSet ႳႳ(SolnoVan.Manager.OleAmuletManager manager, int key, int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 125:
+	    		case 127:
+	    		case 128:
+	    			return manager.GetRecord(key);
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
 	}
 }

@@ -4,15 +4,9 @@ using System.Data;
 using System.IO;
 
 using SolnoVan.Common;
-using SolnoVan.Control;
-using SolnoVan.Session;
 using SolnoVan.Windows;
-using SolnoVan.Master;
-using SolnoVan.Report;
 using SolnoVan.Media;
 using System.Drawing;
-using SolnoVan.Helper;
-using Amulet.ShareOleManager;
 
 namespace SolnoVan.Windows
 {

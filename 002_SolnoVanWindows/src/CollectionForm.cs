@@ -1236,5 +1236,13 @@ namespace SolnoVan.Windows
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>
+        /// Called by static constructors; registers the resource resolver once, as NullTextBox.Initialize does.
+        /// </summary>
+        internal static void ႨႥ()
+        {
+            DataAccess.ResourceStrings.RegisterResolver();
+        }
     }
 }

@@ -163,14 +163,14 @@ namespace SolnoVan.Windows
       // 
       // sb_Buyer
       // 
-      this.sb_Buyer.AllowKeyFilter = true;
+      this.sb_Buyer.IsRefreshAlways = true;
       this.sb_Buyer.Location = new System.Drawing.Point(114, 73);
       this.sb_Buyer.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
       this.sb_Buyer.Name = "sb_Buyer";
       this.sb_Buyer.Size = new System.Drawing.Size(227, 26);
       this.sb_Buyer.TabIndex = 5;
-      this.sb_Buyer.SelectionChangeCommitted += new System.EventHandler(this.Buyer_SelectionChangeCommitted);
-      this.sb_Buyer.KeyFilter += new System.EventHandler(this.Buyer_KeyFilter);
+      this.sb_Buyer.ValueChanged += new System.EventHandler(this.Buyer_SelectionChangeCommitted);
+      this.sb_Buyer.RefreshData += new System.EventHandler(this.Buyer_KeyFilter);
       // 
       // db_Date
       // 

@@ -51,7 +51,7 @@ namespace SolnoVan.Windows
 
     private void Init()
     {
-      this.bt_Save.Image = this._session.ImageList1.Images["save"];
+      this.bt_Save.Image = this._session.ImageList.Images["save"];
       this.bt_Cancel.Image = this._session.ImageList2.Images["cancel"];
     }
 
@@ -60,7 +60,7 @@ namespace SolnoVan.Windows
       this._das = new DataSet();
 
       this.sb_Buyer.Caption = this.lb_Buyer.Text;
-      this.sb_Buyer.ShowCodeColumn = true;
+      this.sb_Buyer.DisplayCode = true;
       this.sb_Buyer.ShowDescriptionColumn = true;
 
       //radio
@@ -95,7 +95,7 @@ namespace SolnoVan.Windows
       // user entered in either field is never overwritten.
       if (!this.ig_Discount.IsValidValue && !this.igp_Cost.IsValidValue)
       {
-        UIHelper.FillControl(this.ig_Discount, (object)this._session.DfltDiscount);
+        UIHelper.FillControl(this.ig_Discount, (object)this._session.DfltBankCost);
         UIHelper.FillControl(this.igp_Cost, (object)this._session.DfltMailCost);
       }
     }
@@ -178,7 +178,7 @@ namespace SolnoVan.Windows
 
       // The buyer is looked up from the typed text only when no entry was picked from the list and
       // the text is not blank.
-      if (this.sb_Buyer.KeyField != null) return;
+      if (this.sb_Buyer.LookupValue != null) return;
       if (this.sb_Buyer.Text == null || this.sb_Buyer.Text.Trim().Length <= 0) return;
 
       dasTrader = new OleTraderManager(this._conn).GetRecord(
@@ -321,6 +321,32 @@ namespace SolnoVan.Windows
     {
         this.ResetBudget();
         this.Calculator();
+    }
+
+    internal static string ႷႷ(AppSession session, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
+      {
+        case 95:
+          return session.ConnectionString;
+        case 96:
+          return session.MediaFolder;
+        default:
+          while (true) { }
+      }
+    }
+
+    internal static bool ႷႼ(string text, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
+      {
+        case 69:
+          return string.IsNullOrEmpty(text);
+        case 70:
+          return UIHelper.IsInputErrorTextForFilterGrid(text);
+        default:
+          while (true) { }
+      }
     }
   }
 }

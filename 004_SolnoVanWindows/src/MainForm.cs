@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolnoVan.Amulet;
 using System.Drawing;
 using SolnoVan.Manager;
 using System.Security;
@@ -10,12 +9,7 @@ using System.Diagnostics;
 using System.Resources;
 using System.Globalization;
 using SolnoVan.Data;
-using SolnoVan.Class;
-using SolnoVan.FrontEnd;
-using SolnoVan.FrontEnd.ConfigWindows;
-using SolnoVan.Session;
 using SolnoVan.Windows.Properties;
-using Localization;
 
 namespace SolnoVan.Windows
 {

@@ -155,6 +155,13 @@ namespace SolnoVan.Manager
             }
             return dataTable.NewRow();
         }
+        internal static DataRow RowValidate(DataTable dataTable, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 116)
+            {
+            }
+            return dataTable.NewRow();
+        }
         internal static int DeleteTraderRecord(SolnoVan.Data.TraderOleDbData data, int key, int key1, int key2)
         {
             // Pair must XOR to 28, e.g. 77 ^ 81 = 28, or the delete never runs.
@@ -213,6 +220,20 @@ namespace SolnoVan.Manager
         internal static DataTableCollection GetTables(DataSet dataSet, int key1, int key2)
         {
             // Pair must XOR to 9, e.g. 512 ^ 521 = 9.
+            while ((key2 ^ key1) != 9)
+            {
+            }
+            return dataSet.Tables;
+        }
+        internal static DataSet DataSetValidate(DataSet dataSet, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 115)
+            {
+            }
+            return dataSet.Copy();
+        }
+        internal static DataTableCollection TableValidate(DataSet dataSet, int key1, int key2)
+        {
             while ((key2 ^ key1) != 9)
             {
             }
@@ -338,6 +359,13 @@ namespace SolnoVan.Manager
             }
             return tables[tableName];
         }
+        internal static DataTable GetTableChanged(DataTableCollection tables, string tableName, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 93)
+            {
+            }
+            return tables[tableName];
+        }
         internal static Assembly GetCurrentAssembly(int key1, int key2)
         {
             // Pair must XOR to 45 or the call never returns.
@@ -363,6 +391,14 @@ namespace SolnoVan.Manager
             }
             char val = text[index];
             return val;
+        }
+
+        /// <summary>
+        /// Reads the traders that the given query selects by name; the name is passed as a parameter.
+        /// </summary>
+        public DataSet GetRecord(string selectCommand, string name)
+        {
+            return OleManagerHelper.GetRecord(this.m_connStr, selectCommand, (object)name, "@Name", "trader");
         }
     }
     /// <summary>

@@ -98,5 +98,13 @@ namespace SolnoVan.Manager
 				cnx.Dispose();
 			}
 		}
+
+                internal static int DeleteMaterialRecord(MaterialOleDbData data, int key, int key1, int key2)
+                {
+                    while ((key2 ^ key1) != 92)
+                    {
+                    }
+                    return data.DeleteRecord(key);
+                }
     }
 }

@@ -1,7 +1,6 @@
 using FormHelpers;
 using SolnoVan.Common;
 using SolnoVan.Manager;
-using SolnoVan.Session;
 using SolnoVan.Sky;
 using System;
 using System.Collections.Generic;
@@ -1270,6 +1269,80 @@ namespace SolnoVan.Windows
             Control_DataChanged(sender, e);
             // Picking a value counts as an edit and moves focus on to the remark box.
             TextBox4.Focus();
+        }
+
+        /// <summary>
+        /// Called by the static constructors of the master forms; registers the resource resolver
+        /// once, as NullTextBox.Initialize does.
+        /// </summary>
+        internal static void EnsureResolverRegistered()
+        {
+            DataAccess.ResourceStrings.RegisterResolver();
+        }
+
+        internal static bool AreEqual(string value1, string value2, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 116:
+                    return value1 == value2;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ClearText(TextBox textBox, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 9:
+                    textBox.Clear();
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static OleCategoryManager GetCategoryManager(string connStr, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 98:
+                    return OleCategoryManager.GetInstance(connStr);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetDialogResult(Form form, DialogResult result, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 123:
+                    form.DialogResult = result;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SuspendLayoutOrReset(Control control, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 21:
+                case 22:
+                    control.SuspendLayout();
+                    return;
+                case 23:
+                    UIHelper.FillBlank(control);
+                    return;
+                case 24:
+                    UIHelper.ClearTextBoxModify(control);
+                    return;
+                default:
+                    while (true) { }
+            }
         }
     }
 }

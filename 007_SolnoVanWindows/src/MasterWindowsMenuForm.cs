@@ -1,9 +1,7 @@
 namespace SolnoVan.Windows
 {
     using SolnoVan.Common;
-    using SolnoVan.Helper;
     using SolnoVan.Manager;
-    using SolnoVan.Session;
     using SolnoVan.Sky;
     using System;
     using System.ComponentModel;
@@ -278,6 +276,81 @@ namespace SolnoVan.Windows
             this.menuStrip.PerformLayout();
             base.ResumeLayout(false);
             base.PerformLayout();
+        }
+        internal static string GetConnectionString(AppSession session, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 10:
+                    return session.ConnectionString;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static bool IsBlankText(string text, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 23:
+                    return string.IsNullOrEmpty(text);
+                case 24:
+                    return UIHelper.IsInputErrorTextForFilterGrid(text);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetControlFlag(Control control, bool value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 118:
+                    control.Enabled = value;
+                    return;
+                case 119:
+                    control.Visible = value;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetGridFormat(DataGridView grid, bool rowHeadersVisible, bool columnHeadersVisible, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 117:
+                    UIHelper.SetVisibleGridView(grid, rowHeadersVisible, columnHeadersVisible);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetLookupValue(SmartLookup lookup, object value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 78:
+                    lookup.LookupValue = value;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static bool TryFocusControl(Control control, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 39:
+                    return control.IsDisposed;
+                case 40:
+                    return control.Focus();
+                default:
+                    while (true) { }
+            }
         }
     }
 }

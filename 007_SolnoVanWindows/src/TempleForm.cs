@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using FormHelpers;
-using SolnoVan.Helper;
 using SolnoVan.Manager;
 
 namespace SolnoVan.Windows
@@ -593,6 +592,80 @@ namespace SolnoVan.Windows
             // editing.
             if (IsSave && this.KeepEditing())
                 e.Cancel = true;
+        }
+
+        internal static void ႤႥ(DataSet dataSet, string fileName, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 64:
+                    SolnoVan.Sky.SCExporter.ExportToExcel(dataSet, fileName);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DialogResult ႤႨ(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 92:
+                    return ShareDialog.ShowCancelUpdateDialog();
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႤႳ(Form form, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 0:
+                    form.Validate();
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႳႠ(SolnoVan.Sky.SmartLookup lookup, EventHandler handler, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 101:
+                    lookup.ValueChanged += handler;
+                    return;
+                case 102:
+                    lookup.RefreshData += handler;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataSet ႳႭ(OleAjarnManager manager, DataSet dataSet, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 83:
+                    return manager.UpdateRecord(dataSet);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataSet ႳႰ(OleAjarnManager manager, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 53:
+                    return manager.GetSchema();
+                case 54:
+                    return manager.GetListRecord();
+                default:
+                    while (true) { }
+            }
         }
     }
 }

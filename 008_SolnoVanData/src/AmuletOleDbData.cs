@@ -99,11 +99,11 @@ namespace SolnoVan.Data {
 					// Update with a DataTable or rows from that table resolves its columns by
 					// these mappings.
 					tMapping.SourceTable = "Table";
-					tMapping.DataSetTable = "Amulet";
+					tMapping.DataSetTable = "tbl_Amulet_OLE";
 					// Each pair maps a source column to the DataTable column of the same name; a
 					// renamed DataTable column must change here as well.
-					tMapping.ColumnMappings.Add("AmuletKey", "AmuletKey");
-					tMapping.ColumnMappings.Add("AmuletCode", "AmuletCode");
+					tMapping.ColumnMappings.Add("AmuletKey", "amt_Key");
+					tMapping.ColumnMappings.Add("AmuletCode", "amt_Code");
 					tMapping.ColumnMappings.Add("AmuletCardNumber", "AmuletCardNumber");
 					tMapping.ColumnMappings.Add("AmuletMethodType", "AmuletMethodType");
 					tMapping.ColumnMappings.Add("AmuletMethodStatus", "AmuletMethodStatus");
@@ -281,7 +281,7 @@ namespace SolnoVan.Data {
 				// Reads the key the database just assigned to the inserted row and writes it into
 				// the DataRow, so later updates and deletes of that row can find it by AmuletKey.
 				// The cast assumes the scalar comes back as an int.
-				e.Row["AmuletKey"] = (int)identity.ExecuteScalar();
+				e.Row["amt_Key"] = (int)identity.ExecuteScalar();
 			
 				// Sets status.
 				e.Status = UpdateStatus.SkipCurrentRow;

@@ -129,6 +129,14 @@ namespace SolnoVan.Data
 			return result;
 		}
 
+		/// <summary>
+		/// A hidden string of the data classes; none is held here, so every one is empty.
+		/// </summary>
+		internal static string GetString(int id)
+		{
+			return string.Empty;
+		}
+
 		private static string GetEncodedString(int index)
 		{
 			switch (index)

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
+using System.IO;
 
 namespace SolnoVan.Data
 {
@@ -12,6 +13,43 @@ namespace SolnoVan.Data
         internal static int Update(System.Data.Common.DbDataAdapter self, DataTable dataTable)
         {
             return self.Update(dataTable);
+        }
+
+        internal static int UpdateRecord(OleDbDataAdapter adapter, DataTable dataTable)
+        {
+            return adapter.Update(dataTable);
+        }
+
+        /// <summary>
+        /// Creates the database file that the connection string's Data Source names, from the
+        /// schema shipped in the program (the embedded resource SolnoVan.schema.sql), when no file
+        /// is there yet. Returns true when it created the file.
+        /// </summary>
+        public static bool CreateDatabase(string connStr)
+        {
+            object dataSource;
+            new OleDbConnectionStringBuilder(connStr).TryGetValue("Data Source", out dataSource);
+            string path = Convert.ToString(dataSource);
+            if (Path.DirectorySeparatorChar == '/')
+                path = path.Replace('\\', '/');
+            if (path.Length == 0 || File.Exists(path))
+                return false;
+
+            string schema;
+            using (Stream stream = typeof(AppDataClass).Assembly.GetManifestResourceStream("SolnoVan.schema.sql"))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                schema = reader.ReadToEnd();
+            }
+
+            // An empty file is an empty database; the schema's statements then run on it.
+            File.Create(path).Dispose();
+            using (OleDbConnection connection = new OleDbConnection(connStr))
+            {
+                connection.Open();
+                new OleDbCommand(schema, connection).ExecuteNonQuery();
+            }
+            return true;
         }
     }
 
@@ -58,12 +96,12 @@ namespace SolnoVan.Data
             // not call this method again.
             this.adapter = new OleDbDataAdapter();                             // Create data adapter and add it to the command
             tableMaps = new DataTableMapping();
-            tableMaps.DataSetTable = "tbAjarn";
+            tableMaps.DataSetTable = "Ajarn";
             // "Table" is the default source table name an adapter uses, so filled rows land in a
             // DataSet table named tbAjarn.
             tableMaps.SourceTable = "Table";
-            tableMaps.ColumnMappings.Add("AjarnKey", "AjarnKey");
-            tableMaps.ColumnMappings.Add("AjarnFirstName", "AjarnFirstName");
+            tableMaps.ColumnMappings.Add("AjarnKey", "tt_id");
+            tableMaps.ColumnMappings.Add("AjarnFirstName", "tt_name");
             tableMaps.ColumnMappings.Add("AjarnLastName", "AjarnLastName");
             tableMaps.ColumnMappings.Add("Rectitude", "Rectitude");
             tableMaps.ColumnMappings.Add("Strict", "Strict");
@@ -117,7 +155,7 @@ namespace SolnoVan.Data
                 // on the same connection as the insert.
                 cmd = new OleDbCommand("SELECT @@IDENTITY", AjarnOleDbData.connection);
                 // The cast throws if the scalar is not a boxed Int32, for example DBNull.
-                e.Row["AjarnKey"] = (Int32)cmd.ExecuteScalar();
+                e.Row["tt_id"] = (Int32)cmd.ExecuteScalar();
                 // Tells the adapter to skip its remaining processing of this row.
                 e.Status = UpdateStatus.SkipCurrentRow;
             }
@@ -131,6 +169,11 @@ namespace SolnoVan.Data
         {
             return AppDataClass.Update(this.Adapter, dataTable);
         }        // push changes
+
+        public int UpdateRecord(DataSet dataSet)
+        {
+            return this.Adapter.Update(dataSet);
+        }
 
         public int UpdateRecord(params DataRow[] dataRows)
         {

@@ -101,6 +101,10 @@ namespace SolnoVan.Data {
             return EnvironmentAdapter.Update(dataTable);
         }
 
+        public int UpdateRecord(DataSet dataSet) {
+            return EnvironmentAdapter.Update(dataSet);
+        }
+
         public int UpdateRecord(params DataRow[] dataRows) {
             return EnvironmentAdapter.Update(dataRows);
         }

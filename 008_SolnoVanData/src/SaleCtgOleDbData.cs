@@ -137,6 +137,11 @@ namespace SolnoVan.Data
                 dataRows);
 		}
 
+		internal static int UpdateRecord(OleDbDataAdapter adapter, DataRow[] dataRows)
+		{
+			return adapter.Update(dataRows);
+		}
+
 		/// <summary>
 		/// Deletes by key without going through the adapter; a missing key gives a result of zero.
 		/// </summary>

@@ -41,7 +41,7 @@ namespace SolnoVan.Data
             DataTableMapping mapping = new DataTableMapping();
             mapping.SourceTable = "Table";
             mapping.DataSetTable = "Temple";
-            mapping.ColumnMappings.Add("name", "name");
+            mapping.ColumnMappings.Add("name", "tt_name");
             adapter.TableMappings.Add(mapping);
             selectCommand = new OleDbCommand("SELECT temple_key, templeName, "
                 + "name FROM Temple WHERE temple_key=?", connection);
@@ -76,6 +76,11 @@ namespace SolnoVan.Data
         public int UpdateRecord(DataTable dataTable)
         {
             return this.Adapter.Update(dataTable);
+        }
+
+        public int UpdateRecord(DataSet dataSet)
+        {
+            return this.Adapter.Update(dataSet);
         }
 
         public int UpdateRecord(params DataRow[] dataRows)

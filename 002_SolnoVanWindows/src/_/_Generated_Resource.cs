@@ -269,5 +269,33 @@ namespace Ⴗ {
                     while (true) { }
             }
         }
+
+        /// <summary>
+        /// The same events as AddCellHandler: XOR 44 RowEnter, 45 CellDoubleClick, 43 CellContentClick.
+        /// </summary>
+        internal static void ႷႣ(global::System.Windows.Forms.DataGridView grid, global::System.Windows.Forms.DataGridViewCellEventHandler handler, int key1, int key2) {
+            switch ((key2 ^ key1)) {
+                case 44:
+                    grid.RowEnter += handler;
+                    return;
+                case 45:
+                    grid.CellDoubleClick += handler;
+                    return;
+                case 43:
+                    grid.CellContentClick += handler;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static global::System.Data.DataSet ႷႼ(global::SolnoVan.Manager.OleSaleCtgManager manager, global::System.Data.DataSet dataSet, int key1, int key2) {
+            switch ((key2 ^ key1)) {
+                case 6:
+                    return manager.UpdateRecord(dataSet);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

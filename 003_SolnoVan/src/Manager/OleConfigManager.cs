@@ -165,5 +165,71 @@ namespace SolnoVan.Manager
 		#endregion
 
 
+
+		internal static string GetControlText(System.Windows.Forms.Control control, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 66:
+					return control.Text;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static int GetTextLength(string text, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 98:
+					return text.Length;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static string[] SplitText(string text, char[] separator, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 66:
+					return text.Split(separator);
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static System.Windows.Forms.ToolStripItemCollection GetDropDownItems(System.Windows.Forms.ToolStripMenuItem item, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 85:
+					return item.DropDownItems;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static System.Windows.Forms.ImageList GetSessionImageList(AppSession session, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 28:
+					return session.ImageList;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static System.Windows.Forms.ImageList.ImageCollection GetImages(System.Windows.Forms.ImageList imageList, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 58:
+					return imageList.Images;
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Data;
 using System.Data.OleDb;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
 using SolnoVan.Sky;
 
 namespace SolnoVan.Windows
@@ -138,5 +141,113 @@ namespace SolnoVan.Windows
             return result;
         }
         #endregion
+
+        internal static void SuspendControlLayout(Control control, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 39:
+                    control.SuspendLayout();
+                    return;
+                case 40:
+                    control.SuspendLayout();
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static Control.ControlCollection GetControls(Control control, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 106:
+                    return control.Controls;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetItemSize(ToolStripItem item, Size size, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 126:
+                    item.Size = size;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void CloseForm(Form form, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 20:
+                    form.Close();
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void CopyFileOrWarn(string sourceFileName, string destFileName, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 39:
+                    File.Copy(sourceFileName, destFileName);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static string GetConnectionString(OleDbConnectionStringBuilder builder, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 56:
+                    return builder.ConnectionString;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static Thread GetCurrentThread(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 12:
+                    return Thread.CurrentThread;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetMaxDbSize(AppSession session, int value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 58:
+                    session.MaxDBSize = value;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetPictureImage(PictureBox pictureBox, Image image, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 95:
+                    pictureBox.Image = image;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

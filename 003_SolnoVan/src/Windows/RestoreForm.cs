@@ -1,5 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -394,6 +398,121 @@ namespace SolnoVan.Windows
 		{
 			ProgressBar Progress = this.mProgressBarSync;
 			Progress.Value = Progress.Value + step;
+		}
+
+		internal static void DeletePath(string path, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 14:
+					AmuletHelper.DeleteFolder(path);
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static string GetSessionValue(AppSession session, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 18:
+					return session.BackupFolder;
+				case 19:
+					return session.DatabaseFileName;
+				case 20:
+					return session.MediaFolder;
+				case 21:
+					return session.ConnectionString;
+				case 23:
+					return session.DatabaseFolder;
+				case 24:
+					return session.DBVersion;
+				case 25:
+					return session.SoftwareName;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void SetConnectionValue(OleDbConnectionStringBuilder builder, string keyword, object value, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 56:
+					builder[keyword] = value;
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void SetControlColors(Control control, Color color, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 31:
+					control.BackColor = color;
+					return;
+				case 32:
+					control.ForeColor = color;
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void SetControlName(Control control, string value, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 62:
+					control.Name = value;
+					return;
+				case 63:
+					control.Text = value;
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void SetToolItemText(ToolStripItem item, string value, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 35:
+					item.Name = value;
+					return;
+				case 36:
+					item.Text = value;
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static void SetUiCulture(Thread thread, CultureInfo culture, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 41:
+					thread.CurrentUICulture = culture;
+					return;
+				default:
+					while (true) { }
+			}
+		}
+
+		internal static Process StartProcess(ProcessStartInfo startInfo, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 113:
+					return Process.Start(startInfo);
+				default:
+					while (true) { }
+			}
 		}
 	}
 }

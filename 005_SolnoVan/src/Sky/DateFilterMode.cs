@@ -10,6 +10,8 @@ namespace SolnoVan.Sky
         All = 0,
         Custom = 3,
         CurrentDate = 1,
-        CurrentMonth = 2
+        CurrentMonth = 2,
+        // Month and year only: shown as the current month, one of the control's four entries.
+        OnlyMonthYear = CurrentMonth
     }
 }

@@ -374,5 +374,10 @@ namespace SolnoVan.Sky {
                     while (true) { }
             }
         }
+
+        public bool DisplayName {
+            get { return nameColumn.Visible; }
+            set { nameColumn.Visible = value; }
+        }
     }
 }

@@ -569,5 +569,25 @@ namespace SolnoVan.Sky
                     while (true) { }
             }
         }
+
+        /// <summary>
+        /// Gets or sets the title of the lookup dialog.
+        /// </summary>
+        [Category("SolnoVan")]
+        public string Caption
+        {
+            get { return _lookupDialog.Text; }
+            set { _lookupDialog.Text = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets whether the lookup dialog shows the name column.
+        /// </summary>
+        [Category("SolnoVan")]
+        public bool ShowDescriptionColumn
+        {
+            get { return _lookupDialog.DisplayName; }
+            set { _lookupDialog.DisplayName = value; }
+        }
     }
 }

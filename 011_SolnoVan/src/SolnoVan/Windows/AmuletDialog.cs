@@ -9,13 +9,10 @@ using System.Resources;
 using System.Windows.Forms;
 using App.Forms.Resources;
 using SolnoVan.Manager;
-using SolnoVan.MediaBase;
 using SolnoVan.Sky;
 using SolnoVan.Media;
-using SolnoVan.Languages;
 using System.IO;
 using SolnoVan.Common;
-using SolnoVan.Helpers;
 
 namespace SolnoVan.Windows
 {

@@ -650,5 +650,21 @@ namespace SolnoVan.Windows
         {
             return value.Length;
         }
+
+        // Lookup lists (Code, Name, Value rows) for the amulet list's filters.
+        public static DataSet GetAmuletCtgLookup(string connStr)
+        {
+            return SolnoVan.Manager.OleLookupManager.GetCategoryList(connStr);
+        }
+
+        public static DataSet GetAmuletLocLookup(string connStr)
+        {
+            return SolnoVan.Manager.OleLookupManager.GetLocationList(connStr);
+        }
+
+        public static DataSet GetAmuletStsLookup(string connStr)
+        {
+            return SolnoVan.Manager.OleLookupManager.GetConditionList(connStr);
+        }
     }
 }

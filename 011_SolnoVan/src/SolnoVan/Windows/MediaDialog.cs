@@ -9,11 +9,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using App.Forms.Resources;
-using SolnoVan.Extension;
-using SolnoVan.Helper;
 using SolnoVan.Media;
-using SolnoVan.Report;
-using SolnoVan.Session;
 using SolnoVan.Sky;
 using SolnoVan.Windows;
 

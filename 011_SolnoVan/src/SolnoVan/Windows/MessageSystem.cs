@@ -79,5 +79,24 @@ namespace SolnoVan.Windows
         public static string Code = "Code";
         public static string Name = "Name";
         public static string NameLabel = "Name";
+
+        // Table and column names of the sale record that SaleDialog edits, and of the trader it looks up.
+        public static string SaleDetailTable = "SaleDetail";
+        public static string SaleDigfSale = "SaleType";
+        public static string DateTimeStamp = "DateTimeStamp";
+        public static string SaleBuyerCode = "BuyerCode";
+        public static string SaleBuyerName = "BuyerName";
+        public static string SaleCostPaid = "CostPaid";
+        public static string SaleIncentive = "Incentive";
+        public static string SaleCost = "Cost";
+        public static string SaleRunnerReward = "RunnerReward";
+        public static string SaleRemark = "Remark";
+        public static string SaleBudget = "Budget";
+        public static string SaleBudgetMB = "BudgetMB";
+        public static string SaleBudgetTaksaOrn = "BudgetTaksaOrn";
+        public static string SaleBudgetOther = "BudgetOther";
+        public static string TraderTable = "trader";
+        public static string TraderCode = "trader_key";
+        public static string TraderName = "trad_full_name";
     }
 }

@@ -7,8 +7,6 @@ namespace SolnoVan.Windows
     using System.Windows.Forms;
     using System.Drawing;
     using Microsoft.Reporting.WinForms;
-    using SolnoVan.Amulet.Helper;
-    using SolnoVan.Amulet.Session;
 
     /// <summary>
     /// View & Print Document

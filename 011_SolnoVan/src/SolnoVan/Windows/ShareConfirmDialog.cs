@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SolnoVan.Session;
-using SolnoVan.Helper;
 using SolnoVan.Manager;
 using SolnoVan.Media;
 using SolnoVan.Sky;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using App.Forms.Resources;
-using SolnoVan.Amulet.Session;
 using SolnoVan.Media;
 using Microsoft.Reporting.WinForms;
 using ReportView = Microsoft.Reporting.WinForms.ReportViewer;

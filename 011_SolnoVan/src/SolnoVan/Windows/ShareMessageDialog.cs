@@ -6,7 +6,6 @@ using System.ComponentModel;
 using SolnoVan.Sky;
 using SolnoVan.Media;
 
-using SolnoVan.Amulet.ShareOleManager;
 
 
 namespace SolnoVan.Windows

@@ -1,6 +1,4 @@
 using SolnoVan.Common;
-using SolnoVan.Shared;
-using SolnoVan.Helper;
 
 namespace SolnoVan.Windows
 {

@@ -723,5 +723,52 @@ namespace SolnoVan.Windows
             UIHelper.FillControl(lookupTextBox, lookupCode.ToString(), lookupName.ToString(), lookupValue);
         }
         #endregion
+
+        public static void SetVisibleGridView(DataGridView grid, bool rowHeadersVisible, bool columnHeadersVisible)
+        {
+            grid.RowHeadersVisible = rowHeadersVisible;
+            grid.ColumnHeadersVisible = columnHeadersVisible;
+        }
+
+        /// <summary>
+        /// Puts an MDI child at the top left of the main window, sized as AmuletHelper.SetFormSize does.
+        /// </summary>
+        public static void SetFormLocation(AppSession session, Form form)
+        {
+            form.Location = new System.Drawing.Point(0, 0);
+            AmuletHelper.SetFormSize(session, form);
+        }
+
+        /// <summary>
+        /// Clears the text boxes that are direct children of the container.
+        /// </summary>
+        public static void ClearTextBoxes(Control container)
+        {
+            foreach (Control item in container.Controls)
+            {
+                if (item is TextBox)
+                    ((TextBox)item).Clear();
+            }
+        }
+
+        /// <summary>
+        /// Clears the selected code, name and value of the lookups that are direct children of the container.
+        /// </summary>
+        public static void ClearLookups(Control container)
+        {
+            foreach (Control item in container.Controls)
+            {
+                if (item is SmartLookup)
+                    ((SmartLookup)item).ClearValues();
+            }
+        }
+
+        /// <summary>
+        /// The same check as printing: see AmuletHelper.ValidatePrintDatabase.
+        /// </summary>
+        public static bool CheckPermission(AppSession session, string[] tableNames)
+        {
+            return AmuletHelper.ValidatePrintDatabase(session, tableNames);
+        }
     }
 }

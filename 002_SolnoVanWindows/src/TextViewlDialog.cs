@@ -1,0 +1,106 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SolnoVan.Windows
+{
+    /// <summary>
+    /// Read-only text viewer dialog.
+    /// </summary>
+    public class TextViewlDialog : Form
+    {
+        private AppSession session;
+        private TextBox txtView;
+
+        public TextViewlDialog(AppSession session)
+        {
+            InitializeComponent();
+            this.session = session;
+        }
+
+        private void InitializeComponent()
+        {
+            this.txtView = new TextBox();
+            this.SuspendLayout();
+            this.txtView.Dock = DockStyle.Fill;
+            this.txtView.Multiline = true;
+            this.txtView.Name = "txtView";
+            this.txtView.ReadOnly = true;
+            this.txtView.ScrollBars = ScrollBars.Both;
+            this.ClientSize = new Size(500, 300);
+            this.Controls.Add(this.txtView);
+            this.Name = "TextViewlDialog";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        internal static string ႷႷ(ListViewItem item, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 102:
+                    return item.ImageKey;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static ImageList Ⴅ(AppSession session, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 83:
+                    return session.ImageShortcut;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DialogResult Ⴜ(string headerText, string text, string caption, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 109:
+                    return ShareConfirmDialog.Show(headerText, text, caption);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static int ႷႣ(SolnoVan.Manager.OleSaleCtgManager manager, int key, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 20:
+                    return manager.DeleteRecord(key);
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// The slip data: XOR 74 and 75 an amulet's slip, 76 a sale catalogue's slip.
+        /// </summary>
+        internal static System.Data.DataSet ႷႥ(SolnoVan.Manager.OleSlipManager manager, int configKey, int key, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 74:
+                case 75:
+                    return manager.GetAmuletSlip(key);
+                case 76:
+                    return manager.GetSaleCtgSlip(key);
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// The buyers (traders) for the sale dialog's buyer lookup.
+        /// </summary>
+        public static System.Data.DataSet LookupBuyer(string connStr)
+        {
+            return SolnoVan.Manager.OleLookupManager.GetTraderList(connStr);
+        }
+    }
+}
