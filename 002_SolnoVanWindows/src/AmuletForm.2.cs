@@ -6,7 +6,7 @@ using SolnoVan.Media;
 using SolnoVan.Common;
 using System.Data;
 using SolnoVan.Sky;
-using SolnoVan.Model;
+ using SolnoVan.Model;
 
 namespace SolnoVan.Windows
 {
@@ -14,20 +14,20 @@ namespace SolnoVan.Windows
     {
         #region Form Events
 
-        private void AmuletForm_Load(object sender, EventArgs e)
+        private void EditButton_Click(object sender, EventArgs e)
         {
             // isLoading stops the RowEnter handler from tracking the selected award row while the
             // grid is being filled.
-            this.isLoading = true;
+            this._IsLoading = true;
 
             this.ActivateForm();
-            this.ds_amulet.Clear();
+            this.reportDataSet.Clear();
             this.LoadBlankAmulet();
-            this.SetButton(false);
-            this.FillCombo();
-            this.FillValue();
+            this.SetEditState(false);
+            this.InitCboGenuine();
+            this.SetUIGenuineType();
 
-            this.isLoading = false;
+            this._IsLoading = false;
         }
 
         #endregion
@@ -36,10 +36,10 @@ namespace SolnoVan.Windows
 
         private void btnRent_Click(object sender, EventArgs e)
         {
-            this.ShowAmuletRent();
+            this.ShowAmuletUnitRent();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void AddButton_Click(object sender, EventArgs e)
         {
             this.SaveAmuletSaleList();
         }
@@ -47,20 +47,20 @@ namespace SolnoVan.Windows
         private void btnAddAmuletData_Click(object sender, EventArgs e)
         {
             // A new detached row with index -1 opens the award dialog in add mode.
-            this.ShowAmuletAwardUpdate(this.ds_amulet.Tables[Constant.TABLE_AWARD_LIST].NewRow(), -1);
+            this.ShowAmuletAwardUpdate(this.reportDataSet.Tables[Constant.TABLE_AWARD_LIST].NewRow(), -1);
         }
 
         private void btnDeleteAmuletData_Click(object sender, EventArgs e)
         {
-            if (this.dataGridView1.CurrentCell != null)
+            if (this.certifyGridView.CurrentCell != null)
             {
                 // The confirm text names the award of the current row, so CurrentRow must be set
                 // whenever CurrentCell is.
-                string message = string.Format(Constant.PATTERN_DELETE_CONFIRM, this.dataGridView1.CurrentRow.Cells[this.colAwardName.Name].Value);
+                string message = string.Format(Constant.PATTERN_DELETE_CONFIRM, this.certifyGridView.CurrentRow.Cells[this.statusColumn.Name].Value);
 
-                if (ShareMessageDialog.ShowConfirm(Constant.MSG_DELETE_CONFIRM, message, this.lblTitle.Text) == DialogResult.OK)
+                if (ShareMessageDialog.ShowConfirm(Constant.MSG_DELETE_CONFIRM, message, this.ctsCodeLabel.Text) == DialogResult.OK)
                 {
-                    UIHelper.DeleteRowDataGridView(this.dataGridView1, this.dataGridView1.CurrentCell.RowIndex, this.dataGridView1.Columns[this.colAwardName.Name].Index, null);
+                    UIHelper.DeleteRowDataGridView(this.certifyGridView, this.certifyGridView.CurrentCell.RowIndex, this.certifyGridView.Columns[this.statusColumn.Name].Index, null);
                     this.SetEditState(false);
                 }
             }
@@ -68,42 +68,42 @@ namespace SolnoVan.Windows
 
         private void btnEdtAmuletData_Click(object sender, EventArgs e)
         {
-            this.ShowAmuletAwardUpdate(this.list, this.listRowIndex);
+            this.ShowAmuletAwardUpdate(this.rowCurrent, this.rowIndex);
         }
 
-        private void btnRefresh_Click(object sender, EventArgs e)
+        private void RefreshToolStripButton_Click(object sender, EventArgs e)
         {
-            if (this.IsClosing() == false)
+            if (this.ItemHighlight() == false)
             {
                 // Validate commits any pending control edit before the data set is cleared.
                 this.Validate();
                 // Clearing and refilling the data set causes grid row-enter events, and isLoading
                 // makes them be ignored during the refresh.
-                this.isLoading = true;
+                this._IsLoading = true;
 
-                this.ds_amulet.Clear();
+                this.reportDataSet.Clear();
                 this.RefreshData();
 
-                this.isLoading = false;
-                this.SetButton(false);
+                this._IsLoading = false;
+                this.SetEditState(false);
             }
         }
 
-        private void Control_ValueChanged(object sender, EventArgs e)
+        private void Field_ModifiedChanged(object sender, EventArgs e)
         {
             // Edit state is switched on only for a loaded item or a changed award table, so value
             // changes on a blank form do nothing.
-            if (this.key.HasValue || this.IsTableChanged(Constant.TABLE_AWARD))
+            if (this.itemId.HasValue || this.IsTableChanged(Constant.TABLE_AWARD))
             {
                 this.SetEditState(true);
             }
         }
 
-        private void dgvAwardAmuletList_RowEnter(object sender, DataGridViewCellEventArgs e)
+        private void CertifyGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!this.isLoading)
+            if (!this._IsLoading)
             {
-                this.LoadAmuletTradeHistory(this.dataGridView1.Rows[e.RowIndex]);
+                this.LoadAmuletTradeHistory(this.certifyGridView.Rows[e.RowIndex]);
             }
         }
 
@@ -111,8 +111,8 @@ namespace SolnoVan.Windows
         {
             // The selection is reset first, so an unbound row or a null row leaves no stale row
             // for the edit button. When nothing is selected, listRowIndex is -1.
-            this.list = null;
-            this.listRowIndex = -1;
+            this.rowCurrent = null;
+            this.rowIndex = -1;
 
             if (row != null)
             {
@@ -120,18 +120,18 @@ namespace SolnoVan.Windows
                 {
                     // The `as` cast gives null if the bound item is not a DataRowView, and reading
                     // .Row would then throw.
-                    this.list = (row.DataBoundItem as DataRowView).Row;
-                    this.listRowIndex = row.Index;
+                    this.rowCurrent = (row.DataBoundItem as DataRowView).Row;
+                    this.rowIndex = row.Index;
                 }
             }
         }
 
-        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void CertifyGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A row index of -1 means the header was double-clicked, which opens nothing.
             if (e.RowIndex > -1)
             {
-                this.ShowAmuletAwardUpdate(this.amuletAwardList.Rows[e.RowIndex], e.RowIndex);
+                this.ShowAmuletAwardUpdate(this.requestCertifyResultTable.Rows[e.RowIndex], e.RowIndex);
             }
         }
 
@@ -141,34 +141,34 @@ namespace SolnoVan.Windows
 
         private void ActivateForm()
         {
-            this.key = null;
+            this.itemId = null;
             this.hasSaleType = false; 
 
-            this.list = null;
+            this.rowCurrent = null;
             // The index is reset to 0 here, while LoadAmuletTradeHistory uses -1 for no selection.
-            this.listRowIndex = 0;
-            this.path = string.Empty;
+            this.rowIndex = 0;
+            this.msg = string.Empty;
 
-            this.ds_context.Clear();
-            this.ds_amulet.Clear();
+            this.dsAmuletCode.Clear();
+            this.reportDataSet.Clear();
 
-            this.pictureBox1.Image = null;
-            this.pictureBox2.Image = null;
+            this.frontPictureBox.Image = null;
+            this.backPictureBox.Image = null;
         }
 
         public void ActivateForm (int key)
         {
-            if (this.IsClosing() == false)
+            if (this.ItemHighlight() == false)
             {
                 this.ActivateForm();
 
                 // The key is set after ActivateForm(), because the call with no arguments clears
                 // it to null.
-                this.key = key;
+                this.itemId = key;
 
                 this.LoadAmulet();
                 this.RefreshData();
-                this.SetButton(false);
+                this.SetEditState(false);
             }
         }
 
@@ -194,7 +194,7 @@ namespace SolnoVan.Windows
             this.LoadAmuletListDetail();  // Load ข้อมูล รายละเอียด พระ
             this.LoadAmuletListHistory();
             this.LoadAmuletMedia();
-            this.FillValue();
+            this.SetUIGenuineType();
         }
 
         /// <summary>
@@ -206,68 +206,68 @@ namespace SolnoVan.Windows
 
             // Details are filled only when exactly one award row is loaded; with zero rows or more
             // than one, the controls keep the blank values set by LoadBlankAmulet.
-            if (this.ds_amulet.Tables[Constant.TABLE_AWARD].Rows.Count == 1)
+            if (this.reportDataSet.Tables[Constant.TABLE_AWARD].Rows.Count == 1)
             {
-                DataRow amulet = this.ds_amulet.Tables[Constant.TABLE_AWARD].Rows[0];
+                DataRow amulet = this.reportDataSet.Tables[Constant.TABLE_AWARD].Rows[0];
 
                 // path takes the award code of the loaded row and stays empty when no single row
                 // is found.
-                this.path = amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD].ToString();
-                UIHelper.FillControl(this.texAmuletCode, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD]);
+                this.msg = amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD].ToString();
+                UIHelper.FillControl(this.purchaseCodeTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD]);
 
                 // amulet ctg
-                UIHelper.FillControl(this.luAmuletCtg, amulet[AmuletData.TABLE_AWARD_FIELD_CTG_CD], amulet[AmuletData.TABLE_AWARD_FIELD_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CTG_CD]);
+                UIHelper.FillControl(this.originRateLookup, amulet[AmuletData.TABLE_AWARD_FIELD_CTG_CD], amulet[AmuletData.TABLE_AWARD_FIELD_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CTG_CD]);
 
                 // temple
-                UIHelper.FillControl(this.luTemple, amulet[AmuletData.TABLE_AWARD_FIELD_TMP_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_TMP_NM], amulet[AmuletData.TABLE_AWARD_FIELD_TMP_SEQ]);
+                UIHelper.FillControl(this.materialLookup, amulet[AmuletData.TABLE_AWARD_FIELD_TMP_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_TMP_NM], amulet[AmuletData.TABLE_AWARD_FIELD_TMP_SEQ]);
 
-                UIHelper.FillControl(this.luSize, amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD], amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD], amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD]);
-                UIHelper.FillControl(this.texAwdInfo, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_INFO]);
-                UIHelper.FillControl(this.texWpln, amulet[AmuletData.TABLE_AWARD_FIELD_BHV]);
-                UIHelper.FillControl(this.texHcltrPln, amulet[AmuletData.TABLE_AWARD_FIELD_PLN]);
+                UIHelper.FillControl(this.patternLookup, amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD], amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD], amulet[AmuletData.TABLE_AWARD_FIELD_SIZ_CD]);
+                UIHelper.FillControl(this.descriptionTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_INFO]);
+                UIHelper.FillControl(this.ctsCodeTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_BHV]);
+                UIHelper.FillControl(this.teacherTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_PLN]);
 
-                UIHelper.FillControl(this.luSponsor, amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_NM], amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_SEQ]);
-                UIHelper.FillControl(this.luPerforma, amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_SEQ]);
-                UIHelper.FillControl(this.luPerformaGrp, amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_NM], amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_SEQ]);
-                UIHelper.FillControl(this.luHcltrCtg, amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_CD], amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_CD]);
+                UIHelper.FillControl(this.costLookup, amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_NM], amulet[AmuletData.TABLE_AWARD_FIELD_DONOR_SEQ]);
+                UIHelper.FillControl(this.typeLookup, amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CRMNL_SEQ]);
+                UIHelper.FillControl(this.amuletDetailLookup, amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_NM], amulet[AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_SEQ]);
+                UIHelper.FillControl(this.participantLookup, amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_CD], amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_CD]);
 
-                UIHelper.FillControl(this.texFortune, amulet[AmuletData.TABLE_AWARD_FIELD_RCMNDT_RING_AMOUNT]);
-                UIHelper.SelectValue(this.cmType, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_TYPE]);
+                UIHelper.FillControl(this.flawTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_RCMNDT_RING_AMOUNT]);
+                UIHelper.SelectValue(this.pieceDetailComboBox, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_TYPE]);
 
                 // buy
-                this.rdoBuy.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] != DBNull.Value && (SolnoVan.Common.BuyType)amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] == BuyType.Buy;
-                this.rdoBuyRent.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] != DBNull.Value && (SolnoVan.Common.BuyType)amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] == BuyType.Rent;
-                UIHelper.FillControl(this.dtpBuyDate, amulet[AmuletData.TABLE_AWARD_FIELD_BUY_DT]);
+                this.coinMRadioButton.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] != DBNull.Value && (SolnoVan.Common.BuyType)amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] == BuyType.Buy;
+                this.coinRRadioButton.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] != DBNull.Value && (SolnoVan.Common.BuyType)amulet[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] == BuyType.Rent;
+                UIHelper.FillControl(this.documentDateTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_BUY_DT]);
 
-                UIHelper.FillControl(this.luTrialCtg, amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG], amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG]);
+                UIHelper.FillControl(this.weightLookup, amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG], amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG_NM], amulet[AmuletData.TABLE_AWARD_FIELD_TRIL_CTG]);
 
                 // cost
-                UIHelper.FillControl(this.texBuyPrice, amulet[AmuletData.TABLE_AWARD_FIELD_BUY_PRCE_AMT]);
-                UIHelper.FillControl(this.texRepairPrice, amulet[AmuletData.TABLE_AWARD_FIELD_REPAIR_AMT]);
-                UIHelper.FillControl(this.texCertifyPrice, amulet[AmuletData.TABLE_AWARD_FIELD_CERT_AMT]);
+                UIHelper.FillControl(this.processingRateTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_BUY_PRCE_AMT]);
+                UIHelper.FillControl(this.principalTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_REPAIR_AMT]);
+                UIHelper.FillControl(this.paymentMethodTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_CERT_AMT]);
 
-                UIHelper.FillControl(this.texRmk, amulet[AmuletData.TABLE_AWARD_FIELD_RMRK]);
+                UIHelper.FillControl(this.normalRateTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_RMRK]);
 
                 // sale
                 this.hasSaleType = !(amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == DBNull.Value);
                 // Each radio check tests for DBNull before the cast, because unboxing DBNull to
                 // the enum would throw an InvalidCastException.
-                this.rdoRent.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Rent;
-                this.rdoExchange.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Exchange;
-                this.rdoSell.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Sell;
+                this.lumpSumRadioButton.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Rent;
+                this.noRadioButton.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Exchange;
+                this.silkRadioButton.Checked = amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] != DBNull.Value && (SolnoVan.Common.SaleType)amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TYPE] == SaleType.Sell;
 
-                UIHelper.FillControl(this.dtpSaleDate, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_DT]);
-                UIHelper.FillControl(this.luCustomer, amulet[AmuletData.TABLE_AWARD_FIELD_CUST_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_CUST_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CUST_SEQ]);
+                UIHelper.FillControl(this.ageDateTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_DT]);
+                UIHelper.FillControl(this.amuletNumberLookup, amulet[AmuletData.TABLE_AWARD_FIELD_CUST_SEQ], amulet[AmuletData.TABLE_AWARD_FIELD_CUST_NM], amulet[AmuletData.TABLE_AWARD_FIELD_CUST_SEQ]);
 
-                UIHelper.FillControl(this.texSalePrice, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_PRCE_AMT]);
-                UIHelper.FillControl(this.texSaleFee, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_FEE_AMT]);
-                UIHelper.FillControl(this.texSaleTax, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TAX_AMT]);
-                UIHelper.FillControl(this.texSaleOther, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_OTHER_AMT]);
-                UIHelper.FillControl(this.texSaleRemark, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_RMRK]);
-                UIHelper.FillControl(this.texEstimatePrice, amulet[AmuletData.TABLE_AWARD_FIELD_ESTM_PRCE_AMT]);
+                UIHelper.FillControl(this.ceremonyTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_PRCE_AMT]);
+                UIHelper.FillControl(this.yearTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_FEE_AMT]);
+                UIHelper.FillControl(this.templeTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TAX_AMT]);
+                UIHelper.FillControl(this.branchTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_OTHER_AMT]);
+                UIHelper.FillControl(this.amuletTypeTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_SALE_RMRK]);
+                UIHelper.FillControl(this.shopPriceTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_ESTM_PRCE_AMT]);
 
-                UIHelper.FillControl(this.texOtherPrice, amulet[AmuletData.TABLE_AWARD_FIELD_OTHER_AMT]);
-                UIHelper.FillControl(this.texCostRemark, amulet[AmuletData.TABLE_AWARD_FIELD_COST_RMRK]);
+                UIHelper.FillControl(this.amountTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_OTHER_AMT]);
+                UIHelper.FillControl(this.annualNoteTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_COST_RMRK]);
 
                 if (this.hasSaleType)
                 {
@@ -284,7 +284,7 @@ namespace SolnoVan.Windows
                     cost += amulet[AmuletData.TABLE_AWARD_FIELD_CERT_AMT] != DBNull.Value ? Convert.ToDecimal(amulet[AmuletData.TABLE_AWARD_FIELD_CERT_AMT]) : new decimal(0);
                     cost += amulet[AmuletData.TABLE_AWARD_FIELD_OTHER_AMT] != DBNull.Value ? Convert.ToDecimal(amulet[AmuletData.TABLE_AWARD_FIELD_OTHER_AMT]) : new decimal(0);
 
-                    this.texTotalCost.Value = cost;
+                    this.remarkAmountTextBox.Value = cost;
 
                     expense += amulet[AmuletData.TABLE_AWARD_FIELD_SALE_FEE_AMT] != DBNull.Value ? Convert.ToDecimal(amulet[AmuletData.TABLE_AWARD_FIELD_SALE_FEE_AMT]) : new decimal(0);
                     expense += amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TAX_AMT] != DBNull.Value ? Convert.ToDecimal(amulet[AmuletData.TABLE_AWARD_FIELD_SALE_TAX_AMT]) : new decimal(0);
@@ -293,8 +293,8 @@ namespace SolnoVan.Windows
                     // Profit is sale price minus total cost minus the three sale expenses, and a
                     // field that is empty or invalid counts as zero. For example, sale 10000, cost
                     // 6500, fee 200, tax 100, other 50 gives a profit of 3150.
-                    this.texProfit.Value = (this.texSalePrice.IsValidValue ? this.texSalePrice.Value : new decimal(0))
-                        - (this.texTotalCost.IsValidValue ? this.texTotalCost.Value : new decimal(0))
+                    this.contractTextBox.Value = (this.ceremonyTextBox.IsValidValue ? this.ceremonyTextBox.Value : new decimal(0))
+                        - (this.remarkAmountTextBox.IsValidValue ? this.remarkAmountTextBox.Value : new decimal(0))
                         - expense;
                 }
 
@@ -306,12 +306,12 @@ namespace SolnoVan.Windows
         {
             try
             {
-                this.pictureBox1.Image = null;
-                this.pictureBox2.Image = null;
+                this.frontPictureBox.Image = null;
+                this.backPictureBox.Image = null;
 
                 // With no key, 0 is passed as the lookup key for both media sources.
-                DataSet amuletMedia = this.amuletManager.GetAmuletMediaList(this.key.HasValue ? this.key.Value : 0);
-                DataSet otherMedia = MediaHelper.GetMediaData(this.mediaFolder, (object)(this.key.HasValue ? this.key.Value : 0));
+                DataSet amuletMedia = new OleMediaManager(this.conn).GetDefaulfImageByKey(this.itemId.HasValue ? this.itemId.Value : 0);
+                DataSet otherMedia = MediaHelper.GetMediaData(this.session.MediaFolder, (object)(this.itemId.HasValue ? this.itemId.Value : 0));
 
                 // Each picture is loaded only when its media query returns exactly one row; with
                 // no match or several, the box stays empty.
@@ -319,7 +319,7 @@ namespace SolnoVan.Windows
                 {
                     DataRow media = amuletMedia.Tables[Constant.TABLE_MEDIA].Rows[0];
 
-                    this.pictureBox1.Image = MediaHelper.GetMediaFormFileSystem(string.Format(Constant.PATTERN_MEDIA_PATH, this.session.MediaFolder, AmuletHelper.GetFileNameTB(media[AmuletData.TABLE_MEDIA_FIELD_FILE_NM].ToString())));
+                    this.frontPictureBox.Image = MediaHelper.GetMediaFormFileSystem(string.Format(Constant.PATTERN_MEDIA_PATH, this.session.MediaFolder, AmuletHelper.GetFileNameTB(media[AmuletData.TABLE_MEDIA_FIELD_FILE_NM].ToString())));
 
                     media = null;
                 }
@@ -328,7 +328,7 @@ namespace SolnoVan.Windows
                 {
                     DataRow media = otherMedia.Tables[Constant.TABLE_MEDIA].Rows[0];
 
-                    this.pictureBox2.Image = MediaHelper.GetMediaFormFileSystem(string.Format(Constant.PATTERN_MEDIA_PATH, this.session.MediaFolder, AmuletHelper.GetFileNameTB(media[AmuletData.TABLE_MEDIA_FIELD_FILE_NM].ToString())));
+                    this.backPictureBox.Image = MediaHelper.GetMediaFormFileSystem(string.Format(Constant.PATTERN_MEDIA_PATH, this.session.MediaFolder, AmuletHelper.GetFileNameTB(media[AmuletData.TABLE_MEDIA_FIELD_FILE_NM].ToString())));
 
                     media = null;
                 }
@@ -350,21 +350,21 @@ namespace SolnoVan.Windows
 
         private void ShowAmuletUnitRent()
         {
-            if (this.dlgAmuletSale.ShowDialog(this.ds_amulet) == DialogResult.OK)
+            if (this.saleDialog.ShowDialog(this.reportDataSet) == DialogResult.OK)
             {
                 // The award table is cleared before the merge so the dialog result replaces the
                 // loaded row instead of being merged into it.
-                this.ds_amulet.Tables[Constant.TABLE_AWARD].Clear();
-                this.ds_amulet.Tables[Constant.TABLE_AWARD].Merge(this.dlgAmuletSale.Data.Tables[Constant.TABLE_AWARD]);
+                this.reportDataSet.Tables[Constant.TABLE_AWARD].Clear();
+                this.reportDataSet.Tables[Constant.TABLE_AWARD].Merge(this.saleDialog.Data.Tables[Constant.TABLE_AWARD]);
                 this.SetEditState(false);
             }
         }
 
         private void ShowAmuletAwardUpdate(DataRow row, int rowIndex)
         {
-            if (this.dlgAmuletAward.ShowDialog(row) == DialogResult.OK)
+            if (this.awardDialog.ShowDialog(row) == DialogResult.OK)
             {
-                DataRow rowAward = this.dlgAmuletAward.Row;
+                DataRow rowAward = this.awardDialog.Row;
                 DataRow rowTarget = null;
 
                 // A dialog row with no SEQ value counts as a new award and is appended; otherwise
@@ -372,13 +372,13 @@ namespace SolnoVan.Windows
                 // into the award list table.
                 if (rowAward[AmuletData.TABLE_AWARD_LIST_FIELD_SEQ] == DBNull.Value)
                 {
-                    rowTarget = this.ds_amulet.Tables[Constant.TABLE_AWARD_LIST].NewRow();
+                    rowTarget = this.reportDataSet.Tables[Constant.TABLE_AWARD_LIST].NewRow();
                 }
                 else
                 {
                     // The grid index is used directly as the table row index, so this relies on
                     // the grid showing the table rows in the same order.
-                    rowTarget = this.ds_amulet.Tables[Constant.TABLE_AWARD_LIST].Rows[rowIndex];
+                    rowTarget = this.reportDataSet.Tables[Constant.TABLE_AWARD_LIST].Rows[rowIndex];
                 }
 
                 rowTarget[AmuletData.TABLE_AWARD_LIST_FIELD_AWD_NM] = rowAward[AmuletData.TABLE_AWARD_LIST_FIELD_AWD_NM];
@@ -389,13 +389,13 @@ namespace SolnoVan.Windows
                 {
                     // The new row is added only after its fields are copied, so the table never
                     // holds a half-filled award row.
-                    this.ds_amulet.Tables[Constant.TABLE_AWARD_LIST].Rows.Add(rowTarget);
+                    this.reportDataSet.Tables[Constant.TABLE_AWARD_LIST].Rows.Add(rowTarget);
                 }
 
                 // The grid is marked as not in edit state even though the data table now has a
                 // pending change.
                 this.SetEditState(false);
-                this.SetButton(false);
+                this.SetEditState(false);
             }
         }
 

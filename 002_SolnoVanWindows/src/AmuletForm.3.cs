@@ -7,16 +7,13 @@ namespace SolnoVan.Windows
     using System.Windows.Forms;
 
     using SolnoVan.Common;
-    using SolnoVan.Report;
     using SolnoVan.Windows;    
     using SolnoVan.Sky;
 
     using SolnoVan.Helper;
-    using SolnoVan.Session;
 
     using SolnoVan.Manager;
 
-    using SolnoVan.ShareWindows;
     #endregion Namespaces
 
     public partial class AmuletForm : Form
@@ -34,64 +31,64 @@ namespace SolnoVan.Windows
             #region Get Data Row
             // Editing is taken as a non-zero key with exactly one loaded header row; any other
             // state, including a zero key, falls through to building a new row.
-            if (this.oa.HasValue
-                && this.oa.Value != 0
-                && this.rl.Tables[TradeHistosyForm.GetString(182639858)].Rows.Count == 1)
+            if (this.itemId.HasValue
+                && this.itemId.Value != 0
+                && this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].Rows.Count == 1)
             {
-                rowHeader = this.rl.Tables[TradeHistosyForm.GetString(182639858)].Rows[0];
+                rowHeader = this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].Rows[0];
             }
             else
             {
                 // The table is cleared first so the new row becomes its only row, keeping the
                 // one-row rule that the edit branch depends on.
-                this.rl.Tables[TradeHistosyForm.GetString(182639858)].Clear();
-                rowHeader = this.rl.Tables[TradeHistosyForm.GetString(182639858)].NewRow();
+                this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].Clear();
+                rowHeader = this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].NewRow();
             }
             #endregion Get Data Row
 
             #region Fill Row
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640024), this.rs);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640054), this.ph);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640053), this.oo);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640008), this.pj.LookupName);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640015), this.ok);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640337), this.tq);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640012), this.oi);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640052), this.ov);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640059), this.ou);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640340), this.tn);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640058), this.ot);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640014), this.pb);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640013), this.pa);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640024), this.purchaseCodeTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640054), this.materialLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640053), this.typeLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640008), this.patternLookup.LookupName);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640015), this.descriptionTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640337), this.teacherTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640012), this.normalRateTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640052), this.amuletDetailLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640059), this.originRateLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640340), this.participantLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640058), this.weightLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640014), this.flawTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640013), this.pieceDetailComboBox);
 
             // The buy and sale radio buttons map to one column; if neither is checked, that column
             // keeps whatever the row already held.
-            if (this.qv.Checked)
+            if (this.coinMRadioButton.Checked)
             {
                 UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640057), BuyType.Buy);
             }
-            else if (this.qu.Checked)
+            else if (this.coinRRadioButton.Checked)
             {
                 UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640057), BuyType.Sale);
             }
 
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640056), this.pe);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640063), this.pd);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639756), this.qp);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639795), this.qo);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639794), this.qn);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640051), this.qq);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640062), this.sc);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639793), this.tf);
-            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640338), this.th);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640056), this.documentDateTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640063), this.costLookup);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639756), this.processingRateTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639795), this.principalTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639794), this.paymentMethodTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640051), this.ctsCodeTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640062), this.shopPriceTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182639793), this.amountTextBox);
+            UIHelper.FillRow(rowHeader, TradeHistosyForm.GetString(182640338), this.annualNoteTextBox);
             #endregion Fill Row
 
             #region Add Row
             // Only a new row is added here; a row taken from the table is already attached, and
             // adding it again would throw.
-            if (!this.oa.HasValue || this.oa.Value == 0)
+            if (!this.itemId.HasValue || this.itemId.Value == 0)
             {
-                this.rl.Tables[TradeHistosyForm.GetString(182639858)].Rows.Add(rowHeader);
+                this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].Rows.Add(rowHeader);
             }
             #endregion Add Row
 
@@ -104,20 +101,20 @@ namespace SolnoVan.Windows
         /// </summary>
         private void SetUIGenuineType()
         {
-            this.og = SaleCtgForm.GetTradeOptionForm(this.nn, 430, 472);
+            this._HaveFrontOffice = SaleCtgForm.GetTradeOptionForm(this.session, 430, 472);
 
-            this.tm.ReadOnly = this.og;
+            this.runningNumberTextBox.ReadOnly = this._HaveFrontOffice;
 
             // When the option is set, the text box is read-only and shows a fixed text instead of
             // user input.
-            if (this.og == true)
+            if (this._HaveFrontOffice == true)
             {
-                this.tm.Text = TradeHistosyForm.GetString(182640344);
+                this.runningNumberTextBox.Text = TradeHistosyForm.GetString(182640344);
             }
 
-            this.rs.ReadOnly = this.og;
+            this.purchaseCodeTextBox.ReadOnly = this._HaveFrontOffice;
             // The grey control colour marks the code box as read-only; azure marks it as editable.
-            this.rs.BackColor = this.og ? SystemColors.Control : Color.Azure;
+            this.purchaseCodeTextBox.BackColor = this._HaveFrontOffice ? SystemColors.Control : Color.Azure;
         }
 
         /// <summary>
@@ -127,21 +124,21 @@ namespace SolnoVan.Windows
         private void EditAmuletCode()
         {
             #region Edit Amulet ID Set
-            if (this.og == true)
+            if (this._HaveFrontOffice == true)
             {
-                this.ph.Focus();
+                this.materialLookup.Focus();
 
                 // The caret is placed after the looked-up name only when a value is resolved, so
                 // focus does not select the whole name.
-                if (this.ph.LookupValue != null)
+                if (this.materialLookup.LookupValue != null)
                 {
-                    ((TextBoxBase)this.ph).SelectionStart = this.ph.LookupName.Length;
+                    ((TextBoxBase)this.materialLookup).SelectionStart = this.materialLookup.LookupName.Length;
                 }
                 return;
             }
             #endregion Edit Amulet ID Set
 
-            this.rs.Focus();
+            this.purchaseCodeTextBox.Focus();
         }
 
         /// <summary>
@@ -150,32 +147,32 @@ namespace SolnoVan.Windows
         /// </summary>
         private void ReadData()
         {
-            this.oe = true;
+            this._IsLoading = true;
 
             #region Populate
-            TradeHistosyForm.Populate(this.qh, 102, 120);
+            TradeHistosyForm.Populate(this.detailPanel, 102, 120);
 
-            TradeHistosyForm.Populate(this.qh, 965, 984);
+            TradeHistosyForm.Populate(this.detailPanel, 965, 984);
 
-            TradeHistosyForm.Populate(this.se, 18, 12);
+            TradeHistosyForm.Populate(this.infoPanel, 18, 12);
             #endregion Populate
 
             #region InitializeForm()
-            TradeHistosyForm.Populate(this.se, 814, 819);
+            TradeHistosyForm.Populate(this.infoPanel, 814, 819);
 
-            SaveAllConfirmDialog.FillComboBox(this.pa, GenuineType.BuySal, 257, 324);
+            SaveAllConfirmDialog.FillComboBox(this.pieceDetailComboBox, GenuineType.BuySal, 257, 324);
 
             // Buy is the default, so a new header always has one of the two radio buttons checked.
-            this.qv.Checked = true;
+            this.coinMRadioButton.Checked = true;
 
             // The date defaults to the database clock rather than the local machine clock.
-            this.pe.Value = UIHelper.GetCurrentDBDateTime();
+            this.documentDateTextBox.Value = UIHelper.GetCurrentDBDateTime();
 
-            this.pi.Image = (Image)AmuletHelper.GetBlankImage();
+            this.frontPictureBox.Image = (Image)AmuletHelper.GetBlankImage();
 
-            this.sq.Image = (Image)AmuletHelper.GetBlankImage();
+            this.backPictureBox.Image = (Image)AmuletHelper.GetBlankImage();
 
-            this.oe = false;
+            this._IsLoading = false;
             #endregion InitializeForm()
         }
 
@@ -188,7 +185,7 @@ namespace SolnoVan.Windows
             #region Validate
             if (this.IsDataChanged() == true)
             {
-                if (this.ShowConfirmDialog(1014, 978) == DialogResult.Cancel)
+                if (AmuletForm.ႥႳ(1014, 978) == DialogResult.Cancel)
                 {
                     return true;
                 }
@@ -210,19 +207,19 @@ namespace SolnoVan.Windows
             DataRow rowHeader = null;
             #endregion Initialize Parameter
 
-            #region ph
+            #region materialLookup
             // A resolved value means the entry already exists, so nothing is created; a null,
             // empty or whitespace-only name is skipped as well.
-            if (this.ph.LookupValue == null)
+            if (this.materialLookup.LookupValue == null)
             {
-                if (this.ph.LookupName != null)
+                if (this.materialLookup.LookupName != null)
                 {
-                    if (this.ph.LookupName.Trim().Length > 0)
+                    if (this.materialLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
-                        tblHeader = MasterInterfaceManager.MasterManager(this.np, MasterType.Temple).UpdateMasterRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640351)),
-                                        this.ph.LookupName);
+                        tblHeader = MasterInterfaceManager.MasterManager(this.conn, MasterType.Temple).UpdateMasterRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640351)),
+                                        this.materialLookup.LookupName);
 
                         // Only the first returned row is read, so the update call must return at
                         // least one row or this throws.
@@ -231,145 +228,145 @@ namespace SolnoVan.Windows
 
                         // The key column is passed as both the value and the third argument, and
                         // the other column supplies the display name.
-                        UIHelper.FillControl(this.ph,
+                        UIHelper.FillControl(this.materialLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182640054)],
                                                 rowHeader[TradeHistosyForm.GetString(182640031)],
                                                 rowHeader[TradeHistosyForm.GetString(182640054)]);
                     }
                 }
             }
-            #endregion ph
+            #endregion materialLookup
 
-            #region ov
-            if (this.ov.LookupValue == null)
+            #region amuletDetailLookup
+            if (this.amuletDetailLookup.LookupValue == null)
             {
-                if (this.ov.LookupName != null)
+                if (this.amuletDetailLookup.LookupName != null)
                 {
-                    if (this.ov.LookupName.Trim().Length > 0)
+                    if (this.amuletDetailLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
-                        tblHeader = MasterInterfaceManager.MasterManager(this.np, MasterType.Group).UpdateMasterRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640350)),
-                                        this.ov.LookupName);
+                        tblHeader = MasterInterfaceManager.MasterManager(this.conn, MasterType.Group).UpdateMasterRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640350)),
+                                        this.amuletDetailLookup.LookupName);
 
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182640350)].Rows[0];
                         #endregion Get Master Data def & data
 
-                        UIHelper.FillControl(this.ov,
+                        UIHelper.FillControl(this.amuletDetailLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182640052)],
                                                 rowHeader[TradeHistosyForm.GetString(182640031)],
                                                 rowHeader[TradeHistosyForm.GetString(182640052)]);
                     }
                 }
             }
-            #endregion ov
+            #endregion amuletDetailLookup
 
-            #region oo
-            if (this.oo.LookupValue == null)
+            #region typeLookup
+            if (this.typeLookup.LookupValue == null)
             {
-                if (this.oo.LookupName != null)
+                if (this.typeLookup.LookupName != null)
                 {
-                    if (this.oo.LookupName.Trim().Length > 0)
+                    if (this.typeLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
-                        tblHeader = this.nx.UpdateAjarnRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640349)),
-                                        this.oo.LookupName);
+                        tblHeader = this.oleAjarnManager.UpdateAjarnRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640349)),
+                                        this.typeLookup.LookupName);
 
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182640349)].Rows[0];
                         #endregion Get Master Data def & data
 
-                        UIHelper.FillControl(this.oo,
+                        UIHelper.FillControl(this.typeLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182640053)],
                                                 rowHeader[TradeHistosyForm.GetString(182640031)],
                                                 rowHeader[TradeHistosyForm.GetString(182640053)]);
                     }
                 }
             }
-            #endregion oo
+            #endregion typeLookup
 
-            #region pj
+            #region patternLookup
             // Unlike the other boxes, this one is not tested for a resolved value, so any
             // non-blank name is sent to the update even if it already matched an entry.
-            if (this.pj.LookupName != null)
+            if (this.patternLookup.LookupName != null)
             {
-                if (this.pj.LookupName != null)
+                if (this.patternLookup.LookupName != null)
                 {
-                    if (this.pj.LookupName.Trim().Length > 0)
+                    if (this.patternLookup.LookupName.Trim().Length > 0)
                     {
-                        this.nv.UpdateLookupRecord(this.pj.LookupName);
+                        this.oleAmuletManager.UpdateTempleNameRecord(this.patternLookup.LookupName);
                     }
                 }
             }
-            #endregion pj
+            #endregion patternLookup
 
-            #region ot
-            if (this.ot.LookupValue == null)
+            #region weightLookup
+            if (this.weightLookup.LookupValue == null)
             {
-                if (this.ot.LookupName != null)
+                if (this.weightLookup.LookupName != null)
                 {
-                    if (this.ot.LookupName.Trim().Length > 0)
+                    if (this.weightLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
-                        tblHeader = MasterInterfaceManager.MasterManager(this.np, MasterType.Material).UpdateMasterRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640348)),
-                                        this.ot.LookupName);
+                        tblHeader = MasterInterfaceManager.MasterManager(this.conn, MasterType.Material).UpdateMasterRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640348)),
+                                        this.weightLookup.LookupName);
 
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182640348)].Rows[0];
                         #endregion Get Master Data def & data
 
-                        UIHelper.FillControl(this.ot,
+                        UIHelper.FillControl(this.weightLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182640058)],
                                                 rowHeader[TradeHistosyForm.GetString(182640031)],
                                                 rowHeader[TradeHistosyForm.GetString(182640058)]);
                     }
                 }
             }
-            #endregion ot
+            #endregion weightLookup
 
-            #region ou
-            if (this.ou.LookupValue == null)
+            #region originRateLookup
+            if (this.originRateLookup.LookupValue == null)
             {
-                if (this.ou.LookupName != null)
+                if (this.originRateLookup.LookupName != null)
                 {
-                    if (this.ou.LookupName.Trim().Length > 0)
+                    if (this.originRateLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
-                        tblHeader = MasterInterfaceManager.MasterManager(this.np, MasterType.Category).UpdateMasterRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640323)),
-                                        this.ou.LookupName);
+                        tblHeader = MasterInterfaceManager.MasterManager(this.conn, MasterType.Category).UpdateMasterRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640323)),
+                                        this.originRateLookup.LookupName);
 
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182640323)].Rows[0];
                         #endregion Get Master Data def & data
 
-                        UIHelper.FillControl(this.ou,
+                        UIHelper.FillControl(this.originRateLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182640059)],
                                                 rowHeader[TradeHistosyForm.GetString(182640031)],
                                                 rowHeader[TradeHistosyForm.GetString(182640059)]);
                     }
                 }
             }
-            #endregion ou
+            #endregion originRateLookup
 
             #region Trader
-            if (this.pd.LookupValue == null)
+            if (this.costLookup.LookupValue == null)
             {
-                if (this.pd.LookupName != null)
+                if (this.costLookup.LookupName != null)
                 {
-                    if (this.pd.LookupName.Trim().Length > 0)
+                    if (this.costLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
                         // Traders use their own manager and their own key and name columns instead
                         // of the shared master manager.
-                        tblHeader = new OleTraderManager(this.np).UpdateTraderRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182639792)),
-                                        this.pd.LookupName);
+                        tblHeader = new OleTraderManager(this.conn).UpdateTraderRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182639792)),
+                                        this.costLookup.LookupName);
 
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182639792)].Rows[0];
                         #endregion Get Master Data def & data
 
                         #region Fill Trader
-                        UIHelper.FillControl(this.pd,
+                        UIHelper.FillControl(this.costLookup,
                                                 rowHeader[TradeHistosyForm.GetString(182639799)],
                                                 rowHeader[TradeHistosyForm.GetString(182639798)],
                                                 rowHeader[TradeHistosyForm.GetString(182639799)]);
@@ -380,18 +377,18 @@ namespace SolnoVan.Windows
             #endregion Trader
 
             #region Location
-            if (this.tn.LookupValue == null)
+            if (this.participantLookup.LookupValue == null)
             {
-                if (this.tn.LookupName != null)
+                if (this.participantLookup.LookupName != null)
                 {
-                    if (this.tn.LookupName.Trim().Length > 0)
+                    if (this.participantLookup.LookupName.Trim().Length > 0)
                     {
                         #region Get Master Data def & data
                         // The location manager is called through its base type, so the same update
                         // path as the other master types is used.
-                        tblHeader = ((MasterAbstractManager)new OleLocationManager(this.np)).UpdateMasterRecord(
-                                        AmuletHelper.GetDataSetSchema(this.np, TradeHistosyForm.GetString(182640322)),
-                                        this.tn.LookupName);
+                        tblHeader = ((MasterAbstractManager)new OleLocationManager(this.conn)).UpdateMasterRecord(
+                                        AmuletHelper.GetDataSetSchema(this.conn, TradeHistosyForm.GetString(182640322)),
+                                        this.participantLookup.LookupName);
 
                         #region Get Data Row
                         rowHeader = tblHeader.Tables[TradeHistosyForm.GetString(182640322)].Rows[0];
@@ -400,7 +397,7 @@ namespace SolnoVan.Windows
 
                         #region Fill Location
                         UIHelper.FillControl(
-                                    this.tn
+                                    this.participantLookup
                                     , rowHeader[TradeHistosyForm.GetString(182640340)]
                                     , rowHeader[TradeHistosyForm.GetString(182640031)]
                                     , rowHeader[TradeHistosyForm.GetString(182640340)]);
@@ -420,70 +417,70 @@ namespace SolnoVan.Windows
         /// </summary>
         private void ph_Leave(object sender, EventArgs e)
         {
-            this.ph.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 269, 319).Tables[0];
+            this.materialLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 269, 319).Tables[0];
         }
 
         private void ov_Leave(object sender, EventArgs e)
         {
-            this.ov.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 630, 581).Tables[0];
+            this.amuletDetailLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 630, 581).Tables[0];
         }
 
         private void oo_Leave(object sender, EventArgs e)
         {
-            this.oo.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 483, 471).Tables[0];
+            this.typeLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 483, 471).Tables[0];
         }
 
         private void pj_Leave(object sender, EventArgs e)
         {
-            this.pj.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 473, 492).Tables[0];
+            this.patternLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 473, 492).Tables[0];
         }
 
         private void ot_Leave(object sender, EventArgs e)
         {
-            this.ot.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 370, 324).Tables[0];
+            this.weightLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 370, 324).Tables[0];
         }
 
         private void ou_Leave(object sender, EventArgs e)
         {
-            this.ou.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 455, 496).Tables[0];
+            this.originRateLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 455, 496).Tables[0];
         }
 
         private void pd_Leave(object sender, EventArgs e)
         {
-            this.pd.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 290, 275).Tables[0];
+            this.costLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 290, 275).Tables[0];
         }
 
         private void tn_Leave(object sender, EventArgs e)
         {
-            this.tn.DataTable = TextViewlDialog.GetMasterFormSession(this.np, 785, 809).Tables[0];
+            this.participantLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 785, 809).Tables[0];
         }
 
         /// <summary>
         /// Reloads the stored record for the current key, replacing all loaded data, then marks the
         /// data unchanged so the change check starts clean.
         /// </summary>
-        private void cmdOK_Click()
+        private void LoadAmulet()
         {
             try
             {
-                if (this.oa.HasValue)
+                if (this.itemId.HasValue)
                 {
                     #region Read Table Schema
                     // Clearing before the merge stops rows from a previous record from mixing with
                     // the new one.
-                    this.rl.Clear();
-                    this.rl.Merge(this.nv.ReadAmuletRecord(this.oa.Value));
+                    this.reportDataSet.Clear();
+                    this.reportDataSet.Merge(this.oleAmuletManager.GetRecord(this.itemId.Value));
                     #endregion Read Table Schema
 
                     // After this, loaded rows count as unmodified, so IsDataChanged does not
                     // report the reload as an edit.
-                    this.rl.AcceptChanges();
+                    this.reportDataSet.AcceptChanges();
 
                     #region Get Data Row
                     // With no rows returned, the detail view is left as it was.
-                    if (this.qg.Rows.Count > 0)
+                    if (this.certifyGridView.Rows.Count > 0)
                     {
-                        this.ShowRowDetail(this.qg.Rows[0]);
+                        this.LoadAmuletTradeHistory(this.certifyGridView.Rows[0]);
                     }
                     #endregion Get Data Row
                 }
@@ -505,7 +502,7 @@ namespace SolnoVan.Windows
         /// </summary>
         private bool ShowRecord(string code)
         {
-            return this.ValidSave(this.nn, new string[] { code }, 43, 99);
+            return AmuletForm.ႥႣ(this.session, new string[] { code }, 43, 99);
         }
     }
 }

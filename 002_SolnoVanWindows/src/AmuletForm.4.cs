@@ -7,9 +7,7 @@ namespace SolnoVan.Windows {
     using System.Windows.Forms;
     using SolnoVan.Sky;
     using SolnoVan.Helper;
-    using SolnoVan.Resource;
     using SolnoVan.Manager;
-    using SolnoVan.Report.Windows;
 
     public partial class AmuletForm : Form {
         #region event Method
@@ -21,25 +19,25 @@ namespace SolnoVan.Windows {
             List<string> errors = new List<string>();
             {
                 // When og is set the code is generated on save, so an empty code box is accepted.
-                if (!og) {
-                    if (rs.Text.Trim().Length == 0) {
+                if (!_HaveFrontOffice) {
+                    if (purchaseCodeTextBox.Text.Trim().Length == 0) {
                         errors.Add(string.Format(
                             MessageSystem.MissData,
-                            os.Text));
+                            purchaseCodeLabel.Text));
                     }
                 }
 
                 // A lookup counts as filled if either an item is selected or a lookup name is set.
-                if (ph.SelectedItem == null && ph.LookupName == null) {
+                if (materialLookup.LookupValue == null && materialLookup.LookupName == null) {
                     errors.Add(string.Format(
                         MessageSystem.MissData,
-                        oq.Text));
+                        materialLabel.Text));
                 }
 
-                if (ov.SelectedItem == null && ov.LookupName == null) {
+                if (amuletDetailLookup.LookupValue == null && amuletDetailLookup.LookupName == null) {
                     errors.Add(string.Format(
                         MessageSystem.MissData,
-                        oz.Text));
+                        amuletDetailLabel.Text));
                 }
 
                 // All missing fields are gathered first so the user sees them in one dialog
@@ -72,43 +70,43 @@ namespace SolnoVan.Windows {
                 if (!this.ValidateInput()) {
                     return false;
                 }
-                this.ႭႰ();
-                this.ႰႥ();
+                this.SaveData();
+                this.SetHeaderRow();
             }
             else {
-                this.ႭႰ();
+                this.SaveData();
             }
 
             try {
                 // oe stays true while the saved record is reloaded into the controls; it is reset
                 // only on success, so a failing save leaves it true.
-                this.oe = true;
+                this._IsLoading = true;
                 string code;
-                if (og) {
-                    code = nv.GetNewAmuletCode();
+                if (_HaveFrontOffice) {
+                    code = oleAmuletManager.GetSequence();
                 }
                 else {
-                    code = rs.Text.Trim();
+                    code = purchaseCodeTextBox.Text.Trim();
                 }
 
                 // The duplicate check runs only on a validated save whose code text differs from
                 // ob, so re-saving a record under its unchanged code never reports itself as a
                 // duplicate; a generated code (og) is checked too when the text changed.
-                if (checkInput && ob != rs.Text && nv.IsDuplicateCode(code)) {
+                if (checkInput && msg != purchaseCodeTextBox.Text && oleAmuletManager.IsCodeDuplicate(code)) {
                     this.ShowDuplicateCodeMessage();
                     return false;
                 }
 
                 // The saved DataSet returns the stored row, whose key becomes the current record
                 // id oa before reloading.
-                DataSet saved = nv.Save(rl);
+                DataSet saved = oleAmuletManager.UpdateRecord(reportDataSet);
                 DataRow row = saved.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
-                oa = (int)row[TradeHistosyForm.ႰႥ(182639857)];
-                this.ႭႭ();
-                this.ႰႤ();
-                this.Ⴀ(false);
+                itemId = (int)row[TradeHistosyForm.ႰႥ(182639857)];
+                this.LoadAmulet();
+                this.RefreshData();
+                this.SetEditState(false);
                 saved = null;
-                this.oe = false;
+                this._IsLoading = false;
             }
             catch (OleDbException ex) {
                 // -2147217900 is the HRESULT the OLE DB provider returns here; only that code
@@ -139,7 +137,7 @@ namespace SolnoVan.Windows {
         private void ShowDuplicateCodeMessage()
         {
             string message;
-            if (og) {
+            if (_HaveFrontOffice) {
                 message = MessageSystem.FailToAmuletCodeDuplicate2;
             }
             else {
@@ -160,7 +158,7 @@ namespace SolnoVan.Windows {
             bool result = true;
             // A stored record is refused for deletion while of is set, and no confirmation is
             // shown.
-            if (oa.HasValue && of) {
+            if (itemId.HasValue && _IsAllowEditRecordOnly) {
                 ShareMessageDialog.Show(
                     TradeHistosyForm.ႰႥ(182640320),
                     TradeHistosyForm.ႰႥ(182640327),
@@ -170,32 +168,32 @@ namespace SolnoVan.Windows {
                 return false;
             }
 
-            if (oa.HasValue) {
+            if (itemId.HasValue) {
                 if (ShareMessageDialog.ShowConfirm(
                     MessageSystem.DeleteDataHeader,
-                    string.Format(MessageSystem.DeleteData, rs.Text),
+                    string.Format(MessageSystem.DeleteData, purchaseCodeTextBox.Text),
                     this.Text) == DialogResult.OK) {
                     try {
                         int nextId = 0;
                         // The following id is fetched before the delete, since the deleted id can
                         // no longer be used to find its neighbour.
-                        nextId = nv.GetNextId(oa.Value, true);
-                        nv.Delete(oa.Value, nn.UserName);
+                        nextId = oleAmuletManager.GetRecord(itemId.Value, true);
+                        oleAmuletManager.DeleteRecord(itemId.Value, session.MediaFolder);
                         // rh is clicked after deletion, and the next record is loaded only if ႭႠ
                         // returns false.
-                        rh.PerformClick();
+                        editButton.PerformClick();
 
                         // Zero or less means no further record exists, so the form is left as rh
                         // left it.
                         if (nextId > 0) {
-                            if (!this.ႭႠ()) {
-                                this.ႰႭ();
-                                oa = nextId;
-                                this.oe = true;
-                                this.ႭႭ();
-                                this.ႰႤ();
-                                this.Ⴀ(false);
-                                this.oe = false;
+                            if (!this.ItemHighlight()) {
+                                this.ActivateForm();
+                                itemId = nextId;
+                                this._IsLoading = true;
+                                this.LoadAmulet();
+                                this.RefreshData();
+                                this.SetEditState(false);
+                                this._IsLoading = false;
                             }
                         }
                     }
@@ -220,13 +218,13 @@ namespace SolnoVan.Windows {
         {
             bool result = true;
             // Only a record that has been stored can be copied; with no id nothing happens.
-            if (oa.HasValue) {
+            if (itemId.HasValue) {
                 if (ShareMessageDialog.ShowConfirm(
                     TradeHistosyForm.ႰႥ(182640326),
                     TradeHistosyForm.ႰႥ(182640325),
                     this.Text) == DialogResult.OK) {
                     try {
-                        DataRow row = rl.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
+                        DataRow row = reportDataSet.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
                         // These columns are cleared in the loaded row so the copy is saved without
                         // them, and SaveData then reads the new id back into oa.
                         row[TradeHistosyForm.ႰႥ(182639749)] = DBNull.Value;
@@ -265,30 +263,30 @@ namespace SolnoVan.Windows {
 
             // When the second amount is empty it is filled with nn.CreditCardRate, which raises
             // the change events again.
-            if (!qo.IsValidValue) {
-                UIHelper.FillControl(qo,
-                    nn.CreditCardRate);
+            if (!principalTextBox.IsValidValue) {
+                UIHelper.FillControl(principalTextBox,
+                    session.DfltBankCost);
             }
 
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         private void Amount_Changed(object sender, EventArgs e)
         {
             this.CalculateTotal();
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         private void Amount2_Changed(object sender, EventArgs e)
         {
             this.CalculateTotal();
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         private void Amount3_Changed(object sender, EventArgs e)
         {
             this.CalculateTotal();
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         /// <summary>
@@ -298,11 +296,11 @@ namespace SolnoVan.Windows {
         private void CalculateTotal()
         {
             decimal total = 0;
-            total = (total + ((qp.IsValidValue) ? qp.Value : 0));
-            total = (total + ((qo.IsValidValue) ? qo.Value : 0));
-            total = (total + ((qn.IsValidValue) ? qn.Value : 0));
-            total = (total + ((tf.IsValidValue) ? tf.Value : 0));
-            qi.Value = total;
+            total = (total + ((processingRateTextBox.IsValidValue) ? processingRateTextBox.Value : 0));
+            total = (total + ((principalTextBox.IsValidValue) ? principalTextBox.Value : 0));
+            total = (total + ((paymentMethodTextBox.IsValidValue) ? paymentMethodTextBox.Value : 0));
+            total = (total + ((amountTextBox.IsValidValue) ? amountTextBox.Value : 0));
+            remarkAmountTextBox.Value = total;
         }
 
         private void PreviousButton_Click(object sender, EventArgs e)
@@ -319,19 +317,19 @@ namespace SolnoVan.Windows {
         {
             int targetId;
 
-            if (oa.HasValue) {
+            if (itemId.HasValue) {
                 try {
-                    targetId = nv.GetNextId(oa.Value, forward);
+                    targetId = oleAmuletManager.GetRecord(itemId.Value, forward);
                     // A target of zero or less, or ႭႠ returning true, leaves the current record
                     // loaded and runs ႭႼ forward or ႤႠ backward.
-                    if (targetId > 0 && !this.ႭႠ()) {
-                        this.ႰႭ();
-                        oa = targetId;
-                        this.oe = true;
-                        this.ႭႭ();
-                        this.ႰႤ();
-                        this.Ⴀ(false);
-                        this.oe = false;
+                    if (targetId > 0 && !this.ItemHighlight()) {
+                        this.ActivateForm();
+                        itemId = targetId;
+                        this._IsLoading = true;
+                        this.LoadAmulet();
+                        this.RefreshData();
+                        this.SetEditState(false);
+                        this._IsLoading = false;
                     }
                     else {
                         if (forward) {
@@ -366,27 +364,27 @@ namespace SolnoVan.Windows {
 
         private void ShortcutRh_Click(object sender, EventArgs e)
         {
-            rh.PerformClick();
+            editButton.PerformClick();
         }
 
         private void ShortcutRd_Click(object sender, EventArgs e)
         {
-            rd.PerformClick();
+            cancelButton.PerformClick();
         }
 
         private void ShortcutRc_Click(object sender, EventArgs e)
         {
-            rc.PerformClick();
+            addButton.PerformClick();
         }
 
         private void ShortcutRe_Click(object sender, EventArgs e)
         {
-            re.PerformClick();
+            confirmButton.PerformClick();
         }
 
         private void ShortcutPk_Click(object sender, EventArgs e)
         {
-            pk.PerformClick();
+            sellerBuyerButton.PerformClick();
         }
 
         #region Print Button
@@ -417,7 +415,7 @@ namespace SolnoVan.Windows {
         private void FirstPaymentType_CheckedChanged(object sender, EventArgs e)
         {
             this.UpdatePaymentControls();
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         private void SecondPaymentType_CheckedChanged(object sender, EventArgs e)
@@ -426,11 +424,11 @@ namespace SolnoVan.Windows {
 
             // Today's date is filled in only for a new record whose date box is still empty, so a
             // stored date is never overwritten.
-            if (qv.Checked && !oa.HasValue && !pe.IsValidValue) {
-                pe.Value = DateTime.Today;
+            if (coinMRadioButton.Checked && !itemId.HasValue && !documentDateTextBox.IsValidValue) {
+                documentDateTextBox.Value = DateTime.Today;
             }
 
-            this.Ⴄ(sender, e);
+            this.Control_ValueChanged(sender, e);
         }
 
         /// <summary>
@@ -441,36 +439,36 @@ namespace SolnoVan.Windows {
         private void UpdatePaymentControls()
         {
             Color backColor;
-            if (qu.Checked) {
+            if (coinRRadioButton.Checked) {
                 backColor = UIHelper.ReadOnlyColor;
             }
             else {
                 backColor = SystemColors.Window;
             }
 
-            pd.Clear();
-            pd.Enabled = !qu.Checked;
-            pd.BackColor = backColor;
+            costLookup.Clear();
+            costLookup.Enabled = !coinRRadioButton.Checked;
+            costLookup.BackColor = backColor;
 
-            qp.Clear();
-            qp.Enabled = !qu.Checked;
-            qp.BackColor = backColor;
+            processingRateTextBox.Clear();
+            processingRateTextBox.Enabled = !coinRRadioButton.Checked;
+            processingRateTextBox.BackColor = backColor;
 
-            pe.Clear();
-            pe.Enabled = !qu.Checked;
-            pe.BackColor = backColor;
+            documentDateTextBox.Clear();
+            documentDateTextBox.Enabled = !coinRRadioButton.Checked;
+            documentDateTextBox.BackColor = backColor;
 
-            qq.Clear();
-            qq.Enabled = !qu.Checked;
-            qq.BackColor = backColor;
+            ctsCodeTextBox.Clear();
+            ctsCodeTextBox.Enabled = !coinRRadioButton.Checked;
+            ctsCodeTextBox.BackColor = backColor;
 
-            qo.Clear();
-            qo.Enabled = !qu.Checked;
-            qo.BackColor = backColor;
+            principalTextBox.Clear();
+            principalTextBox.Enabled = !coinRRadioButton.Checked;
+            principalTextBox.BackColor = backColor;
 
-            qn.Clear();
-            qn.Enabled = !qu.Checked;
-            qn.BackColor = backColor;
+            paymentMethodTextBox.Clear();
+            paymentMethodTextBox.Enabled = !coinRRadioButton.Checked;
+            paymentMethodTextBox.BackColor = backColor;
         }
 
         /// <summary>Show the print preview of the current record.</summary>
@@ -483,8 +481,8 @@ namespace SolnoVan.Windows {
 
             try {
                 PreviewDocDialog previewDialog = new PreviewDocDialog(
-                    nn,
-                    nw.GetPrintData(nn.CompanyCode, oa.Value),
+                    session,
+                    oleSlipManager.GetAmuletSlip(itemId.Value),
                     title);
                 try {
                     previewDialog.ShowDialog();

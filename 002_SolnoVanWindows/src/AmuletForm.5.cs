@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 
 using SolnoVan.Data;
-using SolnoVan.Util;
 using SolnoVan.Manager;
-using SolnoVan.AppClient;
 using SolnoVan.Sky;
 
 namespace SolnoVan.Windows
@@ -33,22 +31,22 @@ namespace SolnoVan.Windows
 
 			try
 			{
-				amuletID = AmuletShowDialog.ႳႨ(this.nv, 486, 504);
+				amuletID = AmuletShowDialog.ႳႨ(this.oleAmuletManager, 486, 504);
 				// Zero or a negative ID means no card was picked, and the current card is left
 				// untouched.
 				if (amuletID > 0)
 				{
 					// The new card loads only when ႭႠ() returns false.
-					if (this.ႭႠ() == false)
+					if (this.ItemHighlight() == false)
 					{
-						this.ႰႭ();
-						this.oa = amuletID;
+						this.ActivateForm();
+						this.itemId = amuletID;
 						// oe is true only while the load steps run and is reset right after them.
-						this.oe = true;
-						this.ႭႭ();
-						this.ႰႤ();
-						this.Ⴀ(false);
-						this.oe = false;
+						this._IsLoading = true;
+						this.LoadAmulet();
+						this.RefreshData();
+						this.SetEditState(false);
+						this._IsLoading = false;
 					}
 				}
 			}
@@ -68,20 +66,20 @@ namespace SolnoVan.Windows
 
 			try
 			{
-				amuletID = AmuletShowDialog.ႳႨ(this.nv, 768, 799);
+				amuletID = AmuletShowDialog.ႳႨ(this.oleAmuletManager, 768, 799);
 				if (amuletID > 0)
 				{
 					// The same checks and load order as OpenAmulet apply. Only the dialog
 					// arguments and the error code differ.
-					if (this.ႭႠ() == false)
+					if (this.ItemHighlight() == false)
 					{
-						this.ႰႭ();
-						this.oa = amuletID;
-						this.oe = true;
-						this.ႭႭ();
-						this.ႰႤ();
-						this.Ⴀ(false);
-						this.oe = false;
+						this.ActivateForm();
+						this.itemId = amuletID;
+						this._IsLoading = true;
+						this.LoadAmulet();
+						this.RefreshData();
+						this.SetEditState(false);
+						this._IsLoading = false;
 					}
 				}
 			}
@@ -105,48 +103,48 @@ namespace SolnoVan.Windows
 			bool	isValidView;
 			DataSet dtsAmulet;
 			
-			if (this.ႭႤ() == false)
+			if (this.ValidateInput() == false)
 			{
 				return;
 			}
 
-			this.ႭႰ();
-			this.ႰႥ();
-			isValidView = this.Ⴀ();
+			this.SaveData();
+			this.SetHeaderRow();
+			isValidView = this._IsInAddEditMode;
 			isSuccess = false;
-			this.Ⴀ(false);
-			dtsAmulet = CollectionForm.ႭႰ(this.rl, 565, 519);
+			this.SetEditState(false);
+			dtsAmulet = CollectionForm.ႭႰ(this.reportDataSet, 565, 519);
 
-			if (this.nt.ShowDialog(dtsAmulet,
-				AmuletSaveAllDialog.Ⴗ(this.rs, 99, 74),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.ph, 996, 977), this.ႷႨ(this.ph, 475, 495), 147, 236),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.ov, 489, 476), this.ႷႨ(this.ov, 833, 885), 279, 360),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.oo, 614, 595), this.ႷႨ(this.oo, 84, 96), 142, 241),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.ot, 570, 527), this.ႷႨ(this.ot, 9, 61), 651, 756),
-				UIHelper.CodeNameFormat(this.ou.LookupCode, this.ou.LookupName),
-				UIHelper.CodeNameFormat(this.pd.LookupCode, this.pd.LookupName)) == DialogResult.OK)
+			if (this.saveDialog.ShowDialog(dtsAmulet,
+				AmuletSaveAllDialog.Ⴗ(this.purchaseCodeTextBox, 99, 74),
+				AmuletListForm.ႳႥ(this.ႷႨ(this.materialLookup, 996, 977), this.ႷႨ(this.materialLookup, 475, 495), 147, 236),
+				AmuletListForm.ႳႥ(this.ႷႨ(this.amuletDetailLookup, 489, 476), this.ႷႨ(this.amuletDetailLookup, 833, 885), 279, 360),
+				AmuletListForm.ႳႥ(this.ႷႨ(this.typeLookup, 614, 595), this.ႷႨ(this.typeLookup, 84, 96), 142, 241),
+				AmuletListForm.ႳႥ(this.ႷႨ(this.weightLookup, 570, 527), this.ႷႨ(this.weightLookup, 9, 61), 651, 756),
+				UIHelper.CodeNameFormat(this.originRateLookup.LookupCode, this.originRateLookup.LookupName),
+				UIHelper.CodeNameFormat(this.costLookup.LookupCode, this.costLookup.LookupName)) == DialogResult.OK)
 			{
 				// Ⴄ(false) is applied only when a card is open.
-				if (this.oa.HasValue == true)
+				if (this.itemId.HasValue == true)
 				{
-					this.Ⴄ(false);
+					this.SetEditState(false);
 				}
 
 				isSuccess = true;
 				// The form switches to the key the dialog reports as last saved. The card loaded
 				// earlier is not used.
-				this.ActivateForm(this.nt.LastAmuletKey);
+				this.ActivateForm(this.saveDialog.LastAmuletKey);
 			}
 
 			// On cancel the view returns to the state it had before saving. After a confirmed save
 			// it stays at Ⴀ(false).
 			if (isSuccess == false)
 			{
-				this.Ⴀ(isValidView);
+				this.SetEditState(isValidView);
 				return;
 			}
 
-			this.Ⴀ(false);
+			this.SetEditState(false);
 		}
 
 
@@ -157,15 +155,15 @@ namespace SolnoVan.Windows
 		/// <param name="e"></param>
 		private void btnRemarks_Click(object sender, EventArgs e)
 		{
-			this.nu.TextDetail = AmuletSaveAllDialog.Ⴗ(this.oi, 551, 526);
+			this.textDialog.TextDetail = AmuletSaveAllDialog.Ⴗ(this.normalRateTextBox, 551, 526);
 
-			this.nu.ShowDialog(AmuletSaveAllDialog.Ⴗ(this.oj, 652, 677));
+			this.textDialog.ShowDialog(AmuletSaveAllDialog.Ⴗ(this.normalRateLabel, 652, 677));
 			// The dialog's text is written back to the box even if the dialog was dismissed.
-			AmuletListForm.ႷႰ(this.oi, this.nu.TextDetail, 978, 1023);
+			AmuletListForm.ႷႰ(this.normalRateTextBox, this.textDialog.TextDetail, 978, 1023);
 			// With a card open, clicking rc acts on the edited remarks right away.
-			if (this.oa.HasValue == true)
+			if (this.itemId.HasValue == true)
 			{
-				this.rc.PerformClick();
+				this.addButton.PerformClick();
 			}
 		}
 
@@ -182,9 +180,9 @@ namespace SolnoVan.Windows
 		private void FocusRemarks()
 		{
 			// The text is selected only when the focus call reports true.
-			if (TradeHistosyForm.ႭႠ(this.oi, 515, 625) == true)
+			if (TradeHistosyForm.ႭႠ(this.normalRateTextBox, 515, 625) == true)
 			{
-				this.oi.SelectAll();
+				this.normalRateTextBox.SelectAll();
 			}
 		}
 
@@ -194,14 +192,14 @@ namespace SolnoVan.Windows
 		private void FocusCustomerLookup_Handler(object sender, EventArgs e)
 		{
 			// Every focus handler calls Ⴄ first and then moves focus to its own target.
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.ov, 650, 763);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.amuletDetailLookup, 650, 763);
 		}
 
 		private void FocusSchemeLookup_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.oo, 71, 54);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.typeLookup, 71, 54);
 		}
 
 		private void ProjectLookup_Changed(object sender, EventArgs e)
@@ -211,15 +209,15 @@ namespace SolnoVan.Windows
 
 			// Both dependent lookups are emptied first, so entries from the previous code never
 			// remain. They also stay empty when no code is chosen.
-			AmuletListForm.ႳႠ(this.pj, 237, 252);
-			AmuletListForm.ႳႠ(this.ot, 481, 496);
+			AmuletListForm.ႳႠ(this.patternLookup, 237, 252);
+			AmuletListForm.ႳႠ(this.weightLookup, 481, 496);
 
 			// The rows are only fetched when oo holds a value.
-			if (global::Ⴗ.Ⴀ.Ⴜ(this.oo, 960, 982) != null)
+			if (global::Ⴗ.Ⴀ.Ⴜ(this.typeLookup, 960, 982) != null)
 			{
 				myEnumerator = this.ႷႠ(AmuletWindowMenuForm.Ⴜ(AmuletListForm.ႥႷ(SaleDialog.ႷႨ(
-					AwardDialog.ႳႳ(new OleAmuletManager(this.np), 
-									TradeHistosyForm.ႤႥ(global::Ⴗ.Ⴀ.Ⴜ(this.oo, 587, 605), 373, 292), 77, 50), 187, 228), 0, 476, 449), 216, 153), 656, 649);
+					AwardDialog.ႳႳ(new OleAmuletManager(this.conn), 
+									TradeHistosyForm.ႤႥ(global::Ⴗ.Ⴀ.Ⴜ(this.typeLookup, 587, 605), 373, 292), 77, 50), 187, 228), 0, 476, 449), 216, 153), 656, 649);
 				// This matches foreach: the enumerator is disposed even if filling a control
 				// throws.
 				try
@@ -227,12 +225,12 @@ namespace SolnoVan.Windows
 					while (myEnumerator.MoveNext() == true)
 					{
 						row = (DataRow)myEnumerator.Current;
-						UIHelper.FillControl(this.pj, TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 437, 498),
+						UIHelper.FillControl(this.patternLookup, TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 437, 498),
 							TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 148, 211),
 							TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 901, 962));
 
 						// The same column fills both the first and third arguments.
-						UIHelper.FillControl(this.ot, row[TradeHistosyForm.ႰႥ(182640058)],
+						UIHelper.FillControl(this.weightLookup, row[TradeHistosyForm.ႰႥ(182640058)],
 							row[TradeHistosyForm.ႰႥ(182640346)], row[TradeHistosyForm.ႰႥ(182640058)]);
                     }
 				}
@@ -245,44 +243,44 @@ namespace SolnoVan.Windows
 			}
 
 			// Focus moves to ok whether or not any rows were found.
-			this.Ⴄ(sender, e);
-			this.ok.Focus();
+			this.Control_ValueChanged(sender, e);
+			this.descriptionTextBox.Focus();
         }
 
 		private void FocusExtraSaleLookup_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.ot, 139, 250);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.weightLookup, 139, 250);
 		}
 
 		private void FocusDueTextBox_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.ok, 843, 826);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.descriptionTextBox, 843, 826);
 		}
 
 		private void FocusDiscountTextBox_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.tq, 906, 1019);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.teacherTextBox, 906, 1019);
 		}
 
 		private void FocusRemarksTextBox_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.oi, 572, 589);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.normalRateTextBox, 572, 589);
 		}
 
 		private void FocusCustomerIdTextBox_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.qq, 546, 595);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.ctsCodeTextBox, 546, 595);
 		}
 
 		private void FocusListComboBox_Handler(object sender, EventArgs e)
 		{
-			this.Ⴄ(sender, e);
-			TradeHistosyForm.ႭႠ(this.pa, 16, 97);
+			this.Control_ValueChanged(sender, e);
+			TradeHistosyForm.ႭႠ(this.pieceDetailComboBox, 16, 97);
 		}
 		#endregion
 
@@ -300,8 +298,8 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.nn, TextViewlDialog.ႷႥ(this.nw, 
-					SaleCtgForm.ႳႨ(this.nn, 121, 123), this.oa.Value, 352, 298), 
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
+					SaleCtgForm.ႳႨ(this.session, 121, 123), this.itemId.Value, 352, 298), 
 					TradeHistosyForm.ႰႥ(182640334));
 				using (previewDocDialog)
 				{
@@ -328,8 +326,8 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.nn, TextViewlDialog.ႷႥ(this.nw, 
-					SaleCtgForm.ႳႨ(this.nn, 990, 988), this.oa.Value, 372, 318), 
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
+					SaleCtgForm.ႳႨ(this.session, 990, 988), this.itemId.Value, 372, 318), 
 					TradeHistosyForm.ႰႥ(182640333));
 				using (previewDocDialog)
 				{
@@ -356,8 +354,8 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.nn, TextViewlDialog.ႷႥ(this.nw, 
-					SaleCtgForm.ႳႨ(this.nn, 825, 827), this.oa.Value, 659, 728), 
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
+					SaleCtgForm.ႳႨ(this.session, 825, 827), this.itemId.Value, 659, 728), 
 					TradeHistosyForm.ႰႥ(182640332));
 				using (previewDocDialog)
 				{
@@ -380,9 +378,9 @@ namespace SolnoVan.Windows
 			if (disposing)
 			{
 				// oh is released only on an explicit dispose, and only if it was created.
-				if (this.oh != null) 
+				if (this.components != null) 
 				{
-					this.oh.Dispose();
+					this.components.Dispose();
 				}
 			}
 

@@ -643,7 +643,7 @@ namespace SolnoVan.Windows
             this.createDateColumn,
             this.amuletNoColumn,
             this.certifyColumn});
-            this.certifyGridView.DataMember = "RequestCertifyResult";
+            this.certifyGridView.DataMember = "tbl_Award";
             this.certifyGridView.DataSource = this.reportDataSet;
             this.certifyGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.certifyGridView.Location = new System.Drawing.Point(0, 27);
@@ -656,35 +656,35 @@ namespace SolnoVan.Windows
             // 
             // statusColumn
             // 
-            this.statusColumn.DataPropertyName = "Amulet_Status";
+            this.statusColumn.DataPropertyName = "CaptionCustomer";
             this.statusColumn.FillWeight = 150F;
             this.statusColumn.HeaderText = "ค่าAmuletNo";
             this.statusColumn.Name = "sk";
             // 
             // idnoColumn
             // 
-            this.idnoColumn.DataPropertyName = "Idno";
+            this.idnoColumn.DataPropertyName = "Customer";
             this.idnoColumn.FillWeight = 50F;
             this.idnoColumn.HeaderText = "Amulet_Certify";
             this.idnoColumn.Name = "sl";
             // 
             // createDateColumn
             // 
-            this.createDateColumn.DataPropertyName = "Create_Date";
+            this.createDateColumn.DataPropertyName = "DiscountDate";
             this.createDateColumn.FillWeight = 50F;
             this.createDateColumn.HeaderText = "Amulet_Status";
             this.createDateColumn.Name = "sm";
             // 
             // amuletNoColumn
             // 
-            this.amuletNoColumn.DataPropertyName = "ค่าAmuletNo";
+            this.amuletNoColumn.DataPropertyName = "amt_Amulet_Key";
             this.amuletNoColumn.HeaderText = "ค่าAmuletNo";
             this.amuletNoColumn.Name = "sn";
             this.amuletNoColumn.Visible = false;
             // 
             // certifyColumn
             // 
-            this.certifyColumn.DataPropertyName = "Amulet_Certify";
+            this.certifyColumn.DataPropertyName = "amt_Key";
             this.certifyColumn.HeaderText = "Amulet_Certify";
             this.certifyColumn.Name = "so";
             this.certifyColumn.Visible = false;
@@ -703,29 +703,29 @@ namespace SolnoVan.Windows
             this.statusDataColumn,
             this.idnoDataColumn,
             this.createDateDataColumn});
-            this.requestCertifyResultTable.TableName = "RequestCertifyResult";
+            this.requestCertifyResultTable.TableName = "tbl_Award";
             // 
             // amuletNoDataColumn
             // 
-            this.amuletNoDataColumn.ColumnName = "ค่าAmuletNo";
+            this.amuletNoDataColumn.ColumnName = "amt_Amulet_Key";
             this.amuletNoDataColumn.DataType = typeof(int);
             // 
             // certifyDataColumn
             // 
-            this.certifyDataColumn.ColumnName = "Amulet_Certify";
+            this.certifyDataColumn.ColumnName = "amt_Key";
             this.certifyDataColumn.DataType = typeof(int);
             // 
             // statusDataColumn
             // 
-            this.statusDataColumn.ColumnName = "Amulet_Status";
+            this.statusDataColumn.ColumnName = "CaptionCustomer";
             // 
             // idnoDataColumn
             // 
-            this.idnoDataColumn.ColumnName = "Idno";
+            this.idnoDataColumn.ColumnName = "Customer";
             // 
             // createDateDataColumn
             // 
-            this.createDateDataColumn.ColumnName = "Create_Date";
+            this.createDateDataColumn.ColumnName = "DiscountDate";
             this.createDateDataColumn.DataType = typeof(System.DateTime);
             // 
             // latestToolStrip
@@ -1773,6 +1773,7 @@ namespace SolnoVan.Windows
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "AmuletForm";
             this.Activated += new System.EventHandler(this.AmuletForm_Activated);
+            this.Load += new System.EventHandler(this.AmuletForm_Load);
             this.Shown += new System.EventHandler(this.AmuletForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.frontPictureBox)).EndInit();
             this.nameToolStrip.ResumeLayout(false);

@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-using BaseThread;
 using SolnoVan.Sky;
 using SolnoVan.Common;
 
 
 using SolnoVan.Manager;
 using SolnoVan.Helper;
-using SolnoVan.ShareOleManager;
 
 namespace SolnoVan.Windows
 {
@@ -46,143 +44,143 @@ namespace SolnoVan.Windows
         private bool _HaveFrontOffice;
 
         private System.ComponentModel.IContainer components;
-        private TextBox txtItemNo;
-        private Label lblItemNo;
-        private TextBox txtBarcode;
-        private Label lblBarcode;
-        private Label lblExpDate;
-        private SmartLookup lkAmt;
-        private Label lblIssDate;
-        private Label lblBuyBudget;
-        private Label lblAmtBuy;
-        private SmartLookup lkAmtBuy;
-        private SmartLookup lkAmuletType;
-        private SmartLookup lkAmuletOwner;
-        private Label lblMaterial;
-        private Label lblOwnerName;
-        private Label lblMCDate;
-        private Label lblAmuletOwner;
-        private ComboBox cboTransType;
-        private CurrencyTextBox txtPrice;
-        private Label lblPrice;
-        private SmartLookup lkAmuletCore;
-        private DateTimeTextBox txtIssDate;
-        private Label lblBrownSheet;
-        private Label lblBGRibbon;
-        private SmartLookup lkShopCustomer;
-        private PictureBox pbAmuletImage;
-        private SmartLookup lkMobilePhone;
-        private Button btnInsertImage;
-        private Label lblCredit;
-        private Label lblAge;
-        private Label lblRewardDate;
-        private TextBox txtRewardNote;
-        private SmartLookup lkForLease;
-        private DateTimeTextBox txtRewardDate;
-        private Label lblRewardNote;
-        private Label lblRewardSign;
-        private Label lblRewardAmt;
-        private CurrencyTextBox txtRewardAmt;
-        private CurrencyTextBox txtSale;
-        private CurrencyTextBox txtOpCost;
-        private CurrencyTextBox txtProfit;
-        private Label lblIntRate;
-        private CurrencyTextBox txtIntRate;
-        private Label lblForWeek;
-        private ToolStrip tsListComplex;
-        private ToolStripButton btnList;
-        private ToolStripButton btnList2;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripSeparator toolStripSeparator1;
-        private DataGridView gridView;
-        private Panel panelParent;
-        private CurrencyTextBox txtDuePawn;
-        private Label lblDueMoney;
-        private Label lblDueInterest;
-        private Label lblDue;
-        private Label lblDuePawn;
-        private CurrencyTextBox txtDueMoney;
-        private CurrencyTextBox txtDueInterest;
-        private CurrencyTextBox txtDue;
-        private TextBox txtAmorim;
-        private RadioButton rdoSale;
-        private RadioButton rdoPawn;
-        private RadioButton rdoBuy;
-        private RadioButton rdoAward;
-        private RadioButton rdoBooking;
-        private ToolStripButton btnPrint;
-        private ToolStrip tsSmallTool;
-        private ToolStripLabel toolButton;
-        private ToolStripButton btnAccessRight;
-        private ToolStripButton btnRevisePrice;
-        private ToolStripSeparator toolStripSeparator2;
-        private Button btnSave;
-        private Button btnDelete;
-        private Button btnCancel;
-        private Button btnRegenerate;
-        private Button btnAmuletEdit;
-        private Button btnCreate;
-        private Panel editPanel;
-        private ToolStripSeparator toolStripSeparator3;
-        private Label lblTitle;
-        private DataSet dataSet;
-        private DataTable dataTable;
-        private DataColumn dataColumn;
-        private DataColumn dataColumn1;
-        private DataColumn dataColumn2;
-        private DataColumn dataColumn3;
-        private DataColumn dataColumn4;
-        private TextBox txtSlipNo;
-        private ToolStrip tsJob;
-        private ToolStripSplitButton btnProcedure;
-        private ToolStripMenuItem reviewMedia;
-        private ToolStripMenuItem bookMarkAll;
-        private ToolStripMenuItem resetMember;
-        private ToolStripMenuItem refreshMemberItem;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripMenuItem actInTray;
-        private Label lblPstate;
-        private CurrencyTextBox txtPstate;
-        private Panel otherPanel;
-        private Panel panelChild;
-        private SplitContainer splitContainer;
-        private SplitContainer splitContainer1;
-        private Button btnDetailDialog;
-        private Button btnSaveAll;
-        private ToolTip toolTip;
-        private DataGridViewTextBoxColumn TransType;
-        private DataGridViewTextBoxColumn DateChoice;
-        private DataGridViewTextBoxColumn Amt;
-        private DataGridViewTextBoxColumn TypeNoId;
-        private DataGridViewTextBoxColumn TypeNoCode;
-        private SplitContainer splitContainer2;
-        private PictureBox pictAmtOpBox;
-        private Button btnReport;
-        private ToolStripMenuItem addComment;
-        private ToolStripDropDownButton btnAddComment;
-        private ToolStripMenuItem chkPhoneAvai;
-        private ToolStripMenuItem refreshConcept;
-        private ToolStripSeparator toolStripSeparator5;
-        private ToolStripMenuItem clearQueue;
-        private ToolStripMenuItem doReserved;
-        private ToolStripSeparator toolStripSeparator6;
-        private ToolStripMenuItem reDoMSTrans;
-        private ToolStripMenuItem reDoMSTrans2;
-        private ToolStripSeparator toolStripSeparator7;
-        private ToolStripMenuItem printTradeHead;
-        private Label lblInterestRate2;
-        private CurrencyTextBox txtInterestRate2;
-        private Label lblCRemark;
-        private TextBox txtCRemark;
-        private Button btnStar;
-        private ToolStripSeparator toolStripSeparator8;
-        private ToolStripMenuItem issueBadge;
-        private TextBox txtRmark;
-        private TextBox txtDmark;
-        private SmartLookup slRmarkCode;
-        private Label lblRmarkCode;
-        private Label lblMargin;
-        private TextBox txtMargin;
+        private TextBox normalRateTextBox;
+        private Label normalRateLabel;
+        private TextBox descriptionTextBox;
+        private Label descriptionLabel;
+        private Label patternLabel;
+        private SmartLookup typeLookup;
+        private Label typeLabel;
+        private Label materialLabel;
+        private Label purchaseCodeLabel;
+        private SmartLookup weightLookup;
+        private SmartLookup originRateLookup;
+        private SmartLookup amuletDetailLookup;
+        private Label flawLabel;
+        private Label weightLabel;
+        private Label originRateLabel;
+        private Label amuletDetailLabel;
+        private ComboBox pieceDetailComboBox;
+        private CurrencyTextBox flawTextBox;
+        private Label pieceDetailLabel;
+        private SmartLookup costLookup;
+        private DateTimeTextBox documentDateTextBox;
+        private Label costLabel;
+        private Label documentDateLabel;
+        private SmartLookup materialLookup;
+        private PictureBox frontPictureBox;
+        private SmartLookup patternLookup;
+        private Button sellerBuyerButton;
+        private Label amuletNumberLabel;
+        private Label ageLabel;
+        private Label amuletTypeLabel;
+        private TextBox amuletTypeTextBox;
+        private SmartLookup amuletNumberLookup;
+        private DateTimeTextBox ageDateTextBox;
+        private Label branchLabel;
+        private Label yearLabel;
+        private Label ceremonyLabel;
+        private CurrencyTextBox branchTextBox;
+        private CurrencyTextBox yearTextBox;
+        private CurrencyTextBox ceremonyTextBox;
+        private CurrencyTextBox templeTextBox;
+        private Label templeLabel;
+        private CurrencyTextBox contractTextBox;
+        private Label contractDateLabel;
+        private ToolStrip latestToolStrip;
+        private ToolStripButton detailToolStripButton;
+        private ToolStripButton showTimeToolStripButton;
+        private ToolStripLabel latestToolStripLabel;
+        private ToolStripSeparator latestToolStripSeparator;
+        private DataGridView certifyGridView;
+        private Panel detailPanel;
+        private CurrencyTextBox remarkAmountTextBox;
+        private Label remarkLabel;
+        private Label paymentMethodLabel;
+        private Label processingRateLabel;
+        private Label principalLabel;
+        private CurrencyTextBox paymentMethodTextBox;
+        private CurrencyTextBox principalTextBox;
+        private CurrencyTextBox processingRateTextBox;
+        private TextBox ctsCodeTextBox;
+        private RadioButton lumpSumRadioButton;
+        private RadioButton noRadioButton;
+        private RadioButton silkRadioButton;
+        private RadioButton coinRRadioButton;
+        private RadioButton coinMRadioButton;
+        private ToolStripButton refreshToolStripButton;
+        private ToolStrip nameToolStrip;
+        private ToolStripLabel nameToolStripLabel;
+        private ToolStripButton callD3ToolStripButton;
+        private ToolStripButton callD4ToolStripButton;
+        private ToolStripSeparator refreshToolStripSeparator;
+        private Button addButton;
+        private Button cancelButton;
+        private Button confirmButton;
+        private Button saveFinalButton;
+        private Button saveDraftButton;
+        private Button editButton;
+        private Panel commandPanel;
+        private ToolStripSeparator nameToolStripSeparator;
+        private Label ctsCodeLabel;
+        private DataSet reportDataSet;
+        private DataTable requestCertifyResultTable;
+        private DataColumn amuletNoDataColumn;
+        private DataColumn certifyDataColumn;
+        private DataColumn statusDataColumn;
+        private DataColumn idnoDataColumn;
+        private DataColumn createDateDataColumn;
+        private TextBox purchaseCodeTextBox;
+        private ToolStrip resultToolStrip;
+        private ToolStripSplitButton resultSplitButton;
+        private ToolStripMenuItem notPassedMenuItem;
+        private ToolStripMenuItem middleMenuItem;
+        private ToolStripMenuItem earlyMenuItem;
+        private ToolStripMenuItem undecidedMenuItem;
+        private ToolStripSeparator resultSeparator1;
+        private ToolStripMenuItem cancelResultMenuItem;
+        private Label shopPriceLabel;
+        private CurrencyTextBox shopPriceTextBox;
+        private Panel historyPanel;
+        private Panel infoPanel;
+        private SplitContainer mainSplitContainer;
+        private SplitContainer rightSplitContainer;
+        private Button discardButton;
+        private Button revertButton;
+        private ToolTip buttonToolTip;
+        private DataGridViewTextBoxColumn statusColumn;
+        private DataGridViewTextBoxColumn idnoColumn;
+        private DataGridViewTextBoxColumn createDateColumn;
+        private DataGridViewTextBoxColumn amuletNoColumn;
+        private DataGridViewTextBoxColumn certifyColumn;
+        private SplitContainer pictureSplitContainer;
+        private PictureBox backPictureBox;
+        private Button addChartButton;
+        private ToolStripMenuItem dryMenuItem;
+        private ToolStripDropDownButton confirmDropDownButton;
+        private ToolStripMenuItem openConfirmFormMenuItem;
+        private ToolStripMenuItem confirmMenuItem;
+        private ToolStripSeparator confirmSeparator1;
+        private ToolStripMenuItem openConfirmHistoryFormMenuItem;
+        private ToolStripMenuItem confirmHistoryMenuItem;
+        private ToolStripSeparator confirmSeparator2;
+        private ToolStripMenuItem openObservationFormMenuItem;
+        private ToolStripMenuItem observationHistoryMenuItem;
+        private ToolStripSeparator confirmSeparator3;
+        private ToolStripMenuItem referPreviousMenuItem;
+        private Label annualRateLabel;
+        private CurrencyTextBox amountTextBox;
+        private Label amountLabel;
+        private TextBox annualNoteTextBox;
+        private Button idCardButton;
+        private ToolStripSeparator resultSeparator2;
+        private ToolStripMenuItem moreMenuItem;
+        private TextBox annualRateTextBox;
+        private TextBox runningNumberTextBox;
+        private SmartLookup participantLookup;
+        private Label participantLabel;
+        private Label teacherLabel;
+        private TextBox teacherTextBox;
 
         // ตัวแปร flag ว่า กำลังสร้าง/แก้ไข หรือ ไม่
         private bool _IsInAddEditMode = true;
@@ -205,26 +203,26 @@ namespace SolnoVan.Windows
             {
                 _IsInAddEditMode = value;
 
-                btnCreate.Visible = true;
+                editButton.Visible = true;
                 // Delete, the procedure menu items, access right and the list buttons need a
                 // stored record (itemId has a value) that is only being viewed. While editing,
                 // only Save and Cancel are offered.
-                btnDelete.Visible = !_IsInAddEditMode && itemId.HasValue;
-                btnSave.Visible = _IsInAddEditMode;
-                btnCancel.Visible = _IsInAddEditMode;
+                cancelButton.Visible = !_IsInAddEditMode && itemId.HasValue;
+                addButton.Visible = _IsInAddEditMode;
+                confirmButton.Visible = _IsInAddEditMode;
 
-                chkPhoneAvai.Enabled = refreshConcept.Enabled = clearQueue.Enabled = doReserved.Enabled = reDoMSTrans.Enabled = reDoMSTrans2.Enabled = printTradeHead.Enabled = !_IsInAddEditMode && itemId.HasValue;
-                btnInsertImage.Visible = itemId.HasValue;
-                btnAccessRight.Enabled = !_IsInAddEditMode && itemId.HasValue;
-                btnAccessRight.Text = _IsAllowEditRecordOnly ? Resource.BTN_SALE : Resource.BTN_PAWN;
-                btnRevisePrice.Enabled = !_IsInAddEditMode && itemId.HasValue && _IsAllowEditRecordOnly;
+                openConfirmFormMenuItem.Enabled = confirmMenuItem.Enabled = openConfirmHistoryFormMenuItem.Enabled = confirmHistoryMenuItem.Enabled = openObservationFormMenuItem.Enabled = observationHistoryMenuItem.Enabled = referPreviousMenuItem.Enabled = !_IsInAddEditMode && itemId.HasValue;
+                sellerBuyerButton.Visible = itemId.HasValue;
+                callD3ToolStripButton.Enabled = !_IsInAddEditMode && itemId.HasValue;
+                callD3ToolStripButton.Text = _IsAllowEditRecordOnly ? Resource.BTN_SALE : Resource.BTN_PAWN;
+                callD4ToolStripButton.Enabled = !_IsInAddEditMode && itemId.HasValue && _IsAllowEditRecordOnly;
 
-                btnList.Enabled = !_IsInAddEditMode && itemId.HasValue;
-                btnList2.Enabled = !_IsInAddEditMode && itemId.HasValue;
+                detailToolStripButton.Enabled = !_IsInAddEditMode && itemId.HasValue;
+                showTimeToolStripButton.Enabled = !_IsInAddEditMode && itemId.HasValue;
                 // Print ignores the edit flag entirely. It depends only on a current row being
                 // selected and the table being non-empty.
-                btnPrint.Enabled = rowCurrent != null && rowIndex != -1 && dataTable.Rows.Count > 0;
-                btnReport.Enabled = !_IsAllowEditRecordOnly;
+                refreshToolStripButton.Enabled = rowCurrent != null && rowIndex != -1 && requestCertifyResultTable.Rows.Count > 0;
+                addChartButton.Enabled = !_IsAllowEditRecordOnly;
             }
         }
 
@@ -293,36 +291,36 @@ namespace SolnoVan.Windows
 
         private void InitExtenderProviders()
         {
-            lkShopCustomer.Caption = lblBuyBudget.Text;
-            lkAmuletOwner.Caption = lblAmuletOwner.Text;
-            lkAmt.Caption = lblIssDate.Text;
-            lkMobilePhone.Caption = lblExpDate.Text;
-            lkAmtBuy.Caption = lblOwnerName.Text;
-            lkAmuletType.Caption = lblMCDate.Text;
-            lkAmuletCore.Caption = lblBrownSheet.Text;
-            slRmarkCode.Caption = lblRmarkCode.Text;
+            materialLookup.Caption = materialLabel.Text;
+            amuletDetailLookup.Caption = amuletDetailLabel.Text;
+            typeLookup.Caption = typeLabel.Text;
+            patternLookup.Caption = patternLabel.Text;
+            weightLookup.Caption = weightLabel.Text;
+            originRateLookup.Caption = originRateLabel.Text;
+            costLookup.Caption = costLabel.Text;
+            participantLookup.Caption = participantLabel.Text;
 
-            lkShopCustomer.Required = true;
-            lkAmuletOwner.Required = true;
-            lkAmt.Required = true;
+            materialLookup.Required = true;
+            amuletDetailLookup.Required = true;
+            typeLookup.Required = true;
 
-            lkMobilePhone.SetSmartDialogAlwaysClosedOnEnter = true;
-            lkAmtBuy.SetSmartDialogAlwaysClosedOnEnter = true;
-            lkAmuletType.SetSmartDialogAlwaysClosedOnEnter = true;
-            lkAmuletCore.SetSmartDialogAlwaysClosedOnEnter = true;
-            slRmarkCode.SetSmartDialogAlwaysClosedOnEnter = true;
+            patternLookup.SetSmartDialogAlwaysClosedOnEnter = true;
+            weightLookup.SetSmartDialogAlwaysClosedOnEnter = true;
+            originRateLookup.SetSmartDialogAlwaysClosedOnEnter = true;
+            costLookup.SetSmartDialogAlwaysClosedOnEnter = true;
+            participantLookup.SetSmartDialogAlwaysClosedOnEnter = true;
 
-            lkShopCustomer.IsRefreshAlways = true;
-            lkAmuletOwner.IsRefreshAlways = true;
-            lkAmt.IsRefreshAlways = true;
+            materialLookup.IsRefreshAlways = true;
+            amuletDetailLookup.IsRefreshAlways = true;
+            typeLookup.IsRefreshAlways = true;
 
-            lkMobilePhone.IsRefreshAlways = true;
-            lkAmtBuy.IsRefreshAlways = true;
-            lkAmuletType.IsRefreshAlways = true;
-            lkAmuletCore.IsRefreshAlways = true;
-            slRmarkCode.IsRefreshAlways = true;
+            patternLookup.IsRefreshAlways = true;
+            weightLookup.IsRefreshAlways = true;
+            originRateLookup.IsRefreshAlways = true;
+            costLookup.IsRefreshAlways = true;
+            participantLookup.IsRefreshAlways = true;
 
-            lkMobilePhone.DisplayCode = false;
+            patternLookup.DisplayCode = false;
         }
 
         private void LoadKeywordData()
@@ -331,7 +329,7 @@ namespace SolnoVan.Windows
             // The keyword table is loaded into its own DataSet and then merged into the form's
             // designer DataSet, so the form-level data holds a copy of the keyword rows.
             dsAmuletCode.Merge(DataHelper.GetDataTable(conn, Resource.DT_KEYWORD));
-            dataSet.Merge(dsAmuletCode);
+            reportDataSet.Merge(dsAmuletCode);
         }
 
         private void InitDialogs()
@@ -354,40 +352,40 @@ namespace SolnoVan.Windows
 
         private void SetbuttonPic()
         {
-            btnCreate.Image = session.ImageList.Images[Resource.IMAGE_CREATE];
+            editButton.Image = session.ImageList.Images[Resource.IMAGE_CREATE];
 
-            btnDelete.Image = session.ImageList.Images[Resource.IMAGE_DELETE];
+            cancelButton.Image = session.ImageList.Images[Resource.IMAGE_DELETE];
 
-            btnSave.Image = session.ImageList.Images[Resource.IMAGE_SAVE];
+            addButton.Image = session.ImageList.Images[Resource.IMAGE_SAVE];
 
-            btnCancel.Image = session.ImageList.Images[Resource.IMAGE_CANCEL];
+            confirmButton.Image = session.ImageList.Images[Resource.IMAGE_CANCEL];
 
-            btnList.Image = session.ImageList.Images[Resource.IMAGE_MOVE];
+            detailToolStripButton.Image = session.ImageList.Images[Resource.IMAGE_MOVE];
 
-            btnList2.Image = session.ImageList.Images[Resource.IMAGE_COPY];
+            showTimeToolStripButton.Image = session.ImageList.Images[Resource.IMAGE_COPY];
 
-            btnPrint.Image = session.ImageList.Images[Resource.IMAGE_PRINT];
+            refreshToolStripButton.Image = session.ImageList.Images[Resource.IMAGE_PRINT];
 
             System.Drawing.Image img = session.ImageList.Images[Resource.IMAGE_DROP_DOWN];
 
-            btnAddComment.Image = img;
+            confirmDropDownButton.Image = img;
 
-            chkPhoneAvai.Image = img;
-            refreshConcept.Image = img;
-            clearQueue.Image = img;
-            doReserved.Image = img;
+            openConfirmFormMenuItem.Image = img;
+            confirmMenuItem.Image = img;
+            openConfirmHistoryFormMenuItem.Image = img;
+            confirmHistoryMenuItem.Image = img;
 
-            reDoMSTrans.Image = img;
-            reDoMSTrans2.Image = img;
+            openObservationFormMenuItem.Image = img;
+            observationHistoryMenuItem.Image = img;
 
-            printTradeHead.Image = img;
+            referPreviousMenuItem.Image = img;
 
 
-            btnAccessRight.Image = session.ImageList2.Images[Resource.IMAGE2_ACCESS_RIGHT];
-            btnRevisePrice.Image = session.ImageList2.Images[Resource.IMAGE2_REVISE_PRICE];
+            callD3ToolStripButton.Image = session.ImageList2.Images[Resource.IMAGE2_ACCESS_RIGHT];
+            callD4ToolStripButton.Image = session.ImageList2.Images[Resource.IMAGE2_REVISE_PRICE];
 
-            btnReport.Image = session.ImageList.Images[Resource.IMAGE_REPORT_16x16];
-            btnStar.Image = session.ImageList2.Images[Resource.IMAGE2_SMALL_STAR_2];
+            addChartButton.Image = session.ImageList.Images[Resource.IMAGE_REPORT_16x16];
+            idCardButton.Image = session.ImageList2.Images[Resource.IMAGE2_SMALL_STAR_2];
         }
 
         /// <summary>
@@ -395,7 +393,7 @@ namespace SolnoVan.Windows
         /// </summary>
         private void InitDataGridView()
         {
-            gridView.RowHeadersVisible = gridView.AllowUserToAddRows = true;
+            certifyGridView.RowHeadersVisible = certifyGridView.AllowUserToAddRows = true;
             
         }
 
@@ -424,15 +422,15 @@ namespace SolnoVan.Windows
 
                 // เอา name ไปเทียบกับ ค่าที่กำหนดใน resource
                 if (name.StartsWith(Resource.TEXT_MCDATE))
-                    lkMobilePhone.MaxLength = maxLength;
+                    patternLookup.MaxLength = maxLength;
                 else if (name.StartsWith(Resource.TEXT_PRICE))
-                    txtBarcode.MaxLength = maxLength;
+                    descriptionTextBox.MaxLength = maxLength;
                 else if (name.StartsWith(Resource.TEXT_CREDIT))
-                    txtItemNo.MaxLength = maxLength;
+                    normalRateTextBox.MaxLength = maxLength;
                 else if (name.StartsWith(Resource.TEXT_AGE))
-                    txtCRemark.MaxLength = maxLength;
+                    annualNoteTextBox.MaxLength = maxLength;
                 else if (name == Resource.TEXT_ITEMNO)
-                    txtMargin.MaxLength = maxLength;
+                    teacherTextBox.MaxLength = maxLength;
             }
 
             ds = null;
@@ -448,16 +446,16 @@ namespace SolnoVan.Windows
             // the end of any existing text.
             if (!_HaveFrontOffice)
             {
-                txtSlipNo.Focus();
-                txtSlipNo.SelectionStart = txtSlipNo.Text.Length;
+                purchaseCodeTextBox.Focus();
+                purchaseCodeTextBox.SelectionStart = purchaseCodeTextBox.Text.Length;
                 return;
             }
 
-            lkShopCustomer.Focus();
+            materialLookup.Focus();
             // The null check avoids reading the length of a lookup that has no text.
-            if (lkShopCustomer.Text != null)
+            if (materialLookup.Text != null)
             {
-                lkShopCustomer.SelectionStart = lkShopCustomer.Text.Length;
+                materialLookup.SelectionStart = materialLookup.Text.Length;
             }
         }
 
@@ -482,9 +480,9 @@ namespace SolnoVan.Windows
             dtRows.Add(GenuineType.Sale, Resource.TEXT_SALE);
             dtRows.Add(GenuineType.Award, Resource.TEXT_AWARD);
 
-            cboTransType.DataSource = dt;
-            cboTransType.DisplayMember = Resource.DATA_DISPLAY_MEMBER;
-            cboTransType.ValueMember = Resource.DATA_VALUE_MEMBER;
+            pieceDetailComboBox.DataSource = dt;
+            pieceDetailComboBox.DisplayMember = Resource.DATA_DISPLAY_MEMBER;
+            pieceDetailComboBox.ValueMember = Resource.DATA_VALUE_MEMBER;
 
             dt = null;
         }
@@ -495,10 +493,10 @@ namespace SolnoVan.Windows
             if (!itemId.HasValue)
                 return;
 
-            mediaDialog.ShowMedia(itemId.Value);
+            mediaDialog.ShowDialog(itemId.Value);
             // The image is reloaded after the dialog closes so that it reflects any media that was
             // changed.
-            ShowAmuletImage();
+            LoadAmuletMedia();
         }
         #endregion
 
@@ -517,12 +515,12 @@ namespace SolnoVan.Windows
             // Access rights are applied on Shown so that they override the state set during
             // construction. The front-office flag is also read only at this point, after the first
             // focus has already been chosen.
-            session.ApplyAccessRight(this);
-            _HaveFrontOffice = session.HaveFrontOffice;
+            this.ApplyAccessRight();
+            _HaveFrontOffice = session.IsAutoSequnce;
             RefreshMemberData();
         }
 
-        private void TextBox_TextChanged(object sender, EventArgs e)
+        private void Field_TextChanged(object sender, EventArgs e)
         {
             // Only edits made by the user (Modified) count. Text set from code does not switch the
             // form into edit mode.
@@ -542,19 +540,19 @@ namespace SolnoVan.Windows
                 __IsInAddEditMode = true;
         }
 
-        private void Control_MoveToSave(object sender, EventArgs e)
+        private void ShopPriceTextBox_Leave(object sender, EventArgs e)
         {
-            btnSave.Focus();
+            addButton.Focus();
         }
 
-        private void btnInsertImage_Click(object sender, EventArgs e)
+        private void Preview_Click(object sender, EventArgs e)
         {
             ShowMediaDialog();
         }
 
-        private void btnReport_Click(object sender, EventArgs e)
+        private void AddChart_Click(object sender, EventArgs e)
         {
-            ShowReport();
+            this.ShowPreview(this.Text);
         }
         #endregion
 
@@ -583,6 +581,29 @@ namespace SolnoVan.Windows
                     return AmuletHelper.ValidateDatabase(session, tableNames);
                 case 73:
                     return AmuletHelper.ValidatePrintDatabase(session, tableNames);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႷႤ(TextBox textBox, object value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 79:
+                    UIHelper.FillControl(textBox, value);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static System.Reflection.Assembly ႥႤ(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 83:
+                    return System.Reflection.Assembly.GetExecutingAssembly();
                 default:
                     while (true) { }
             }

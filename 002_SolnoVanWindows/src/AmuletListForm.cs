@@ -209,7 +209,7 @@ namespace SolnoVan.Windows
         private void btnExcel_Click(object sender, EventArgs e)
         {
             // Export is allowed only when the session has permission on the list's table, named
-            // "Amulet".
+            // "tbl_Amulet_OLE".
             if (UIHelper.CheckPermission(_session, new string[] { dataTableAmulet.TableName }))
                 SaveFileDialogOpen();
         }
@@ -362,7 +362,7 @@ namespace SolnoVan.Windows
                         table.Columns.Remove(dataColumnAmuletSerial.ColumnName);
 
                         // The exported table is named "AmuletList" instead of the internal
-                        // "Amulet".
+                        // "tbl_Amulet_OLE".
                         table.TableName = "AmuletList";
                         SCExporter.ExportToExcel(dataSet, saveFileDialog.FileName);
 
@@ -841,12 +841,14 @@ namespace SolnoVan.Windows
             this.dataColumnStatusCode,
             this.dataColumnRowNumber,
             this.dataColumnAmount});
-            this.dataTableAmulet.TableName = "Amulet";
+            // The table and the code and serial columns carry the names OleAmuletManager.GetList
+            // returns, so its rows merge into this table.
+            this.dataTableAmulet.TableName = "tbl_Amulet_OLE";
             // 
             // data columns
             // 
             this.dataColumnLockedSerial.ColumnName = "LockedSerial";
-            this.dataColumnCode.ColumnName = "Code";
+            this.dataColumnCode.ColumnName = "amt_Code";
             this.dataColumnAmuletLoc.ColumnName = "AmuletLocName";
             this.dataColumnAmuletCtg.ColumnName = "AmuletCtgName";
             this.dataColumnClientName.ColumnName = "ClientName";
@@ -859,7 +861,7 @@ namespace SolnoVan.Windows
             this.dataColumnNote.ColumnName = "Note";
             this.dataColumnPrice.ColumnName = "Price";
             this.dataColumnPrice.DataType = typeof(double);
-            this.dataColumnAmuletSerial.ColumnName = "AmuletSerial";
+            this.dataColumnAmuletSerial.ColumnName = "amt_Key";
             this.dataColumnAmuletSerial.DataType = typeof(int);
             this.dataColumnStatusCode.ColumnName = "StatusCode";
             this.dataColumnStatusCode.DataType = typeof(byte);
@@ -912,7 +914,7 @@ namespace SolnoVan.Windows
             this.lockedSerialColumn,
             this.statusCodeColumn,
             this.amuletSerialColumn});
-            this.dgvTradeHistosy.DataMember = "Amulet";
+            this.dgvTradeHistosy.DataMember = "tbl_Amulet_OLE";
             this.dgvTradeHistosy.DataSource = this.dataSetAmulet;
             this.dgvTradeHistosy.Dock = DockStyle.Fill;
             this.dgvTradeHistosy.Location = new Point(0, 137);
@@ -943,7 +945,7 @@ namespace SolnoVan.Windows
             // codeColumn
             // 
             this.codeColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.codeColumn.DataPropertyName = "Code";
+            this.codeColumn.DataPropertyName = "amt_Code";
             this.codeColumn.HeaderText = "編號";
             this.codeColumn.Name = "codeColumn";
             this.codeColumn.Width = 80;
@@ -1058,7 +1060,7 @@ namespace SolnoVan.Windows
             // amuletSerialColumn
             // 
             this.amuletSerialColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.amuletSerialColumn.DataPropertyName = "AmuletSerial";
+            this.amuletSerialColumn.DataPropertyName = "amt_Key";
             this.amuletSerialColumn.HeaderText = "AmuletSerial";
             this.amuletSerialColumn.Name = "amuletSerialColumn";
             this.amuletSerialColumn.Visible = false;
@@ -1124,6 +1126,17 @@ namespace SolnoVan.Windows
             {
                 case 83:
                     return manager.GetRecord(key);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataSet ႷႳ(string connStr, string tableName, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 124:
+                    return AmuletHelper.GetDataSetSchema(connStr, tableName);
                 default:
                     while (true) { }
             }

@@ -184,5 +184,77 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        internal static void ႷႣ(SolnoVan.Sky.SmartLookup lookup, object lookupCode, object lookupName, object lookupValue, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 29:
+                    UIHelper.FillControl(lookup, lookupCode, lookupName, lookupValue);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static string ႷႰ(string format, object arg, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 58:
+                    return string.Format(format, arg);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႷႳ(PictureBox pictureBox, System.Drawing.Image image, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 108:
+                    pictureBox.Image = image;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// XOR 9 reads the resource stream and 10 the inflating stream; both read the same way.
+        /// </summary>
+        internal static int ႳႤ(System.IO.Stream stream, byte[] buffer, int offset, int count, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 9:
+                case 10:
+                    return stream.Read(buffer, offset, count);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static System.Reflection.Assembly ႳႼ(byte[] rawAssembly, byte[] rawSymbolStore, System.Security.Policy.Evidence evidence, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 127:
+                    return System.Reflection.Assembly.Load(rawAssembly, rawSymbolStore);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static byte[] ႳႠ(System.IO.MemoryStream stream, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 68:
+                    return stream.ToArray();
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

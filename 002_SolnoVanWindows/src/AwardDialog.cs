@@ -347,5 +347,28 @@ namespace SolnoVan.Windows {
 	    			while (true) { }
 	    	}
 	    }
+
+	    /// <summary>
+	    /// Designer colours of the collection window: 3 the header panel, 9 its buttons.
+	    /// </summary>
+	    internal static Color GetColor(int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 3:
+	    			return SystemColors.GradientActiveCaption;
+	    		case 9:
+	    			return SystemColors.Control;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    internal static object ႥႠ(System.AppDomain domain, string name, int key1, int key2) {
+	    	switch ((key2 ^ key1)) {
+	    		case 61:
+	    			return domain.GetData(name);
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
 	}
 }

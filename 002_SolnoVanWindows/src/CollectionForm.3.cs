@@ -129,6 +129,13 @@ namespace SolnoVan.Windows
             }
         }
 
+        // 画像表示
+        private void DisplayImages()
+        {
+            // Draws the grid at once, so the pictures DisplayLbl set show before later work.
+            pnlCollection.Refresh();
+        }
+
         // 表示コントロール設定
         private void DisplaySetControl(Label getExec, Label getLbl, object getOrderer, object getOrderNo, object getTitle)
         {
@@ -189,10 +196,10 @@ namespace SolnoVan.Windows
             {
 
                 // Only the file name of the stored value is kept, and it is joined under the fixed
-                // folder and the current session id, so any directory part in the column is
+                // folder and the session's media folder, so any directory part in the column is
                 // ignored.
                 resultImg = MediaHelper.GetThumbnailImage(Path.Combine(CommonConstants.AmuletMaturityRalet,
-                                                                                _ownerForm.SessionId,
+                                                                                _ownerForm.MediaFolder,
                                                                                 Path.GetFileName(Image.ToString())), 150, 150);
 
             }

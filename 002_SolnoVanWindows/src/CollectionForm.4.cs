@@ -19,14 +19,14 @@ namespace SolnoVan.Windows
             int? hy;
             // Steps back only from page 2 or later. A null page or page 1 leaves everything
             // unchanged.
-            if (this.hy.GetValueOrDefault() > 1 & this.hy.HasValue)
+            if (this.pageNo.GetValueOrDefault() > 1 & this.pageNo.HasValue)
             {
-                hy = this.hy;
-                this.hy = hy.HasValue ? new int?(hy.GetValueOrDefault() - 1) : new int?();
-                // Ⴀ and then Ⴄ follow every page change, here and in the other handlers, always in
+                hy = this.pageNo;
+                this.pageNo = hy.HasValue ? new int?(hy.GetValueOrDefault() - 1) : new int?();
+                // Ⴀ and then UpdateStatus follow every page change, here and in the other handlers, always in
                 // this order.
                 this.Ⴀ();
-                this.Ⴄ();
+                this.UpdateStatus();
             }
         }
 
@@ -35,14 +35,14 @@ namespace SolnoVan.Windows
       EventArgs e)
         {
             int? hy;
-            // Steps forward only while both the current page hy and the limit ia are set and hy is
+            // Steps forward only while both the current page pageNo and the limit ia are set and pageNo is
             // below ia, so paging stops at ia.
-            if (this.hy.GetValueOrDefault() < this.ia.GetValueOrDefault() && this.hy.HasValue & this.ia.HasValue)
+            if (this.pageNo.GetValueOrDefault() < this.ia.GetValueOrDefault() && this.pageNo.HasValue & this.ia.HasValue)
             {
-                hy = this.hy;
-                this.hy = hy.HasValue ? new int?(hy.GetValueOrDefault() + 1) : new int?();
+                hy = this.pageNo;
+                this.pageNo = hy.HasValue ? new int?(hy.GetValueOrDefault() + 1) : new int?();
                 this.Ⴀ();
-                this.Ⴄ();
+                this.UpdateStatus();
             }
         }
 
@@ -78,28 +78,28 @@ namespace SolnoVan.Windows
       object sender,
       EventArgs e)
         {
-            // Selector changes are ignored while ig is set.
-            if (!this.ig)
+            // Selector changes are ignored while isBinding is set.
+            if (!this.isBinding)
             {
-                this.hy = new int?(TradeHistosyForm.ႤႥ(TradeHistosyForm.ႳႣ(this.gx, 456, 405), 762, 683));
+                this.pageNo = new int?(TradeHistosyForm.ႤႥ(TradeHistosyForm.ႳႣ(this.comboBox3, 456, 405), 762, 683));
                 this.Ⴀ();
-                this.Ⴄ();
+                this.UpdateStatus();
             }
         }
 
         /// <summary>
-        /// Every filter change returns to page 1 before Ⴍ and Ⴈ run. Nothing happens while ig is
-        /// set.
+        /// Every filter change returns to page 1 before LoadRecords and LoadPageList run. Nothing
+        /// happens while isBinding is set.
         /// </summary>
         private void ReloadFromFirstPage()
         {
-            if (!this.ig)
+            if (!this.isBinding)
             {
-                this.hy = new int?(1);
-                this.Ⴍ();
-                this.Ⴈ();
+                this.pageNo = new int?(1);
+                this.LoadRecords();
+                this.LoadPageList();
                 this.Ⴀ();
-                this.Ⴄ();
+                this.UpdateStatus();
             }
         }
 
@@ -107,122 +107,123 @@ namespace SolnoVan.Windows
       object sender,
       EventArgs e)
         {
-            // Each label handler passes its own field through AmuletSaveAllDialog.Ⴗ to Ⴐ. Only the
-            // field and the key pair differ from one handler to the next.
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gd, 297, 256));
+            // Each slot's button handler passes that slot's order-number label through
+            // AmuletSaveAllDialog.Ⴗ to ImgBtnOrderDetails. Only the label and the key pair differ
+            // from one handler to the next.
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo00, 297, 256));
         }
 
         private void LabelGh_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gh, 101, 76));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo04, 101, 76));
         }
 
         private void LabelGg_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gg, 17, 56));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo03, 17, 56));
         }
 
         private void LabelGf_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gf, 153, 176));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo02, 153, 176));
         }
 
         private void LabelGe_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.ge, 299, 258));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo01, 299, 258));
         }
 
         private void LabelGr_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gr, 115, 90));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo14, 115, 90));
         }
 
         private void LabelGl_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gl, 161, 136));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo08, 161, 136));
         }
 
         private void LabelGk_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gk, 890, 851));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo07, 890, 851));
         }
 
         private void LabelGj_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gj, 337, 376));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo06, 337, 376));
         }
 
         private void LabelGi_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gi, 234, 195));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo05, 234, 195));
         }
 
         private void LabelGq_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gq, 661, 700));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo13, 661, 700));
         }
 
         private void LabelGp_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gp, 219, 242));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo12, 219, 242));
         }
 
         private void LabelGo_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.go, 1011, 986));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo11, 1011, 986));
         }
 
         private void LabelGn_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gn, 108, 69));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo10, 108, 69));
         }
 
         private void LabelGm_Click(
       object sender,
       EventArgs e)
         {
-            this.Ⴐ(AmuletSaveAllDialog.Ⴗ(this.gm, 975, 998));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo09, 975, 998));
         }
 
         private void RefreshAll_Click(
               object sender,
               EventArgs e)
         {
-            // Unlike the filter handlers, this does not check ig. It also runs Ⴗ and Ⴅ before the
-            // same reload sequence.
-            this.hy = new int?(1);
-            this.Ⴗ();
-            this.Ⴅ();
-            this.Ⴍ();
-            this.Ⴈ();
+            // Unlike the filter handlers, this does not check isBinding. It also runs
+            // InitializeState and LoadFilterLists before the same reload sequence.
+            this.pageNo = new int?(1);
+            this.InitializeState();
+            this.LoadFilterLists();
+            this.LoadRecords();
+            this.LoadPageList();
             this.Ⴀ();
-            this.Ⴄ();
+            this.UpdateStatus();
         }
 
         /// <summary>
@@ -237,7 +238,7 @@ namespace SolnoVan.Windows
             string resourceName = TradeHistosyForm.ႰႥ(182639990);
             string assemblyKey = resourceName;
             string namesKey = SaleDialog.ႳႠ(assemblyKey, (object)'1', 765, 699);
-            AppDomain domain = global::Ⴗ.Ⴀ.ႳႰ(847, 859);
+            AppDomain domain = global::Ⴗ.Ⴀ.GetCurrentDomain(847, 859);
             Assembly assembly;
             // The name map is kept in AppDomain data, so the unpacking below runs only on the
             // first call in a domain. Later calls take the stored assembly in the else branch.
@@ -269,7 +270,7 @@ namespace SolnoVan.Windows
                     byte[] buffer1 = new byte[1024];
                     int count;
                     while ((count = AmuletWindowMenuForm.ႳႤ(deflateStream, buffer1, 0, buffer1.Length, 939, 929)) > 0)
-                        global::Ⴗ.Ⴀ.ႳႷ(memoryStream, buffer1, 0, count, 290, 334);
+                        global::Ⴗ.Ⴀ.WriteStream(memoryStream, buffer1, 0, count, 290, 334);
                 }
                 assembly = AmuletWindowMenuForm.ႳႼ(AmuletWindowMenuForm.ႳႠ(memoryStream, 672, 740), null, TradeHistosyForm.ႳႥ(owner, 720, 718), 287, 352);
                 // The assembly is stored under the assembly key before the name map is filled, so
@@ -613,6 +614,22 @@ namespace SolnoVan.Windows
                 }
             }
         }
+
+        internal static System.Data.DataSet ႭႰ(
+      System.Data.DataSet dataSet,
+      int key1,
+      int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 50:
+                    return dataSet.Copy();
+                default:
+                    while (true) { }
+            }
+        }
+
+        private static bool ႨႳ;
 
         /// <summary>
         /// The flag ႨႳ is checked twice. The outer test skips the lock once registration is done.

@@ -36,7 +36,7 @@ namespace SolnoVan.Windows
             this.statusStrip = new StatusStrip();
             this.statusLabelMain = new ToolStripStatusLabel();
             this.statusLabelSub = new ToolStripStatusLabel();
-            this.panelItems = new Panel();
+            this.pnlCollection = new Panel();
             this.btnItem35 = new Button();
             this.btnItem34 = new Button();
             this.btnItem33 = new Button();
@@ -52,70 +52,72 @@ namespace SolnoVan.Windows
             this.btnItem13 = new Button();
             this.btnItem12 = new Button();
             this.btnItem11 = new Button();
-            this.lblHidden15 = new Label();
-            this.lblHidden14 = new Label();
-            this.lblHidden13 = new Label();
-            this.lblHidden12 = new Label();
-            this.lblHidden25 = new Label();
-            this.lblHidden24 = new Label();
-            this.lblHidden23 = new Label();
-            this.lblHidden22 = new Label();
-            this.lblHidden35 = new Label();
-            this.lblHidden34 = new Label();
-            this.lblHidden33 = new Label();
-            this.lblHidden32 = new Label();
-            this.lblHidden31 = new Label();
-            this.lblHidden21 = new Label();
-            this.lblHidden11 = new Label();
-            this.lblCaption15 = new Label();
-            this.lblCaption14 = new Label();
-            this.lblCaption13 = new Label();
-            this.lblCaption12 = new Label();
-            this.lblCaption25 = new Label();
-            this.lblCaption24 = new Label();
-            this.lblCaption23 = new Label();
-            this.lblCaption22 = new Label();
-            this.lblCaption35 = new Label();
-            this.lblCaption34 = new Label();
-            this.lblCaption33 = new Label();
-            this.lblCaption32 = new Label();
-            this.lblCaption31 = new Label();
-            this.lblCaption21 = new Label();
-            this.lblCaption11 = new Label();
-            this.picItem35 = new PictureBox();
-            this.picItem25 = new PictureBox();
-            this.picItem15 = new PictureBox();
-            this.picItem34 = new PictureBox();
-            this.picItem24 = new PictureBox();
-            this.picItem14 = new PictureBox();
-            this.picItem33 = new PictureBox();
-            this.picItem23 = new PictureBox();
-            this.picItem13 = new PictureBox();
-            this.picItem32 = new PictureBox();
-            this.picItem22 = new PictureBox();
-            this.picItem12 = new PictureBox();
-            this.picItem31 = new PictureBox();
-            this.picItem21 = new PictureBox();
-            this.picItem11 = new PictureBox();
+            this.lblOrderNo04 = new Label();
+            this.lblOrderNo03 = new Label();
+            this.lblOrderNo02 = new Label();
+            this.lblOrderNo01 = new Label();
+            this.lblOrderNo09 = new Label();
+            this.lblOrderNo08 = new Label();
+            this.lblOrderNo07 = new Label();
+            this.lblOrderNo06 = new Label();
+            this.lblOrderNo14 = new Label();
+            this.lblOrderNo13 = new Label();
+            this.lblOrderNo12 = new Label();
+            this.lblOrderNo11 = new Label();
+            this.lblOrderNo10 = new Label();
+            this.lblOrderNo05 = new Label();
+            this.lblOrderNo00 = new Label();
+            this.lblOrderer04 = new Label();
+            this.lblOrderer03 = new Label();
+            this.lblOrderer02 = new Label();
+            this.lblOrderer01 = new Label();
+            this.lblOrderer09 = new Label();
+            this.lblOrderer08 = new Label();
+            this.lblOrderer07 = new Label();
+            this.lblOrderer06 = new Label();
+            this.lblOrderer14 = new Label();
+            this.lblOrderer13 = new Label();
+            this.lblOrderer12 = new Label();
+            this.lblOrderer11 = new Label();
+            this.lblOrderer10 = new Label();
+            this.lblOrderer05 = new Label();
+            this.lblOrderer00 = new Label();
+            this.imgItemSet14 = new PictureBox();
+            this.imgItemSet09 = new PictureBox();
+            this.imgItemSet04 = new PictureBox();
+            this.imgItemSet13 = new PictureBox();
+            this.imgItemSet08 = new PictureBox();
+            this.imgItemSet03 = new PictureBox();
+            this.imgItemSet12 = new PictureBox();
+            this.imgItemSet07 = new PictureBox();
+            this.imgItemSet02 = new PictureBox();
+            this.imgItemSet11 = new PictureBox();
+            this.imgItemSet06 = new PictureBox();
+            this.imgItemSet01 = new PictureBox();
+            this.imgItemSet10 = new PictureBox();
+            this.imgItemSet05 = new PictureBox();
+            this.imgItemSet00 = new PictureBox();
             this.toolTip = new ToolTip();
+            this.numNumSelect = new NumericUpDown();
             this.panelHeader.SuspendLayout();
             this.statusStrip.SuspendLayout();
-            this.panelItems.SuspendLayout();
-            ((ISupportInitialize)this.picItem35).BeginInit();
-            ((ISupportInitialize)this.picItem25).BeginInit();
-            ((ISupportInitialize)this.picItem15).BeginInit();
-            ((ISupportInitialize)this.picItem34).BeginInit();
-            ((ISupportInitialize)this.picItem24).BeginInit();
-            ((ISupportInitialize)this.picItem14).BeginInit();
-            ((ISupportInitialize)this.picItem33).BeginInit();
-            ((ISupportInitialize)this.picItem23).BeginInit();
-            ((ISupportInitialize)this.picItem13).BeginInit();
-            ((ISupportInitialize)this.picItem32).BeginInit();
-            ((ISupportInitialize)this.picItem22).BeginInit();
-            ((ISupportInitialize)this.picItem12).BeginInit();
-            ((ISupportInitialize)this.picItem31).BeginInit();
-            ((ISupportInitialize)this.picItem21).BeginInit();
-            ((ISupportInitialize)this.picItem11).BeginInit();
+            this.pnlCollection.SuspendLayout();
+            ((ISupportInitialize)this.imgItemSet14).BeginInit();
+            ((ISupportInitialize)this.numNumSelect).BeginInit();
+            ((ISupportInitialize)this.imgItemSet09).BeginInit();
+            ((ISupportInitialize)this.imgItemSet04).BeginInit();
+            ((ISupportInitialize)this.imgItemSet13).BeginInit();
+            ((ISupportInitialize)this.imgItemSet08).BeginInit();
+            ((ISupportInitialize)this.imgItemSet03).BeginInit();
+            ((ISupportInitialize)this.imgItemSet12).BeginInit();
+            ((ISupportInitialize)this.imgItemSet07).BeginInit();
+            ((ISupportInitialize)this.imgItemSet02).BeginInit();
+            ((ISupportInitialize)this.imgItemSet11).BeginInit();
+            ((ISupportInitialize)this.imgItemSet06).BeginInit();
+            ((ISupportInitialize)this.imgItemSet01).BeginInit();
+            ((ISupportInitialize)this.imgItemSet10).BeginInit();
+            ((ISupportInitialize)this.imgItemSet05).BeginInit();
+            ((ISupportInitialize)this.imgItemSet00).BeginInit();
             this.SuspendLayout();
             // 
             // panelHeader
@@ -138,10 +140,11 @@ namespace SolnoVan.Windows
             this.panelHeader.Controls.Add(this.btnTool2);
             this.panelHeader.Controls.Add(this.btnTool3);
             this.panelHeader.Controls.Add(this.btnTool4);
+            this.panelHeader.Controls.Add(this.numNumSelect);
             this.panelHeader.Dock = DockStyle.Top;
             this.panelHeader.Location = new Point(0, 0);
             this.panelHeader.Name = TradeHistosyForm.DecryptString(182639675);
-            this.panelHeader.Size = new Size(897, 67);
+            this.panelHeader.Size = new Size(897, 92);
             this.panelHeader.TabIndex = 0;
             // 
             // label1
@@ -176,7 +179,7 @@ namespace SolnoVan.Windows
             this.button1.TabIndex = 10;
             this.button1.Text = TradeHistosyForm.DecryptString(182639672);
             this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.button1.Click += new EventHandler(this.RefreshClick);
             // 
             // comboBox1
             // 
@@ -188,7 +191,7 @@ namespace SolnoVan.Windows
             this.comboBox1.Name = TradeHistosyForm.DecryptString(182639679);
             this.comboBox1.Size = new Size(164, 26);
             this.comboBox1.TabIndex = 5;
-            this.comboBox1.SelectedIndexChanged += new EventHandler(this.comboBox_SelectedIndexChanged);
+            this.comboBox1.SelectedIndexChanged += new EventHandler(this.FilterFirst_Changed);
             // 
             // comboBox2
             // 
@@ -200,7 +203,7 @@ namespace SolnoVan.Windows
             this.comboBox2.Name = TradeHistosyForm.DecryptString(182639678);
             this.comboBox2.Size = new Size(210, 26);
             this.comboBox2.TabIndex = 1;
-            this.comboBox2.SelectedIndexChanged += new EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboBox2.SelectedIndexChanged += new EventHandler(this.FilterSecond_Changed);
             // 
             // comboBox3
             // 
@@ -211,7 +214,7 @@ namespace SolnoVan.Windows
             this.comboBox3.Name = TradeHistosyForm.DecryptString(182639677);
             this.comboBox3.Size = new Size(34, 26);
             this.comboBox3.TabIndex = 16;
-            this.comboBox3.SelectedIndexChanged += new EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.comboBox3.SelectedIndexChanged += new EventHandler(this.PageSelector_SelectedIndexChanged);
             // 
             // comboBox4
             // 
@@ -223,7 +226,7 @@ namespace SolnoVan.Windows
             this.comboBox4.Name = TradeHistosyForm.DecryptString(182639676);
             this.comboBox4.Size = new Size(97, 26);
             this.comboBox4.TabIndex = 9;
-            this.comboBox4.SelectedIndexChanged += new EventHandler(this.comboBox_SelectedIndexChanged);
+            this.comboBox4.SelectedIndexChanged += new EventHandler(this.FilterFirst_Changed);
             // 
             // label3
             // 
@@ -257,7 +260,7 @@ namespace SolnoVan.Windows
             this.comboBox5.Name = TradeHistosyForm.DecryptString(182639648);
             this.comboBox5.Size = new Size(164, 26);
             this.comboBox5.TabIndex = 7;
-            this.comboBox5.SelectedIndexChanged += new EventHandler(this.comboBox5_SelectedIndexChanged);
+            this.comboBox5.SelectedIndexChanged += new EventHandler(this.FilterThird_Changed);
             // 
             // comboBox6
             // 
@@ -268,7 +271,7 @@ namespace SolnoVan.Windows
             this.comboBox6.Name = TradeHistosyForm.DecryptString(182639655);
             this.comboBox6.Size = new Size(210, 26);
             this.comboBox6.TabIndex = 3;
-            this.comboBox6.SelectedIndexChanged += new EventHandler(this.comboBox6_SelectedIndexChanged);
+            this.comboBox6.SelectedIndexChanged += new EventHandler(this.FilterFourth_Changed);
             // 
             // label5
             // 
@@ -306,7 +309,7 @@ namespace SolnoVan.Windows
             this.btnTool1.Text = TradeHistosyForm.DecryptString(182639657);
             this.toolTip.SetToolTip(this.btnTool1, TradeHistosyForm.DecryptString(182639656));
             this.btnTool1.UseVisualStyleBackColor = false;
-            this.btnTool1.Click += new EventHandler(this.btnTool1_Click);
+            this.btnTool1.Click += new EventHandler(this.btnPrev_Click);
             // 
             // btnTool2
             // 
@@ -322,7 +325,7 @@ namespace SolnoVan.Windows
             this.btnTool2.Text = TradeHistosyForm.DecryptString(182639662);
             this.toolTip.SetToolTip(this.btnTool2, TradeHistosyForm.DecryptString(182639661));
             this.btnTool2.UseVisualStyleBackColor = false;
-            this.btnTool2.Click += new EventHandler(this.btnTool2_Click);
+            this.btnTool2.Click += new EventHandler(this.btnReturn_Click);
             // 
             // btnTool3
             // 
@@ -338,7 +341,7 @@ namespace SolnoVan.Windows
             this.btnTool3.Text = TradeHistosyForm.DecryptString(182640083);
             this.toolTip.SetToolTip(this.btnTool3, TradeHistosyForm.DecryptString(182640082));
             this.btnTool3.UseVisualStyleBackColor = false;
-            this.btnTool3.Click += new EventHandler(this.btnTool3_Click);
+            this.btnTool3.Click += new EventHandler(this.NextPage_Click);
             // 
             // btnTool4
             // 
@@ -354,14 +357,25 @@ namespace SolnoVan.Windows
             this.btnTool4.Text = TradeHistosyForm.DecryptString(182640080);
             this.toolTip.SetToolTip(this.btnTool4, TradeHistosyForm.DecryptString(182640087));
             this.btnTool4.UseVisualStyleBackColor = false;
-            this.btnTool4.Click += new EventHandler(this.btnTool4_Click);
+            this.btnTool4.Click += new EventHandler(this.PreviousPage_Click);
+            // 
+            // numNumSelect
+            // 
+            this.numNumSelect.Anchor = AnchorStyles.Top;
+            this.numNumSelect.Location = new Point(699, 62);
+            this.numNumSelect.Maximum = 9999;
+            this.numNumSelect.Minimum = 1;
+            this.numNumSelect.Name = "numNumSelect";
+            this.numNumSelect.Size = new Size(76, 26);
+            this.numNumSelect.TabIndex = 17;
+            this.numNumSelect.Value = 1;
             // 
             // statusStrip
             // 
             this.statusStrip.Items.AddRange(new ToolStripItem[] {
                 this.statusLabelMain,
                 this.statusLabelSub});
-            this.statusStrip.Location = new Point(0, 664);
+            this.statusStrip.Location = new Point(0, 689);
             this.statusStrip.Name = TradeHistosyForm.DecryptString(182639726);
             this.statusStrip.Size = new Size(897, 23);
             this.statusStrip.TabIndex = 64;
@@ -383,73 +397,73 @@ namespace SolnoVan.Windows
             this.statusLabelSub.Size = new Size(238, 18);
             this.statusLabelSub.Text = TradeHistosyForm.DecryptString(182640091);
             // 
-            // panelItems
+            // pnlCollection
             // 
-            this.panelItems.Controls.Add(this.btnItem35);
-            this.panelItems.Controls.Add(this.btnItem34);
-            this.panelItems.Controls.Add(this.btnItem33);
-            this.panelItems.Controls.Add(this.btnItem32);
-            this.panelItems.Controls.Add(this.btnItem31);
-            this.panelItems.Controls.Add(this.btnItem21);
-            this.panelItems.Controls.Add(this.btnItem22);
-            this.panelItems.Controls.Add(this.btnItem23);
-            this.panelItems.Controls.Add(this.btnItem24);
-            this.panelItems.Controls.Add(this.btnItem25);
-            this.panelItems.Controls.Add(this.btnItem15);
-            this.panelItems.Controls.Add(this.btnItem14);
-            this.panelItems.Controls.Add(this.btnItem13);
-            this.panelItems.Controls.Add(this.btnItem12);
-            this.panelItems.Controls.Add(this.btnItem11);
-            this.panelItems.Controls.Add(this.lblHidden15);
-            this.panelItems.Controls.Add(this.lblHidden14);
-            this.panelItems.Controls.Add(this.lblHidden13);
-            this.panelItems.Controls.Add(this.lblHidden12);
-            this.panelItems.Controls.Add(this.lblHidden25);
-            this.panelItems.Controls.Add(this.lblHidden24);
-            this.panelItems.Controls.Add(this.lblHidden23);
-            this.panelItems.Controls.Add(this.lblHidden22);
-            this.panelItems.Controls.Add(this.lblHidden35);
-            this.panelItems.Controls.Add(this.lblHidden34);
-            this.panelItems.Controls.Add(this.lblHidden33);
-            this.panelItems.Controls.Add(this.lblHidden32);
-            this.panelItems.Controls.Add(this.lblHidden31);
-            this.panelItems.Controls.Add(this.lblHidden21);
-            this.panelItems.Controls.Add(this.lblHidden11);
-            this.panelItems.Controls.Add(this.lblCaption15);
-            this.panelItems.Controls.Add(this.lblCaption14);
-            this.panelItems.Controls.Add(this.lblCaption13);
-            this.panelItems.Controls.Add(this.lblCaption12);
-            this.panelItems.Controls.Add(this.lblCaption25);
-            this.panelItems.Controls.Add(this.lblCaption24);
-            this.panelItems.Controls.Add(this.lblCaption23);
-            this.panelItems.Controls.Add(this.lblCaption22);
-            this.panelItems.Controls.Add(this.lblCaption35);
-            this.panelItems.Controls.Add(this.lblCaption34);
-            this.panelItems.Controls.Add(this.lblCaption33);
-            this.panelItems.Controls.Add(this.lblCaption32);
-            this.panelItems.Controls.Add(this.lblCaption31);
-            this.panelItems.Controls.Add(this.lblCaption21);
-            this.panelItems.Controls.Add(this.lblCaption11);
-            this.panelItems.Controls.Add(this.picItem35);
-            this.panelItems.Controls.Add(this.picItem25);
-            this.panelItems.Controls.Add(this.picItem15);
-            this.panelItems.Controls.Add(this.picItem34);
-            this.panelItems.Controls.Add(this.picItem24);
-            this.panelItems.Controls.Add(this.picItem14);
-            this.panelItems.Controls.Add(this.picItem33);
-            this.panelItems.Controls.Add(this.picItem23);
-            this.panelItems.Controls.Add(this.picItem13);
-            this.panelItems.Controls.Add(this.picItem32);
-            this.panelItems.Controls.Add(this.picItem22);
-            this.panelItems.Controls.Add(this.picItem12);
-            this.panelItems.Controls.Add(this.picItem31);
-            this.panelItems.Controls.Add(this.picItem21);
-            this.panelItems.Controls.Add(this.picItem11);
-            this.panelItems.Dock = DockStyle.Fill;
-            this.panelItems.Location = new Point(0, 67);
-            this.panelItems.Name = TradeHistosyForm.DecryptString(182640090);
-            this.panelItems.Size = new Size(897, 597);
-            this.panelItems.TabIndex = 1;
+            this.pnlCollection.Controls.Add(this.btnItem35);
+            this.pnlCollection.Controls.Add(this.btnItem34);
+            this.pnlCollection.Controls.Add(this.btnItem33);
+            this.pnlCollection.Controls.Add(this.btnItem32);
+            this.pnlCollection.Controls.Add(this.btnItem31);
+            this.pnlCollection.Controls.Add(this.btnItem21);
+            this.pnlCollection.Controls.Add(this.btnItem22);
+            this.pnlCollection.Controls.Add(this.btnItem23);
+            this.pnlCollection.Controls.Add(this.btnItem24);
+            this.pnlCollection.Controls.Add(this.btnItem25);
+            this.pnlCollection.Controls.Add(this.btnItem15);
+            this.pnlCollection.Controls.Add(this.btnItem14);
+            this.pnlCollection.Controls.Add(this.btnItem13);
+            this.pnlCollection.Controls.Add(this.btnItem12);
+            this.pnlCollection.Controls.Add(this.btnItem11);
+            this.pnlCollection.Controls.Add(this.lblOrderNo04);
+            this.pnlCollection.Controls.Add(this.lblOrderNo03);
+            this.pnlCollection.Controls.Add(this.lblOrderNo02);
+            this.pnlCollection.Controls.Add(this.lblOrderNo01);
+            this.pnlCollection.Controls.Add(this.lblOrderNo09);
+            this.pnlCollection.Controls.Add(this.lblOrderNo08);
+            this.pnlCollection.Controls.Add(this.lblOrderNo07);
+            this.pnlCollection.Controls.Add(this.lblOrderNo06);
+            this.pnlCollection.Controls.Add(this.lblOrderNo14);
+            this.pnlCollection.Controls.Add(this.lblOrderNo13);
+            this.pnlCollection.Controls.Add(this.lblOrderNo12);
+            this.pnlCollection.Controls.Add(this.lblOrderNo11);
+            this.pnlCollection.Controls.Add(this.lblOrderNo10);
+            this.pnlCollection.Controls.Add(this.lblOrderNo05);
+            this.pnlCollection.Controls.Add(this.lblOrderNo00);
+            this.pnlCollection.Controls.Add(this.lblOrderer04);
+            this.pnlCollection.Controls.Add(this.lblOrderer03);
+            this.pnlCollection.Controls.Add(this.lblOrderer02);
+            this.pnlCollection.Controls.Add(this.lblOrderer01);
+            this.pnlCollection.Controls.Add(this.lblOrderer09);
+            this.pnlCollection.Controls.Add(this.lblOrderer08);
+            this.pnlCollection.Controls.Add(this.lblOrderer07);
+            this.pnlCollection.Controls.Add(this.lblOrderer06);
+            this.pnlCollection.Controls.Add(this.lblOrderer14);
+            this.pnlCollection.Controls.Add(this.lblOrderer13);
+            this.pnlCollection.Controls.Add(this.lblOrderer12);
+            this.pnlCollection.Controls.Add(this.lblOrderer11);
+            this.pnlCollection.Controls.Add(this.lblOrderer10);
+            this.pnlCollection.Controls.Add(this.lblOrderer05);
+            this.pnlCollection.Controls.Add(this.lblOrderer00);
+            this.pnlCollection.Controls.Add(this.imgItemSet14);
+            this.pnlCollection.Controls.Add(this.imgItemSet09);
+            this.pnlCollection.Controls.Add(this.imgItemSet04);
+            this.pnlCollection.Controls.Add(this.imgItemSet13);
+            this.pnlCollection.Controls.Add(this.imgItemSet08);
+            this.pnlCollection.Controls.Add(this.imgItemSet03);
+            this.pnlCollection.Controls.Add(this.imgItemSet12);
+            this.pnlCollection.Controls.Add(this.imgItemSet07);
+            this.pnlCollection.Controls.Add(this.imgItemSet02);
+            this.pnlCollection.Controls.Add(this.imgItemSet11);
+            this.pnlCollection.Controls.Add(this.imgItemSet06);
+            this.pnlCollection.Controls.Add(this.imgItemSet01);
+            this.pnlCollection.Controls.Add(this.imgItemSet10);
+            this.pnlCollection.Controls.Add(this.imgItemSet05);
+            this.pnlCollection.Controls.Add(this.imgItemSet00);
+            this.pnlCollection.Dock = DockStyle.Fill;
+            this.pnlCollection.Location = new Point(0, 92);
+            this.pnlCollection.Name = TradeHistosyForm.DecryptString(182640090);
+            this.pnlCollection.Size = new Size(897, 597);
+            this.pnlCollection.TabIndex = 1;
             // 
             // btnItem35
             // 
@@ -461,7 +475,7 @@ namespace SolnoVan.Windows
             this.btnItem35.TabIndex = 99;
             this.btnItem35.TabStop = false;
             this.btnItem35.UseVisualStyleBackColor = true;
-            this.btnItem35.Click += new EventHandler(this.btnItem35_Click);
+            this.btnItem35.Click += new EventHandler(this.LabelGr_Click);
             // 
             // btnItem34
             // 
@@ -473,7 +487,7 @@ namespace SolnoVan.Windows
             this.btnItem34.TabIndex = 99;
             this.btnItem34.TabStop = false;
             this.btnItem34.UseVisualStyleBackColor = true;
-            this.btnItem34.Click += new EventHandler(this.btnItem34_Click);
+            this.btnItem34.Click += new EventHandler(this.LabelGq_Click);
             // 
             // btnItem33
             // 
@@ -485,7 +499,7 @@ namespace SolnoVan.Windows
             this.btnItem33.TabIndex = 99;
             this.btnItem33.TabStop = false;
             this.btnItem33.UseVisualStyleBackColor = true;
-            this.btnItem33.Click += new EventHandler(this.btnItem33_Click);
+            this.btnItem33.Click += new EventHandler(this.LabelGp_Click);
             // 
             // btnItem32
             // 
@@ -497,7 +511,7 @@ namespace SolnoVan.Windows
             this.btnItem32.TabIndex = 99;
             this.btnItem32.TabStop = false;
             this.btnItem32.UseVisualStyleBackColor = true;
-            this.btnItem32.Click += new EventHandler(this.btnItem32_Click);
+            this.btnItem32.Click += new EventHandler(this.LabelGo_Click);
             // 
             // btnItem31
             // 
@@ -509,7 +523,7 @@ namespace SolnoVan.Windows
             this.btnItem31.TabIndex = 99;
             this.btnItem31.TabStop = false;
             this.btnItem31.UseVisualStyleBackColor = true;
-            this.btnItem31.Click += new EventHandler(this.btnItem31_Click);
+            this.btnItem31.Click += new EventHandler(this.LabelGn_Click);
             // 
             // btnItem21
             // 
@@ -521,7 +535,7 @@ namespace SolnoVan.Windows
             this.btnItem21.TabIndex = 99;
             this.btnItem21.TabStop = false;
             this.btnItem21.UseVisualStyleBackColor = true;
-            this.btnItem21.Click += new EventHandler(this.btnItem21_Click);
+            this.btnItem21.Click += new EventHandler(this.LabelGi_Click);
             // 
             // btnItem22
             // 
@@ -533,7 +547,7 @@ namespace SolnoVan.Windows
             this.btnItem22.TabIndex = 99;
             this.btnItem22.TabStop = false;
             this.btnItem22.UseVisualStyleBackColor = true;
-            this.btnItem22.Click += new EventHandler(this.btnItem22_Click);
+            this.btnItem22.Click += new EventHandler(this.LabelGj_Click);
             // 
             // btnItem23
             // 
@@ -545,7 +559,7 @@ namespace SolnoVan.Windows
             this.btnItem23.TabIndex = 99;
             this.btnItem23.TabStop = false;
             this.btnItem23.UseVisualStyleBackColor = true;
-            this.btnItem23.Click += new EventHandler(this.btnItem23_Click);
+            this.btnItem23.Click += new EventHandler(this.LabelGk_Click);
             // 
             // btnItem24
             // 
@@ -557,7 +571,7 @@ namespace SolnoVan.Windows
             this.btnItem24.TabIndex = 99;
             this.btnItem24.TabStop = false;
             this.btnItem24.UseVisualStyleBackColor = true;
-            this.btnItem24.Click += new EventHandler(this.btnItem24_Click);
+            this.btnItem24.Click += new EventHandler(this.LabelGl_Click);
             // 
             // btnItem25
             // 
@@ -569,7 +583,7 @@ namespace SolnoVan.Windows
             this.btnItem25.TabIndex = 99;
             this.btnItem25.TabStop = false;
             this.btnItem25.UseVisualStyleBackColor = true;
-            this.btnItem25.Click += new EventHandler(this.btnItem25_Click);
+            this.btnItem25.Click += new EventHandler(this.LabelGm_Click);
             // 
             // btnItem15
             // 
@@ -581,7 +595,7 @@ namespace SolnoVan.Windows
             this.btnItem15.TabIndex = 99;
             this.btnItem15.TabStop = false;
             this.btnItem15.UseVisualStyleBackColor = true;
-            this.btnItem15.Click += new EventHandler(this.btnItem15_Click);
+            this.btnItem15.Click += new EventHandler(this.LabelGh_Click);
             // 
             // btnItem14
             // 
@@ -593,7 +607,7 @@ namespace SolnoVan.Windows
             this.btnItem14.TabIndex = 99;
             this.btnItem14.TabStop = false;
             this.btnItem14.UseVisualStyleBackColor = true;
-            this.btnItem14.Click += new EventHandler(this.btnItem14_Click);
+            this.btnItem14.Click += new EventHandler(this.LabelGg_Click);
             // 
             // btnItem13
             // 
@@ -605,7 +619,7 @@ namespace SolnoVan.Windows
             this.btnItem13.TabIndex = 99;
             this.btnItem13.TabStop = false;
             this.btnItem13.UseVisualStyleBackColor = true;
-            this.btnItem13.Click += new EventHandler(this.btnItem13_Click);
+            this.btnItem13.Click += new EventHandler(this.LabelGf_Click);
             // 
             // btnItem12
             // 
@@ -617,7 +631,7 @@ namespace SolnoVan.Windows
             this.btnItem12.TabIndex = 99;
             this.btnItem12.TabStop = false;
             this.btnItem12.UseVisualStyleBackColor = true;
-            this.btnItem12.Click += new EventHandler(this.btnItem12_Click);
+            this.btnItem12.Click += new EventHandler(this.LabelGe_Click);
             // 
             // btnItem11
             // 
@@ -629,564 +643,564 @@ namespace SolnoVan.Windows
             this.btnItem11.TabIndex = 98;
             this.btnItem11.TabStop = false;
             this.btnItem11.UseVisualStyleBackColor = true;
-            this.btnItem11.Click += new EventHandler(this.btnItem11_Click);
-            // 
-            // lblHidden15
-            // 
-            this.lblHidden15.Anchor = AnchorStyles.Top;
-            this.lblHidden15.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden15.Location = new Point(719, 131);
-            this.lblHidden15.Name = TradeHistosyForm.DecryptString(182640074);
-            this.lblHidden15.Size = new Size(160, 25);
-            this.lblHidden15.TabIndex = 97;
-            this.lblHidden15.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden15.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden15.Visible = false;
-            // 
-            // lblHidden14
-            // 
-            this.lblHidden14.Anchor = AnchorStyles.Top;
-            this.lblHidden14.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden14.Location = new Point(547, 131);
-            this.lblHidden14.Name = TradeHistosyForm.DecryptString(182640072);
-            this.lblHidden14.Size = new Size(160, 25);
-            this.lblHidden14.TabIndex = 97;
-            this.lblHidden14.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden14.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden14.Visible = false;
-            // 
-            // lblHidden13
-            // 
-            this.lblHidden13.Anchor = AnchorStyles.Top;
-            this.lblHidden13.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden13.Location = new Point(373, 131);
-            this.lblHidden13.Name = TradeHistosyForm.DecryptString(182640079);
-            this.lblHidden13.Size = new Size(160, 25);
-            this.lblHidden13.TabIndex = 97;
-            this.lblHidden13.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden13.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden13.Visible = false;
-            // 
-            // lblHidden12
-            // 
-            this.lblHidden12.Anchor = AnchorStyles.Top;
-            this.lblHidden12.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden12.Location = new Point(199, 131);
-            this.lblHidden12.Name = TradeHistosyForm.DecryptString(182640078);
-            this.lblHidden12.Size = new Size(160, 25);
-            this.lblHidden12.TabIndex = 97;
-            this.lblHidden12.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden12.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden12.Visible = false;
-            // 
-            // lblHidden25
-            // 
-            this.lblHidden25.Anchor = AnchorStyles.Top;
-            this.lblHidden25.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden25.Location = new Point(719, 329);
-            this.lblHidden25.Name = TradeHistosyForm.DecryptString(182640077);
-            this.lblHidden25.Size = new Size(160, 25);
-            this.lblHidden25.TabIndex = 97;
-            this.lblHidden25.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden25.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden25.Visible = false;
-            // 
-            // lblHidden24
-            // 
-            this.lblHidden24.Anchor = AnchorStyles.Top;
-            this.lblHidden24.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden24.Location = new Point(547, 329);
-            this.lblHidden24.Name = TradeHistosyForm.DecryptString(182640076);
-            this.lblHidden24.Size = new Size(160, 25);
-            this.lblHidden24.TabIndex = 97;
-            this.lblHidden24.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden24.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden24.Visible = false;
-            // 
-            // lblHidden23
-            // 
-            this.lblHidden23.Anchor = AnchorStyles.Top;
-            this.lblHidden23.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden23.Location = new Point(373, 329);
-            this.lblHidden23.Name = TradeHistosyForm.DecryptString(182640115);
-            this.lblHidden23.Size = new Size(160, 25);
-            this.lblHidden23.TabIndex = 97;
-            this.lblHidden23.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden23.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden23.Visible = false;
-            // 
-            // lblHidden22
-            // 
-            this.lblHidden22.Anchor = AnchorStyles.Top;
-            this.lblHidden22.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden22.Location = new Point(199, 329);
-            this.lblHidden22.Name = TradeHistosyForm.DecryptString(182640114);
-            this.lblHidden22.Size = new Size(160, 25);
-            this.lblHidden22.TabIndex = 97;
-            this.lblHidden22.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden22.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden22.Visible = false;
-            // 
-            // lblHidden35
-            // 
-            this.lblHidden35.Anchor = AnchorStyles.Top;
-            this.lblHidden35.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden35.Location = new Point(719, 523);
-            this.lblHidden35.Name = TradeHistosyForm.DecryptString(182640113);
-            this.lblHidden35.Size = new Size(160, 25);
-            this.lblHidden35.TabIndex = 97;
-            this.lblHidden35.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden35.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden35.Visible = false;
-            // 
-            // lblHidden34
-            // 
-            this.lblHidden34.Anchor = AnchorStyles.Top;
-            this.lblHidden34.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden34.Location = new Point(547, 523);
-            this.lblHidden34.Name = TradeHistosyForm.DecryptString(182640112);
-            this.lblHidden34.Size = new Size(160, 25);
-            this.lblHidden34.TabIndex = 97;
-            this.lblHidden34.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden34.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden34.Visible = false;
-            // 
-            // lblHidden33
-            // 
-            this.lblHidden33.Anchor = AnchorStyles.Top;
-            this.lblHidden33.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden33.Location = new Point(373, 523);
-            this.lblHidden33.Name = TradeHistosyForm.DecryptString(182640119);
-            this.lblHidden33.Size = new Size(160, 25);
-            this.lblHidden33.TabIndex = 97;
-            this.lblHidden33.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden33.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden33.Visible = false;
-            // 
-            // lblHidden32
-            // 
-            this.lblHidden32.Anchor = AnchorStyles.Top;
-            this.lblHidden32.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden32.Location = new Point(199, 523);
-            this.lblHidden32.Name = TradeHistosyForm.DecryptString(182640118);
-            this.lblHidden32.Size = new Size(160, 25);
-            this.lblHidden32.TabIndex = 97;
-            this.lblHidden32.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden32.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden32.Visible = false;
-            // 
-            // lblHidden31
-            // 
-            this.lblHidden31.Anchor = AnchorStyles.Top;
-            this.lblHidden31.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden31.Location = new Point(25, 523);
-            this.lblHidden31.Name = TradeHistosyForm.DecryptString(182640117);
-            this.lblHidden31.Size = new Size(160, 25);
-            this.lblHidden31.TabIndex = 97;
-            this.lblHidden31.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden31.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden31.Visible = false;
-            // 
-            // lblHidden21
-            // 
-            this.lblHidden21.Anchor = AnchorStyles.Top;
-            this.lblHidden21.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden21.Location = new Point(25, 329);
-            this.lblHidden21.Name = TradeHistosyForm.DecryptString(182640116);
-            this.lblHidden21.Size = new Size(160, 25);
-            this.lblHidden21.TabIndex = 97;
-            this.lblHidden21.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden21.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden21.Visible = false;
-            // 
-            // lblHidden11
-            // 
-            this.lblHidden11.Anchor = AnchorStyles.Top;
-            this.lblHidden11.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHidden11.Location = new Point(25, 131);
-            this.lblHidden11.Name = TradeHistosyForm.DecryptString(182640123);
-            this.lblHidden11.Size = new Size(160, 25);
-            this.lblHidden11.TabIndex = 97;
-            this.lblHidden11.Text = TradeHistosyForm.DecryptString(182640073);
-            this.lblHidden11.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblHidden11.Visible = false;
-            // 
-            // lblCaption15
-            // 
-            this.lblCaption15.Anchor = AnchorStyles.Top;
-            this.lblCaption15.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption15.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption15.Location = new Point(719, 165);
-            this.lblCaption15.Name = TradeHistosyForm.DecryptString(182640122);
-            this.lblCaption15.Size = new Size(160, 25);
-            this.lblCaption15.TabIndex = 94;
-            this.lblCaption15.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption15.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption14
-            // 
-            this.lblCaption14.Anchor = AnchorStyles.Top;
-            this.lblCaption14.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption14.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption14.Location = new Point(547, 165);
-            this.lblCaption14.Name = TradeHistosyForm.DecryptString(182640120);
-            this.lblCaption14.Size = new Size(160, 25);
-            this.lblCaption14.TabIndex = 93;
-            this.lblCaption14.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption14.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption13
-            // 
-            this.lblCaption13.Anchor = AnchorStyles.Top;
-            this.lblCaption13.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption13.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption13.Location = new Point(373, 165);
-            this.lblCaption13.Name = TradeHistosyForm.DecryptString(182640127);
-            this.lblCaption13.Size = new Size(160, 25);
-            this.lblCaption13.TabIndex = 96;
-            this.lblCaption13.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption13.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption12
-            // 
-            this.lblCaption12.Anchor = AnchorStyles.Top;
-            this.lblCaption12.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption12.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 222);
-            this.lblCaption12.ForeColor = Color.Green;
-            this.lblCaption12.Location = new Point(199, 165);
-            this.lblCaption12.Name = TradeHistosyForm.DecryptString(182639831);
-            this.lblCaption12.Size = new Size(160, 25);
-            this.lblCaption12.TabIndex = 95;
-            this.lblCaption12.Text = TradeHistosyForm.DecryptString(182640126);
-            this.lblCaption12.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption25
-            // 
-            this.lblCaption25.Anchor = AnchorStyles.Top;
-            this.lblCaption25.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption25.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption25.Location = new Point(719, 363);
-            this.lblCaption25.Name = TradeHistosyForm.DecryptString(182640125);
-            this.lblCaption25.Size = new Size(160, 25);
-            this.lblCaption25.TabIndex = 85;
-            this.lblCaption25.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption25.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption24
-            // 
-            this.lblCaption24.Anchor = AnchorStyles.Top;
-            this.lblCaption24.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption24.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption24.Location = new Point(547, 363);
-            this.lblCaption24.Name = TradeHistosyForm.DecryptString(182640124);
-            this.lblCaption24.Size = new Size(160, 25);
-            this.lblCaption24.TabIndex = 86;
-            this.lblCaption24.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption24.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption23
-            // 
-            this.lblCaption23.Anchor = AnchorStyles.Top;
-            this.lblCaption23.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption23.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption23.Location = new Point(373, 363);
-            this.lblCaption23.Name = TradeHistosyForm.DecryptString(182640099);
-            this.lblCaption23.Size = new Size(160, 25);
-            this.lblCaption23.TabIndex = 84;
-            this.lblCaption23.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption23.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption22
-            // 
-            this.lblCaption22.Anchor = AnchorStyles.Top;
-            this.lblCaption22.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption22.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption22.Location = new Point(199, 363);
-            this.lblCaption22.Name = TradeHistosyForm.DecryptString(182640098);
-            this.lblCaption22.Size = new Size(160, 25);
-            this.lblCaption22.TabIndex = 82;
-            this.lblCaption22.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption22.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption35
-            // 
-            this.lblCaption35.Anchor = AnchorStyles.Top;
-            this.lblCaption35.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption35.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption35.Location = new Point(719, 557);
-            this.lblCaption35.Name = TradeHistosyForm.DecryptString(182640097);
-            this.lblCaption35.Size = new Size(160, 25);
-            this.lblCaption35.TabIndex = 83;
-            this.lblCaption35.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption35.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption34
-            // 
-            this.lblCaption34.Anchor = AnchorStyles.Top;
-            this.lblCaption34.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption34.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption34.Location = new Point(547, 557);
-            this.lblCaption34.Name = TradeHistosyForm.DecryptString(182640096);
-            this.lblCaption34.Size = new Size(160, 25);
-            this.lblCaption34.TabIndex = 87;
-            this.lblCaption34.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption34.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption33
-            // 
-            this.lblCaption33.Anchor = AnchorStyles.Top;
-            this.lblCaption33.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption33.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption33.Location = new Point(373, 557);
-            this.lblCaption33.Name = TradeHistosyForm.DecryptString(182640103);
-            this.lblCaption33.Size = new Size(160, 25);
-            this.lblCaption33.TabIndex = 91;
-            this.lblCaption33.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption33.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption32
-            // 
-            this.lblCaption32.Anchor = AnchorStyles.Top;
-            this.lblCaption32.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption32.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption32.Location = new Point(199, 557);
-            this.lblCaption32.Name = TradeHistosyForm.DecryptString(182640102);
-            this.lblCaption32.Size = new Size(160, 25);
-            this.lblCaption32.TabIndex = 92;
-            this.lblCaption32.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption32.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption31
-            // 
-            this.lblCaption31.Anchor = AnchorStyles.Top;
-            this.lblCaption31.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption31.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption31.Location = new Point(25, 557);
-            this.lblCaption31.Name = TradeHistosyForm.DecryptString(182640101);
-            this.lblCaption31.Size = new Size(160, 25);
-            this.lblCaption31.TabIndex = 90;
-            this.lblCaption31.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption31.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption21
-            // 
-            this.lblCaption21.Anchor = AnchorStyles.Top;
-            this.lblCaption21.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption21.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
-            this.lblCaption21.Location = new Point(25, 363);
-            this.lblCaption21.Name = TradeHistosyForm.DecryptString(182640100);
-            this.lblCaption21.Size = new Size(160, 25);
-            this.lblCaption21.TabIndex = 88;
-            this.lblCaption21.Text = TradeHistosyForm.DecryptString(182640121);
-            this.lblCaption21.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // lblCaption11
-            // 
-            this.lblCaption11.Anchor = AnchorStyles.Top;
-            this.lblCaption11.BorderStyle = BorderStyle.FixedSingle;
-            this.lblCaption11.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 222);
-            this.lblCaption11.ForeColor = Color.Red;
-            this.lblCaption11.Location = new Point(25, 165);
-            this.lblCaption11.Name = TradeHistosyForm.DecryptString(182640107);
-            this.lblCaption11.Size = new Size(160, 25);
-            this.lblCaption11.TabIndex = 89;
-            this.lblCaption11.Text = TradeHistosyForm.DecryptString(182640106);
-            this.lblCaption11.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // picItem35
-            // 
-            this.picItem35.Anchor = AnchorStyles.Top;
-            this.picItem35.BackColor = SystemColors.ButtonHighlight;
-            this.picItem35.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem35.Location = new Point(719, 398);
-            this.picItem35.Name = TradeHistosyForm.DecryptString(182640105);
-            this.picItem35.Size = new Size(160, 160);
-            this.picItem35.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem35.TabIndex = 71;
-            this.picItem35.TabStop = false;
-            this.picItem35.DoubleClick += new EventHandler(this.picItem35_DoubleClick);
-            // 
-            // picItem25
-            // 
-            this.picItem25.Anchor = AnchorStyles.Top;
-            this.picItem25.BackColor = SystemColors.ButtonHighlight;
-            this.picItem25.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem25.Location = new Point(719, 204);
-            this.picItem25.Name = TradeHistosyForm.DecryptString(182640104);
-            this.picItem25.Size = new Size(160, 160);
-            this.picItem25.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem25.TabIndex = 72;
-            this.picItem25.TabStop = false;
-            this.picItem25.DoubleClick += new EventHandler(this.picItem25_DoubleClick);
-            // 
-            // picItem15
-            // 
-            this.picItem15.Anchor = AnchorStyles.Top;
-            this.picItem15.BackColor = SystemColors.ButtonHighlight;
-            this.picItem15.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem15.Location = new Point(719, 6);
-            this.picItem15.Name = TradeHistosyForm.DecryptString(182640111);
-            this.picItem15.Size = new Size(160, 160);
-            this.picItem15.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem15.TabIndex = 73;
-            this.picItem15.TabStop = false;
-            this.picItem15.DoubleClick += new EventHandler(this.picItem15_DoubleClick);
-            // 
-            // picItem34
-            // 
-            this.picItem34.Anchor = AnchorStyles.Top;
-            this.picItem34.BackColor = SystemColors.ButtonHighlight;
-            this.picItem34.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem34.Location = new Point(547, 398);
-            this.picItem34.Name = TradeHistosyForm.DecryptString(182640110);
-            this.picItem34.Size = new Size(160, 160);
-            this.picItem34.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem34.TabIndex = 70;
-            this.picItem34.TabStop = false;
-            this.picItem34.DoubleClick += new EventHandler(this.picItem34_DoubleClick);
-            // 
-            // picItem24
-            // 
-            this.picItem24.Anchor = AnchorStyles.Top;
-            this.picItem24.BackColor = SystemColors.ButtonHighlight;
-            this.picItem24.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem24.Location = new Point(547, 204);
-            this.picItem24.Name = TradeHistosyForm.DecryptString(182640109);
-            this.picItem24.Size = new Size(160, 160);
-            this.picItem24.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem24.TabIndex = 67;
-            this.picItem24.TabStop = false;
-            this.picItem24.DoubleClick += new EventHandler(this.picItem24_DoubleClick);
-            // 
-            // picItem14
-            // 
-            this.picItem14.Anchor = AnchorStyles.Top;
-            this.picItem14.BackColor = SystemColors.ButtonHighlight;
-            this.picItem14.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem14.Location = new Point(547, 6);
-            this.picItem14.Name = TradeHistosyForm.DecryptString(182640108);
-            this.picItem14.Size = new Size(160, 160);
-            this.picItem14.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem14.TabIndex = 68;
-            this.picItem14.TabStop = false;
-            this.picItem14.DoubleClick += new EventHandler(this.picItem14_DoubleClick);
-            // 
-            // picItem33
-            // 
-            this.picItem33.Anchor = AnchorStyles.Top;
-            this.picItem33.BackColor = SystemColors.ButtonHighlight;
-            this.picItem33.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem33.Location = new Point(373, 398);
-            this.picItem33.Name = TradeHistosyForm.DecryptString(182640019);
-            this.picItem33.Size = new Size(160, 160);
-            this.picItem33.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem33.TabIndex = 69;
-            this.picItem33.TabStop = false;
-            this.picItem33.DoubleClick += new EventHandler(this.picItem33_DoubleClick);
-            // 
-            // picItem23
-            // 
-            this.picItem23.Anchor = AnchorStyles.Top;
-            this.picItem23.BackColor = SystemColors.ButtonHighlight;
-            this.picItem23.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem23.Location = new Point(373, 204);
-            this.picItem23.Name = TradeHistosyForm.DecryptString(182640018);
-            this.picItem23.Size = new Size(160, 160);
-            this.picItem23.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem23.TabIndex = 74;
-            this.picItem23.TabStop = false;
-            this.picItem23.DoubleClick += new EventHandler(this.picItem23_DoubleClick);
-            // 
-            // picItem13
-            // 
-            this.picItem13.Anchor = AnchorStyles.Top;
-            this.picItem13.BackColor = SystemColors.ButtonHighlight;
-            this.picItem13.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem13.Location = new Point(373, 6);
-            this.picItem13.Name = TradeHistosyForm.DecryptString(182640017);
-            this.picItem13.Size = new Size(160, 160);
-            this.picItem13.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem13.TabIndex = 79;
-            this.picItem13.TabStop = false;
-            this.picItem13.DoubleClick += new EventHandler(this.picItem13_DoubleClick);
-            // 
-            // picItem32
-            // 
-            this.picItem32.Anchor = AnchorStyles.Top;
-            this.picItem32.BackColor = SystemColors.ButtonHighlight;
-            this.picItem32.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem32.Location = new Point(199, 398);
-            this.picItem32.Name = TradeHistosyForm.DecryptString(182640016);
-            this.picItem32.Size = new Size(160, 160);
-            this.picItem32.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem32.TabIndex = 80;
-            this.picItem32.TabStop = false;
-            this.picItem32.DoubleClick += new EventHandler(this.picItem32_DoubleClick);
-            // 
-            // picItem22
-            // 
-            this.picItem22.Anchor = AnchorStyles.Top;
-            this.picItem22.BackColor = SystemColors.ButtonHighlight;
-            this.picItem22.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem22.Location = new Point(199, 204);
-            this.picItem22.Name = TradeHistosyForm.DecryptString(182640023);
-            this.picItem22.Size = new Size(160, 160);
-            this.picItem22.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem22.TabIndex = 81;
-            this.picItem22.TabStop = false;
-            this.picItem22.DoubleClick += new EventHandler(this.picItem22_DoubleClick);
-            // 
-            // picItem12
-            // 
-            this.picItem12.Anchor = AnchorStyles.Top;
-            this.picItem12.BackColor = SystemColors.ButtonHighlight;
-            this.picItem12.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem12.Location = new Point(199, 6);
-            this.picItem12.Name = TradeHistosyForm.DecryptString(182640022);
-            this.picItem12.Size = new Size(160, 160);
-            this.picItem12.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem12.TabIndex = 78;
-            this.picItem12.TabStop = false;
-            this.picItem12.DoubleClick += new EventHandler(this.picItem12_DoubleClick);
-            // 
-            // picItem31
-            // 
-            this.picItem31.Anchor = AnchorStyles.Top;
-            this.picItem31.BackColor = SystemColors.ButtonHighlight;
-            this.picItem31.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem31.Location = new Point(25, 398);
-            this.picItem31.Name = TradeHistosyForm.DecryptString(182640021);
-            this.picItem31.Size = new Size(160, 160);
-            this.picItem31.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem31.TabIndex = 75;
-            this.picItem31.TabStop = false;
-            this.picItem31.DoubleClick += new EventHandler(this.picItem31_DoubleClick);
-            // 
-            // picItem21
-            // 
-            this.picItem21.Anchor = AnchorStyles.Top;
-            this.picItem21.BackColor = SystemColors.ButtonHighlight;
-            this.picItem21.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem21.Location = new Point(25, 204);
-            this.picItem21.Name = TradeHistosyForm.DecryptString(182640020);
-            this.picItem21.Size = new Size(160, 160);
-            this.picItem21.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem21.TabIndex = 76;
-            this.picItem21.TabStop = false;
-            this.picItem21.DoubleClick += new EventHandler(this.picItem21_DoubleClick);
-            // 
-            // picItem11
-            // 
-            this.picItem11.Anchor = AnchorStyles.Top;
-            this.picItem11.BackColor = SystemColors.ButtonHighlight;
-            this.picItem11.BorderStyle = BorderStyle.FixedSingle;
-            this.picItem11.Location = new Point(25, 6);
-            this.picItem11.Name = TradeHistosyForm.DecryptString(182640027);
-            this.picItem11.Size = new Size(160, 160);
-            this.picItem11.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.picItem11.TabIndex = 77;
-            this.picItem11.TabStop = false;
-            this.picItem11.DoubleClick += new EventHandler(this.picItem11_DoubleClick);
+            this.btnItem11.Click += new EventHandler(this.LabelGd_Click);
+            // 
+            // lblOrderNo04
+            // 
+            this.lblOrderNo04.Anchor = AnchorStyles.Top;
+            this.lblOrderNo04.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo04.Location = new Point(719, 131);
+            this.lblOrderNo04.Name = TradeHistosyForm.DecryptString(182640074);
+            this.lblOrderNo04.Size = new Size(160, 25);
+            this.lblOrderNo04.TabIndex = 97;
+            this.lblOrderNo04.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo04.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo04.Visible = false;
+            // 
+            // lblOrderNo03
+            // 
+            this.lblOrderNo03.Anchor = AnchorStyles.Top;
+            this.lblOrderNo03.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo03.Location = new Point(547, 131);
+            this.lblOrderNo03.Name = TradeHistosyForm.DecryptString(182640072);
+            this.lblOrderNo03.Size = new Size(160, 25);
+            this.lblOrderNo03.TabIndex = 97;
+            this.lblOrderNo03.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo03.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo03.Visible = false;
+            // 
+            // lblOrderNo02
+            // 
+            this.lblOrderNo02.Anchor = AnchorStyles.Top;
+            this.lblOrderNo02.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo02.Location = new Point(373, 131);
+            this.lblOrderNo02.Name = TradeHistosyForm.DecryptString(182640079);
+            this.lblOrderNo02.Size = new Size(160, 25);
+            this.lblOrderNo02.TabIndex = 97;
+            this.lblOrderNo02.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo02.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo02.Visible = false;
+            // 
+            // lblOrderNo01
+            // 
+            this.lblOrderNo01.Anchor = AnchorStyles.Top;
+            this.lblOrderNo01.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo01.Location = new Point(199, 131);
+            this.lblOrderNo01.Name = TradeHistosyForm.DecryptString(182640078);
+            this.lblOrderNo01.Size = new Size(160, 25);
+            this.lblOrderNo01.TabIndex = 97;
+            this.lblOrderNo01.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo01.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo01.Visible = false;
+            // 
+            // lblOrderNo09
+            // 
+            this.lblOrderNo09.Anchor = AnchorStyles.Top;
+            this.lblOrderNo09.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo09.Location = new Point(719, 329);
+            this.lblOrderNo09.Name = TradeHistosyForm.DecryptString(182640077);
+            this.lblOrderNo09.Size = new Size(160, 25);
+            this.lblOrderNo09.TabIndex = 97;
+            this.lblOrderNo09.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo09.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo09.Visible = false;
+            // 
+            // lblOrderNo08
+            // 
+            this.lblOrderNo08.Anchor = AnchorStyles.Top;
+            this.lblOrderNo08.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo08.Location = new Point(547, 329);
+            this.lblOrderNo08.Name = TradeHistosyForm.DecryptString(182640076);
+            this.lblOrderNo08.Size = new Size(160, 25);
+            this.lblOrderNo08.TabIndex = 97;
+            this.lblOrderNo08.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo08.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo08.Visible = false;
+            // 
+            // lblOrderNo07
+            // 
+            this.lblOrderNo07.Anchor = AnchorStyles.Top;
+            this.lblOrderNo07.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo07.Location = new Point(373, 329);
+            this.lblOrderNo07.Name = TradeHistosyForm.DecryptString(182640115);
+            this.lblOrderNo07.Size = new Size(160, 25);
+            this.lblOrderNo07.TabIndex = 97;
+            this.lblOrderNo07.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo07.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo07.Visible = false;
+            // 
+            // lblOrderNo06
+            // 
+            this.lblOrderNo06.Anchor = AnchorStyles.Top;
+            this.lblOrderNo06.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo06.Location = new Point(199, 329);
+            this.lblOrderNo06.Name = TradeHistosyForm.DecryptString(182640114);
+            this.lblOrderNo06.Size = new Size(160, 25);
+            this.lblOrderNo06.TabIndex = 97;
+            this.lblOrderNo06.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo06.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo06.Visible = false;
+            // 
+            // lblOrderNo14
+            // 
+            this.lblOrderNo14.Anchor = AnchorStyles.Top;
+            this.lblOrderNo14.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo14.Location = new Point(719, 523);
+            this.lblOrderNo14.Name = TradeHistosyForm.DecryptString(182640113);
+            this.lblOrderNo14.Size = new Size(160, 25);
+            this.lblOrderNo14.TabIndex = 97;
+            this.lblOrderNo14.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo14.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo14.Visible = false;
+            // 
+            // lblOrderNo13
+            // 
+            this.lblOrderNo13.Anchor = AnchorStyles.Top;
+            this.lblOrderNo13.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo13.Location = new Point(547, 523);
+            this.lblOrderNo13.Name = TradeHistosyForm.DecryptString(182640112);
+            this.lblOrderNo13.Size = new Size(160, 25);
+            this.lblOrderNo13.TabIndex = 97;
+            this.lblOrderNo13.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo13.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo13.Visible = false;
+            // 
+            // lblOrderNo12
+            // 
+            this.lblOrderNo12.Anchor = AnchorStyles.Top;
+            this.lblOrderNo12.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo12.Location = new Point(373, 523);
+            this.lblOrderNo12.Name = TradeHistosyForm.DecryptString(182640119);
+            this.lblOrderNo12.Size = new Size(160, 25);
+            this.lblOrderNo12.TabIndex = 97;
+            this.lblOrderNo12.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo12.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo12.Visible = false;
+            // 
+            // lblOrderNo11
+            // 
+            this.lblOrderNo11.Anchor = AnchorStyles.Top;
+            this.lblOrderNo11.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo11.Location = new Point(199, 523);
+            this.lblOrderNo11.Name = TradeHistosyForm.DecryptString(182640118);
+            this.lblOrderNo11.Size = new Size(160, 25);
+            this.lblOrderNo11.TabIndex = 97;
+            this.lblOrderNo11.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo11.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo11.Visible = false;
+            // 
+            // lblOrderNo10
+            // 
+            this.lblOrderNo10.Anchor = AnchorStyles.Top;
+            this.lblOrderNo10.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo10.Location = new Point(25, 523);
+            this.lblOrderNo10.Name = TradeHistosyForm.DecryptString(182640117);
+            this.lblOrderNo10.Size = new Size(160, 25);
+            this.lblOrderNo10.TabIndex = 97;
+            this.lblOrderNo10.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo10.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo10.Visible = false;
+            // 
+            // lblOrderNo05
+            // 
+            this.lblOrderNo05.Anchor = AnchorStyles.Top;
+            this.lblOrderNo05.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo05.Location = new Point(25, 329);
+            this.lblOrderNo05.Name = TradeHistosyForm.DecryptString(182640116);
+            this.lblOrderNo05.Size = new Size(160, 25);
+            this.lblOrderNo05.TabIndex = 97;
+            this.lblOrderNo05.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo05.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo05.Visible = false;
+            // 
+            // lblOrderNo00
+            // 
+            this.lblOrderNo00.Anchor = AnchorStyles.Top;
+            this.lblOrderNo00.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderNo00.Location = new Point(25, 131);
+            this.lblOrderNo00.Name = TradeHistosyForm.DecryptString(182640123);
+            this.lblOrderNo00.Size = new Size(160, 25);
+            this.lblOrderNo00.TabIndex = 97;
+            this.lblOrderNo00.Text = TradeHistosyForm.DecryptString(182640073);
+            this.lblOrderNo00.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblOrderNo00.Visible = false;
+            // 
+            // lblOrderer04
+            // 
+            this.lblOrderer04.Anchor = AnchorStyles.Top;
+            this.lblOrderer04.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer04.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer04.Location = new Point(719, 165);
+            this.lblOrderer04.Name = TradeHistosyForm.DecryptString(182640122);
+            this.lblOrderer04.Size = new Size(160, 25);
+            this.lblOrderer04.TabIndex = 94;
+            this.lblOrderer04.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer04.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer03
+            // 
+            this.lblOrderer03.Anchor = AnchorStyles.Top;
+            this.lblOrderer03.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer03.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer03.Location = new Point(547, 165);
+            this.lblOrderer03.Name = TradeHistosyForm.DecryptString(182640120);
+            this.lblOrderer03.Size = new Size(160, 25);
+            this.lblOrderer03.TabIndex = 93;
+            this.lblOrderer03.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer03.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer02
+            // 
+            this.lblOrderer02.Anchor = AnchorStyles.Top;
+            this.lblOrderer02.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer02.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer02.Location = new Point(373, 165);
+            this.lblOrderer02.Name = TradeHistosyForm.DecryptString(182640127);
+            this.lblOrderer02.Size = new Size(160, 25);
+            this.lblOrderer02.TabIndex = 96;
+            this.lblOrderer02.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer02.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer01
+            // 
+            this.lblOrderer01.Anchor = AnchorStyles.Top;
+            this.lblOrderer01.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer01.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 222);
+            this.lblOrderer01.ForeColor = Color.Green;
+            this.lblOrderer01.Location = new Point(199, 165);
+            this.lblOrderer01.Name = TradeHistosyForm.DecryptString(182639831);
+            this.lblOrderer01.Size = new Size(160, 25);
+            this.lblOrderer01.TabIndex = 95;
+            this.lblOrderer01.Text = TradeHistosyForm.DecryptString(182640126);
+            this.lblOrderer01.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer09
+            // 
+            this.lblOrderer09.Anchor = AnchorStyles.Top;
+            this.lblOrderer09.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer09.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer09.Location = new Point(719, 363);
+            this.lblOrderer09.Name = TradeHistosyForm.DecryptString(182640125);
+            this.lblOrderer09.Size = new Size(160, 25);
+            this.lblOrderer09.TabIndex = 85;
+            this.lblOrderer09.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer09.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer08
+            // 
+            this.lblOrderer08.Anchor = AnchorStyles.Top;
+            this.lblOrderer08.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer08.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer08.Location = new Point(547, 363);
+            this.lblOrderer08.Name = TradeHistosyForm.DecryptString(182640124);
+            this.lblOrderer08.Size = new Size(160, 25);
+            this.lblOrderer08.TabIndex = 86;
+            this.lblOrderer08.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer08.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer07
+            // 
+            this.lblOrderer07.Anchor = AnchorStyles.Top;
+            this.lblOrderer07.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer07.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer07.Location = new Point(373, 363);
+            this.lblOrderer07.Name = TradeHistosyForm.DecryptString(182640099);
+            this.lblOrderer07.Size = new Size(160, 25);
+            this.lblOrderer07.TabIndex = 84;
+            this.lblOrderer07.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer07.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer06
+            // 
+            this.lblOrderer06.Anchor = AnchorStyles.Top;
+            this.lblOrderer06.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer06.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer06.Location = new Point(199, 363);
+            this.lblOrderer06.Name = TradeHistosyForm.DecryptString(182640098);
+            this.lblOrderer06.Size = new Size(160, 25);
+            this.lblOrderer06.TabIndex = 82;
+            this.lblOrderer06.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer06.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer14
+            // 
+            this.lblOrderer14.Anchor = AnchorStyles.Top;
+            this.lblOrderer14.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer14.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer14.Location = new Point(719, 557);
+            this.lblOrderer14.Name = TradeHistosyForm.DecryptString(182640097);
+            this.lblOrderer14.Size = new Size(160, 25);
+            this.lblOrderer14.TabIndex = 83;
+            this.lblOrderer14.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer14.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer13
+            // 
+            this.lblOrderer13.Anchor = AnchorStyles.Top;
+            this.lblOrderer13.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer13.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer13.Location = new Point(547, 557);
+            this.lblOrderer13.Name = TradeHistosyForm.DecryptString(182640096);
+            this.lblOrderer13.Size = new Size(160, 25);
+            this.lblOrderer13.TabIndex = 87;
+            this.lblOrderer13.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer13.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer12
+            // 
+            this.lblOrderer12.Anchor = AnchorStyles.Top;
+            this.lblOrderer12.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer12.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer12.Location = new Point(373, 557);
+            this.lblOrderer12.Name = TradeHistosyForm.DecryptString(182640103);
+            this.lblOrderer12.Size = new Size(160, 25);
+            this.lblOrderer12.TabIndex = 91;
+            this.lblOrderer12.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer12.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer11
+            // 
+            this.lblOrderer11.Anchor = AnchorStyles.Top;
+            this.lblOrderer11.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer11.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer11.Location = new Point(199, 557);
+            this.lblOrderer11.Name = TradeHistosyForm.DecryptString(182640102);
+            this.lblOrderer11.Size = new Size(160, 25);
+            this.lblOrderer11.TabIndex = 92;
+            this.lblOrderer11.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer11.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer10
+            // 
+            this.lblOrderer10.Anchor = AnchorStyles.Top;
+            this.lblOrderer10.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer10.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer10.Location = new Point(25, 557);
+            this.lblOrderer10.Name = TradeHistosyForm.DecryptString(182640101);
+            this.lblOrderer10.Size = new Size(160, 25);
+            this.lblOrderer10.TabIndex = 90;
+            this.lblOrderer10.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer10.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer05
+            // 
+            this.lblOrderer05.Anchor = AnchorStyles.Top;
+            this.lblOrderer05.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer05.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F);
+            this.lblOrderer05.Location = new Point(25, 363);
+            this.lblOrderer05.Name = TradeHistosyForm.DecryptString(182640100);
+            this.lblOrderer05.Size = new Size(160, 25);
+            this.lblOrderer05.TabIndex = 88;
+            this.lblOrderer05.Text = TradeHistosyForm.DecryptString(182640121);
+            this.lblOrderer05.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblOrderer00
+            // 
+            this.lblOrderer00.Anchor = AnchorStyles.Top;
+            this.lblOrderer00.BorderStyle = BorderStyle.FixedSingle;
+            this.lblOrderer00.Font = new Font(TradeHistosyForm.DecryptString(182639834), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 222);
+            this.lblOrderer00.ForeColor = Color.Red;
+            this.lblOrderer00.Location = new Point(25, 165);
+            this.lblOrderer00.Name = TradeHistosyForm.DecryptString(182640107);
+            this.lblOrderer00.Size = new Size(160, 25);
+            this.lblOrderer00.TabIndex = 89;
+            this.lblOrderer00.Text = TradeHistosyForm.DecryptString(182640106);
+            this.lblOrderer00.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // imgItemSet14
+            // 
+            this.imgItemSet14.Anchor = AnchorStyles.Top;
+            this.imgItemSet14.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet14.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet14.Location = new Point(719, 398);
+            this.imgItemSet14.Name = TradeHistosyForm.DecryptString(182640105);
+            this.imgItemSet14.Size = new Size(160, 160);
+            this.imgItemSet14.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet14.TabIndex = 71;
+            this.imgItemSet14.TabStop = false;
+            this.imgItemSet14.DoubleClick += new EventHandler(this.imgItemSet14_Click);
+            // 
+            // imgItemSet09
+            // 
+            this.imgItemSet09.Anchor = AnchorStyles.Top;
+            this.imgItemSet09.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet09.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet09.Location = new Point(719, 204);
+            this.imgItemSet09.Name = TradeHistosyForm.DecryptString(182640104);
+            this.imgItemSet09.Size = new Size(160, 160);
+            this.imgItemSet09.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet09.TabIndex = 72;
+            this.imgItemSet09.TabStop = false;
+            this.imgItemSet09.DoubleClick += new EventHandler(this.imgItemSet09_Click);
+            // 
+            // imgItemSet04
+            // 
+            this.imgItemSet04.Anchor = AnchorStyles.Top;
+            this.imgItemSet04.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet04.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet04.Location = new Point(719, 6);
+            this.imgItemSet04.Name = TradeHistosyForm.DecryptString(182640111);
+            this.imgItemSet04.Size = new Size(160, 160);
+            this.imgItemSet04.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet04.TabIndex = 73;
+            this.imgItemSet04.TabStop = false;
+            this.imgItemSet04.DoubleClick += new EventHandler(this.imgItemSet04_Click);
+            // 
+            // imgItemSet13
+            // 
+            this.imgItemSet13.Anchor = AnchorStyles.Top;
+            this.imgItemSet13.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet13.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet13.Location = new Point(547, 398);
+            this.imgItemSet13.Name = TradeHistosyForm.DecryptString(182640110);
+            this.imgItemSet13.Size = new Size(160, 160);
+            this.imgItemSet13.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet13.TabIndex = 70;
+            this.imgItemSet13.TabStop = false;
+            this.imgItemSet13.DoubleClick += new EventHandler(this.imgItemSet13_Click);
+            // 
+            // imgItemSet08
+            // 
+            this.imgItemSet08.Anchor = AnchorStyles.Top;
+            this.imgItemSet08.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet08.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet08.Location = new Point(547, 204);
+            this.imgItemSet08.Name = TradeHistosyForm.DecryptString(182640109);
+            this.imgItemSet08.Size = new Size(160, 160);
+            this.imgItemSet08.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet08.TabIndex = 67;
+            this.imgItemSet08.TabStop = false;
+            this.imgItemSet08.DoubleClick += new EventHandler(this.imgItemSet08_Click);
+            // 
+            // imgItemSet03
+            // 
+            this.imgItemSet03.Anchor = AnchorStyles.Top;
+            this.imgItemSet03.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet03.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet03.Location = new Point(547, 6);
+            this.imgItemSet03.Name = TradeHistosyForm.DecryptString(182640108);
+            this.imgItemSet03.Size = new Size(160, 160);
+            this.imgItemSet03.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet03.TabIndex = 68;
+            this.imgItemSet03.TabStop = false;
+            this.imgItemSet03.DoubleClick += new EventHandler(this.imgItemSet03_Click);
+            // 
+            // imgItemSet12
+            // 
+            this.imgItemSet12.Anchor = AnchorStyles.Top;
+            this.imgItemSet12.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet12.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet12.Location = new Point(373, 398);
+            this.imgItemSet12.Name = TradeHistosyForm.DecryptString(182640019);
+            this.imgItemSet12.Size = new Size(160, 160);
+            this.imgItemSet12.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet12.TabIndex = 69;
+            this.imgItemSet12.TabStop = false;
+            this.imgItemSet12.DoubleClick += new EventHandler(this.imgItemSet12_Click);
+            // 
+            // imgItemSet07
+            // 
+            this.imgItemSet07.Anchor = AnchorStyles.Top;
+            this.imgItemSet07.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet07.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet07.Location = new Point(373, 204);
+            this.imgItemSet07.Name = TradeHistosyForm.DecryptString(182640018);
+            this.imgItemSet07.Size = new Size(160, 160);
+            this.imgItemSet07.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet07.TabIndex = 74;
+            this.imgItemSet07.TabStop = false;
+            this.imgItemSet07.DoubleClick += new EventHandler(this.imgItemSet07_Click);
+            // 
+            // imgItemSet02
+            // 
+            this.imgItemSet02.Anchor = AnchorStyles.Top;
+            this.imgItemSet02.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet02.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet02.Location = new Point(373, 6);
+            this.imgItemSet02.Name = TradeHistosyForm.DecryptString(182640017);
+            this.imgItemSet02.Size = new Size(160, 160);
+            this.imgItemSet02.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet02.TabIndex = 79;
+            this.imgItemSet02.TabStop = false;
+            this.imgItemSet02.DoubleClick += new EventHandler(this.imgItemSet02_Click);
+            // 
+            // imgItemSet11
+            // 
+            this.imgItemSet11.Anchor = AnchorStyles.Top;
+            this.imgItemSet11.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet11.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet11.Location = new Point(199, 398);
+            this.imgItemSet11.Name = TradeHistosyForm.DecryptString(182640016);
+            this.imgItemSet11.Size = new Size(160, 160);
+            this.imgItemSet11.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet11.TabIndex = 80;
+            this.imgItemSet11.TabStop = false;
+            this.imgItemSet11.DoubleClick += new EventHandler(this.imgItemSet11_Click);
+            // 
+            // imgItemSet06
+            // 
+            this.imgItemSet06.Anchor = AnchorStyles.Top;
+            this.imgItemSet06.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet06.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet06.Location = new Point(199, 204);
+            this.imgItemSet06.Name = TradeHistosyForm.DecryptString(182640023);
+            this.imgItemSet06.Size = new Size(160, 160);
+            this.imgItemSet06.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet06.TabIndex = 81;
+            this.imgItemSet06.TabStop = false;
+            this.imgItemSet06.DoubleClick += new EventHandler(this.imgItemSet06_Click);
+            // 
+            // imgItemSet01
+            // 
+            this.imgItemSet01.Anchor = AnchorStyles.Top;
+            this.imgItemSet01.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet01.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet01.Location = new Point(199, 6);
+            this.imgItemSet01.Name = TradeHistosyForm.DecryptString(182640022);
+            this.imgItemSet01.Size = new Size(160, 160);
+            this.imgItemSet01.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet01.TabIndex = 78;
+            this.imgItemSet01.TabStop = false;
+            this.imgItemSet01.DoubleClick += new EventHandler(this.imgItemSet01_Click);
+            // 
+            // imgItemSet10
+            // 
+            this.imgItemSet10.Anchor = AnchorStyles.Top;
+            this.imgItemSet10.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet10.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet10.Location = new Point(25, 398);
+            this.imgItemSet10.Name = TradeHistosyForm.DecryptString(182640021);
+            this.imgItemSet10.Size = new Size(160, 160);
+            this.imgItemSet10.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet10.TabIndex = 75;
+            this.imgItemSet10.TabStop = false;
+            this.imgItemSet10.DoubleClick += new EventHandler(this.imgItemSet10_Click);
+            // 
+            // imgItemSet05
+            // 
+            this.imgItemSet05.Anchor = AnchorStyles.Top;
+            this.imgItemSet05.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet05.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet05.Location = new Point(25, 204);
+            this.imgItemSet05.Name = TradeHistosyForm.DecryptString(182640020);
+            this.imgItemSet05.Size = new Size(160, 160);
+            this.imgItemSet05.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet05.TabIndex = 76;
+            this.imgItemSet05.TabStop = false;
+            this.imgItemSet05.DoubleClick += new EventHandler(this.imgItemSet05_Click);
+            // 
+            // imgItemSet00
+            // 
+            this.imgItemSet00.Anchor = AnchorStyles.Top;
+            this.imgItemSet00.BackColor = SystemColors.ButtonHighlight;
+            this.imgItemSet00.BorderStyle = BorderStyle.FixedSingle;
+            this.imgItemSet00.Location = new Point(25, 6);
+            this.imgItemSet00.Name = TradeHistosyForm.DecryptString(182640027);
+            this.imgItemSet00.Size = new Size(160, 160);
+            this.imgItemSet00.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.imgItemSet00.TabIndex = 77;
+            this.imgItemSet00.TabStop = false;
+            this.imgItemSet00.DoubleClick += new EventHandler(this.imgItemSet00_Click);
             // 
             // toolTip
             // 
@@ -1197,8 +1211,8 @@ namespace SolnoVan.Windows
             // 
             this.AutoScaleDimensions = new SizeF(8F, 18F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(897, 687);
-            this.Controls.Add(this.panelItems);
+            this.ClientSize = new Size(897, 712);
+            this.Controls.Add(this.pnlCollection);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.panelHeader);
             this.Font = new Font(TradeHistosyForm.DecryptString(182639834), 11.25F, FontStyle.Regular, GraphicsUnit.Point, 222);
@@ -1206,7 +1220,7 @@ namespace SolnoVan.Windows
             this.Margin = new Padding(3, 4, 3, 4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.MinimumSize = new Size(897, 687);
+            this.MinimumSize = new Size(897, 712);
             this.Name = TradeHistosyForm.DecryptString(182640026);
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
@@ -1217,22 +1231,23 @@ namespace SolnoVan.Windows
             this.panelHeader.ResumeLayout(false);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
-            this.panelItems.ResumeLayout(false);
-            ((ISupportInitialize)this.picItem35).EndInit();
-            ((ISupportInitialize)this.picItem25).EndInit();
-            ((ISupportInitialize)this.picItem15).EndInit();
-            ((ISupportInitialize)this.picItem34).EndInit();
-            ((ISupportInitialize)this.picItem24).EndInit();
-            ((ISupportInitialize)this.picItem14).EndInit();
-            ((ISupportInitialize)this.picItem33).EndInit();
-            ((ISupportInitialize)this.picItem23).EndInit();
-            ((ISupportInitialize)this.picItem13).EndInit();
-            ((ISupportInitialize)this.picItem32).EndInit();
-            ((ISupportInitialize)this.picItem22).EndInit();
-            ((ISupportInitialize)this.picItem12).EndInit();
-            ((ISupportInitialize)this.picItem31).EndInit();
-            ((ISupportInitialize)this.picItem21).EndInit();
-            ((ISupportInitialize)this.picItem11).EndInit();
+            this.pnlCollection.ResumeLayout(false);
+            ((ISupportInitialize)this.imgItemSet14).EndInit();
+            ((ISupportInitialize)this.numNumSelect).EndInit();
+            ((ISupportInitialize)this.imgItemSet09).EndInit();
+            ((ISupportInitialize)this.imgItemSet04).EndInit();
+            ((ISupportInitialize)this.imgItemSet13).EndInit();
+            ((ISupportInitialize)this.imgItemSet08).EndInit();
+            ((ISupportInitialize)this.imgItemSet03).EndInit();
+            ((ISupportInitialize)this.imgItemSet12).EndInit();
+            ((ISupportInitialize)this.imgItemSet07).EndInit();
+            ((ISupportInitialize)this.imgItemSet02).EndInit();
+            ((ISupportInitialize)this.imgItemSet11).EndInit();
+            ((ISupportInitialize)this.imgItemSet06).EndInit();
+            ((ISupportInitialize)this.imgItemSet01).EndInit();
+            ((ISupportInitialize)this.imgItemSet10).EndInit();
+            ((ISupportInitialize)this.imgItemSet05).EndInit();
+            ((ISupportInitialize)this.imgItemSet00).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -1244,5 +1259,90 @@ namespace SolnoVan.Windows
         {
             DataAccess.ResourceStrings.RegisterResolver();
         }
+
+        private Panel panelHeader;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Label label6;
+        private Button button1;
+        private ComboBox comboBox1;
+        private ComboBox comboBox2;
+        private ComboBox comboBox3;
+        private ComboBox comboBox4;
+        private ComboBox comboBox5;
+        private ComboBox comboBox6;
+        private Button btnTool1;
+        private Button btnTool2;
+        private Button btnTool3;
+        private Button btnTool4;
+        private NumericUpDown numNumSelect;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel statusLabelMain;
+        private ToolStripStatusLabel statusLabelSub;
+        private Panel pnlCollection;
+        private Button btnItem11;
+        private Button btnItem12;
+        private Button btnItem13;
+        private Button btnItem14;
+        private Button btnItem15;
+        private Button btnItem21;
+        private Button btnItem22;
+        private Button btnItem23;
+        private Button btnItem24;
+        private Button btnItem25;
+        private Button btnItem31;
+        private Button btnItem32;
+        private Button btnItem33;
+        private Button btnItem34;
+        private Button btnItem35;
+        private PictureBox imgItemSet00;
+        private PictureBox imgItemSet01;
+        private PictureBox imgItemSet02;
+        private PictureBox imgItemSet03;
+        private PictureBox imgItemSet04;
+        private PictureBox imgItemSet05;
+        private PictureBox imgItemSet06;
+        private PictureBox imgItemSet07;
+        private PictureBox imgItemSet08;
+        private PictureBox imgItemSet09;
+        private PictureBox imgItemSet10;
+        private PictureBox imgItemSet11;
+        private PictureBox imgItemSet12;
+        private PictureBox imgItemSet13;
+        private PictureBox imgItemSet14;
+        private Label lblOrderNo00;
+        private Label lblOrderNo01;
+        private Label lblOrderNo02;
+        private Label lblOrderNo03;
+        private Label lblOrderNo04;
+        private Label lblOrderNo05;
+        private Label lblOrderNo06;
+        private Label lblOrderNo07;
+        private Label lblOrderNo08;
+        private Label lblOrderNo09;
+        private Label lblOrderNo10;
+        private Label lblOrderNo11;
+        private Label lblOrderNo12;
+        private Label lblOrderNo13;
+        private Label lblOrderNo14;
+        private Label lblOrderer00;
+        private Label lblOrderer01;
+        private Label lblOrderer02;
+        private Label lblOrderer03;
+        private Label lblOrderer04;
+        private Label lblOrderer05;
+        private Label lblOrderer06;
+        private Label lblOrderer07;
+        private Label lblOrderer08;
+        private Label lblOrderer09;
+        private Label lblOrderer10;
+        private Label lblOrderer11;
+        private Label lblOrderer12;
+        private Label lblOrderer13;
+        private Label lblOrderer14;
+        private ToolTip toolTip;
     }
 }

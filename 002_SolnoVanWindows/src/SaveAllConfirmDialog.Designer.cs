@@ -314,7 +314,7 @@ namespace SolnoVan.Windows
             // 
             this.txtYear.BackColor = System.Drawing.SystemColors.Window;
             this.txtYear.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.txtYear.Format = "0";
+            this.txtYear.CurrencyFormat = "0";
             this.txtYear.Location = new System.Drawing.Point(170, 159);
             this.txtYear.MaxLength = 4;
             this.txtYear.Name = "txtYear";
@@ -327,7 +327,7 @@ namespace SolnoVan.Windows
             // txtSalePrice2
             // 
             this.txtSalePrice2.BackColor = System.Drawing.SystemColors.Window;
-            this.txtSalePrice2.Format = "#,##0.00";
+            this.txtSalePrice2.CurrencyFormat = "#,##0.00";
             this.txtSalePrice2.Location = new System.Drawing.Point(170, 435);
             this.txtSalePrice2.MaxLength = 10;
             this.txtSalePrice2.Name = "txtSalePrice2";
@@ -338,7 +338,7 @@ namespace SolnoVan.Windows
             // txtSalePrice
             // 
             this.txtSalePrice.BackColor = System.Drawing.SystemColors.Window;
-            this.txtSalePrice.Format = "#,##0.00";
+            this.txtSalePrice.CurrencyFormat = "#,##0.00";
             this.txtSalePrice.Location = new System.Drawing.Point(170, 407);
             this.txtSalePrice.MaxLength = 10;
             this.txtSalePrice.Name = "txtSalePrice";
@@ -349,7 +349,7 @@ namespace SolnoVan.Windows
             // txtCost
             // 
             this.txtCost.BackColor = System.Drawing.SystemColors.Window;
-            this.txtCost.Format = "#,##0.00";
+            this.txtCost.CurrencyFormat = "#,##0.00";
             this.txtCost.Location = new System.Drawing.Point(170, 379);
             this.txtCost.MaxLength = 10;
             this.txtCost.Name = "txtCost";
@@ -383,7 +383,7 @@ namespace SolnoVan.Windows
             // txtAmount
             // 
             this.txtAmount.BackColor = System.Drawing.SystemColors.Window;
-            this.txtAmount.Format = "#,##0";
+            this.txtAmount.CurrencyFormat = "#,##0";
             this.txtAmount.Location = new System.Drawing.Point(258, 473);
             this.txtAmount.Name = "txtAmount";
             this.txtAmount.Size = new System.Drawing.Size(71, 26);

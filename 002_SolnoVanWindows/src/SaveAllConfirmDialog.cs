@@ -23,7 +23,7 @@ namespace SolnoVan.Windows
         private string _buyFrTrader;
         private DataSet _dasAmulet;
         private DataSet _dasMain;
-        private OleAmuletManager _oleAmuletManager;
+        private OleCollectionManager _oleAmuletManager;
         private AddImageDialog _detailsDialog;
         private int _lastAmuletKey;
         private bool _autoNumber;
@@ -46,10 +46,10 @@ namespace SolnoVan.Windows
         private void InitDataSet()
         {
             _dasAmulet = new DataSet();
-            _dasAmulet.Merge(OleAmuletManager.GetAmuletStructureInstance(_connectionString).GetAmulet());
-            _dasAmulet.Merge(OleAmuletManager.GetAmuletStructureInstance(_connectionString).GetAmuletHistory());
+            _dasAmulet.Merge(new OleCollectionManager(_connectionString).GetAmulet());
+            _dasAmulet.Merge(new OleCollectionManager(_connectionString).GetAmuletHistory());
 
-            _oleAmuletManager = OleAmuletManager.GetInstance(_connectionString);
+            _oleAmuletManager = new OleCollectionManager(_connectionString);
 
             _detailsDialog = new AddImageDialog(_session);
         }
@@ -84,7 +84,7 @@ namespace SolnoVan.Windows
             _provinceName = provinceName;
             _conditionName = conditionName;
             _buyFrTrader = buyFrTrader;
-            _autoNumber = _session.AutoNumber;
+            _autoNumber = _session.IsAutoSequnce;
 
             return base.ShowDialog();
         }
@@ -213,7 +213,7 @@ namespace SolnoVan.Windows
         private string CreateAmuletCode(int idx, int offset)
         {
             if (_autoNumber)
-                return OleAmuletManager.GetNextCode(_connectionString, "Amulet", offset);
+                return OleCollectionManager.GetNextCode(_connectionString, "Amulet", offset);
 
             // Manual codes add a 1-based sequence number to the base code, zero-padded to two
             // digits. For example, base "A1" gives "A101", "A102" and so on up to "A150", since
@@ -345,5 +345,17 @@ namespace SolnoVan.Windows
             _detailsDialog.ShowDialog(_dasAmulet);
         }
         #endregion
+
+        internal static void FillComboBox(ComboBox comboBox, object value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 69:
+                    UIHelper.FillControl(comboBox, value);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -162,5 +162,56 @@ namespace SolnoVan.Windows
 					while (true) { }
 			}
 		}
+
+	    internal static void ႰႼ(Control container, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 29:
+	    			UIHelper.ClearTextBoxModify(container);
+	    			return;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    // Hidden strings are not decoded here.
+	    internal static string DecryptString(int id)
+	    {
+	    	return string.Empty;
+	    }
+
+	    internal static object ႳႣ(ComboBox comboBox, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 93:
+	    			return comboBox.SelectedValue;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    internal static int ႤႥ(object value, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 81:
+	    			return System.Convert.ToInt32(value);
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    internal static System.Security.Policy.Evidence ႳႥ(System.Reflection.Assembly assembly, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 30:
+	    			return assembly.Evidence;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
 	}
 }

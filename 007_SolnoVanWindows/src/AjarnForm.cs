@@ -1,4 +1,5 @@
 using FormHelpers;
+using StringResources = FormHelpers.StringResources;
 using SolnoVan.Common;
 using SolnoVan.Manager;
 using SolnoVan.Sky;

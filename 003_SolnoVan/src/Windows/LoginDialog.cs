@@ -208,6 +208,9 @@ namespace SolnoVan.Windows
       connHelper = AmuletSyncDB.GetConnectionString(connData, 606, 614);
       connData = null;
 
+      //데이터베이스 파일이 없으면 스키마로 생성
+      SolnoVan.Data.AppDataClass.CreateDatabase(connHelper);
+
       //연결문자 검사
       RestoreForm.SetControlName(lblMessage, AboutDialog.LookupString(1208223490), 784, 815);
       connError = ConfigDialog.TransformText(connHelper, 570, 577);

@@ -182,5 +182,13 @@ namespace SolnoVan.Sky
                     while (true) { }
             }
         }
+
+        /// <summary>
+        /// True when nothing but blanks is typed in.
+        /// </summary>
+        public bool IsTextNull()
+        {
+            return Text.Trim().Length == 0;
+        }
     }
 }

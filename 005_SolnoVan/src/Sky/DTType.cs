@@ -14,6 +14,12 @@ namespace SolnoVan.Sky
         DateLongTime = 0x21,
         DateShortTime = 0x11,
         LongTime = 0x20,
-        ShortTime = 0x10
+        ShortTime = 0x10,
+        // Date parts without the day or the year, used by UIHelper.CreateDateTimeFormat.
+        Year = 0x02,
+        Month = 0x04,
+        MonthYear = 0x06,
+        DateMonth = 0x0C,
+        DateMonthYear = 0x0E
     }
 }

@@ -12,6 +12,8 @@ namespace SolnoVan.Sky
         CurrentDate = 1,
         CurrentMonth = 2,
         // Month and year only: shown as the current month, one of the control's four entries.
-        OnlyMonthYear = CurrentMonth
+        OnlyMonthYear = CurrentMonth,
+        // From and to the current date: shown as the current date entry.
+        FromToCurrentDate = CurrentDate
     }
 }

@@ -18,6 +18,15 @@ namespace SolnoVan.Sky
         {
             internal static Bitmap Browse { get { return new Bitmap(16, 16); } }
         }
+
+        // Texts of 011 AmuletDialog.
+        internal static string AmuletDialog_Dialog_SearchBoxNullText { get { return "Search: {0}, {1}, {2}, {3}, {4}"; } }
+
+        internal static string AmuletDialog_Dialog_ShownCount { get { return "Shown: {0}"; } }
+
+        internal static string AmuletDialog_Dialog_SearchFilter { get { return "Division LIKE '%{0}%' OR PriceList LIKE '%{0}%' OR ExchangeRate LIKE '%{0}%' OR Store LIKE '%{0}%' OR WebAddress LIKE '%{0}%'"; } }
+
+        internal static string DefaultIntegerFormat { get { return "#,0"; } }
     }
 
     internal static class Resource1

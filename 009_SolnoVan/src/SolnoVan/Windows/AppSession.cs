@@ -590,5 +590,46 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        /// <summary>
+        /// The folder of the database file.
+        /// </summary>
+        public string DataPath
+        {
+            get { return _DatabaseFolder; }
+        }
+
+        /// <summary>
+        /// Pictures are kept in the media folder.
+        /// </summary>
+        public string ImagePath
+        {
+            get { return _MediaFolder; }
+        }
+
+        public int? ThumbnailWidth
+        {
+            get { return _TBWidth; }
+        }
+
+        public int? ThumbnailHeight
+        {
+            get { return _TBHeight; }
+        }
+
+        /// <summary>
+        /// A value of the settings row by column name; an empty string when the row is not single or the
+        /// column is absent or empty.
+        /// </summary>
+        public string GetDataSetting(string name)
+        {
+            string result = string.Empty;
+            DataTable table = GetAllSettings().Tables["SoftSetting"];
+            if (table.Rows.Count == 1 && table.Columns.Contains(name) && table.Rows[0][name] != DBNull.Value)
+            {
+                result = table.Rows[0][name].ToString();
+            }
+            return result;
+        }
     }
 }

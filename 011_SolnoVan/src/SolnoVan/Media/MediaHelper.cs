@@ -801,5 +801,13 @@ namespace SolnoVan.Media
         {
             item.PerformClick();
         }
+
+        /// <summary>
+        /// The thumbnail's name for a picture file: "12-1.jpg" gives "12-1_thumb.jpg".
+        /// </summary>
+        public static string GetThumbnailFileName(string fileName)
+        {
+            return string.Format("{0}_thumb{1}", Path.GetFileNameWithoutExtension(fileName), Path.GetExtension(fileName));
+        }
     }
 }

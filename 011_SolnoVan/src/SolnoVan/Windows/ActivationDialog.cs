@@ -51,5 +51,30 @@ namespace SolnoVan.Windows
             this.ResumeLayout(false);
 
         }
+
+        internal static void SetControlSize(Control control, Size size, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 66:
+                    control.Size = size;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ApplyGridFormat(DataGridView grid, bool allowUserToAddRows, bool allowUserToDeleteRows, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 36:
+                    grid.AllowUserToAddRows = allowUserToAddRows;
+                    grid.AllowUserToDeleteRows = allowUserToDeleteRows;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

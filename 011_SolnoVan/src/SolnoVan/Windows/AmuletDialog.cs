@@ -777,5 +777,20 @@ namespace SolnoVan.Windows
 		{
 			return resourceManager.GetObject(name);
 		}
+
+	    internal static string CurrentLongDateFormatString
+	    {
+	        get { return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongDatePattern; }
+	    }
+
+	    internal static string CurrentShortDateFormatString
+	    {
+	        get { return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern; }
+	    }
+
+	    internal static string CurrentLongTimeFormatString
+	    {
+	        get { return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern; }
+	    }
 	}
 }

@@ -666,5 +666,35 @@ namespace SolnoVan.Windows
         {
             return SolnoVan.Manager.OleLookupManager.GetConditionList(connStr);
         }
+
+        /// <summary>
+        /// Formats a date by its kind: date only, time only, date with time, or a month/year kind through
+        /// UIHelper.CreateDateTimeFormat.
+        /// </summary>
+        public static string GetDateTimeStringValue(DTType type, DateTime value, string longDateFormat, string shortDateFormat, string longTimeFormat)
+        {
+            string format;
+            switch (type)
+            {
+                case DTType.Date:
+                    format = shortDateFormat;
+                    break;
+                case DTType.DateMonthYear:
+                    format = longDateFormat;
+                    break;
+                case DTType.ShortTime:
+                case DTType.LongTime:
+                    format = longTimeFormat;
+                    break;
+                case DTType.DateShortTime:
+                case DTType.DateLongTime:
+                    format = shortDateFormat + " " + longTimeFormat;
+                    break;
+                default:
+                    format = UIHelper.CreateDateTimeFormat(type);
+                    break;
+            }
+            return value.ToString(format);
+        }
     }
 }

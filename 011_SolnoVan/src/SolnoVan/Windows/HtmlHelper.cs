@@ -184,5 +184,69 @@ namespace SolnoVan.Windows
 
             headerText += UIHelper.DecryptString(375271634);
         }
+
+        internal static void EnsureDirectory(System.IO.DirectoryInfo directory, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 17:
+                    if (!directory.Exists)
+                    {
+                        directory.Create();
+                    }
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// The amulets offered for picking in AmuletDialog.
+        /// </summary>
+        internal static System.Data.DataSet LoadAmuletList(string connStr, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 55:
+                    return SolnoVan.Manager.OleLookupManager.GetAmuletList(connStr);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static string GetText(System.Windows.Forms.Control control, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 26:
+                    return control.Text;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetAnchor(System.Windows.Forms.Control control, System.Windows.Forms.AnchorStyles anchor, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 91:
+                    control.Anchor = anchor;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void AttachHandler(System.Windows.Forms.Control control, System.EventHandler handler, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 87:
+                    control.Click += handler;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

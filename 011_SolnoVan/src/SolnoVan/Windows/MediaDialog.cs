@@ -1002,5 +1002,54 @@ namespace SolnoVan.Windows
         }
 
         #endregion
+
+        /// <summary>
+        /// Opens the pictures of one saved record.
+        /// </summary>
+        public DialogResult ShowMedia(int amuletKey)
+        {
+            return this.ShowDialog(amuletKey);
+        }
+
+        /// <summary>
+        /// 108 the connection string, 109 the product code, 110 the report folder.
+        /// </summary>
+        internal static string GetSessionSetting(AppSession session, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 108:
+                    return session.ConnectionString;
+                case 109:
+                    return session.ProductCode;
+                case 110:
+                    return session.ReportFolder;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static int LastIndexOfChar(string text, char value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 41:
+                    return text.LastIndexOf(value);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void SetMultiselect(OpenFileDialog dialog, bool value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 76:
+                    dialog.Multiselect = value;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -128,5 +128,38 @@ namespace SolnoVan.Windows
             {
             }
         }
+
+        internal static string FormatText(string format, object arg, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 75:
+                    return string.Format(format, arg);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static System.Drawing.Icon GetMainIcon(AppSession session, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 40:
+                    return session.MainIcon;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static bool TextMatches(string text, string value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 68:
+                    return string.Equals(text, value);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -232,5 +232,19 @@ namespace SolnoVan.Windows
 
         }
         #endregion
+
+        /// <summary>
+        /// The column descriptions of one table.
+        /// </summary>
+        internal static System.Data.DataSet LoadSchema(string connStr, string tableName, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 84:
+                    return SolnoVan.Manager.OleManagerHelper.GetSchema(connStr, tableName);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

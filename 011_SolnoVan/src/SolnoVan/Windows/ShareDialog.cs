@@ -31,5 +31,32 @@ namespace SolnoVan.Windows
             ShareMessageDialog.Show(MessageSystem.SuccessToExportHeader,
                 String.Format(UIHelper.DecryptString(375271715), MessageSystem.SuccessToExport, filename), null, null, text);
         }
+
+        internal static System.Data.DataSet LoadRecordSet(SolnoVan.Media.OleMediaManager manager, int key, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 49:
+                    return manager.GetDefaulfImageByKey(key);
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// 23 joins the three texts, 24 replaces the second text by the third in the first.
+        /// </summary>
+        internal static string ReplaceText(string text, string value, string other, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 23:
+                    return string.Concat(text, value, other);
+                case 24:
+                    return text.Replace(value, other);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

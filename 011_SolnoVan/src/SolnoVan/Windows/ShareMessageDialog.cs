@@ -275,5 +275,86 @@ namespace SolnoVan.Windows
                 this.linesBrowser.Visible = true;
             }
         }
+
+	    internal static void SetControlColor(Control control, Color color, int key1, int key2)
+	    {
+	        switch ((key2 ^ key1))
+	        {
+	            case 112:
+	                control.BackColor = color;
+	                return;
+	            default:
+	                while (true) { }
+	        }
+	    }
+
+	    internal static void SetDialogResult(Button button, DialogResult result, int key1, int key2)
+	    {
+	        switch ((key2 ^ key1))
+	        {
+	            case 52:
+	                button.DialogResult = result;
+	                return;
+	            default:
+	                while (true) { }
+	        }
+	    }
+
+	    /// <summary>
+	    /// 103 and 107 upper case, 104 trims, 105 the extension of a path, 106 the file name without
+	    /// its extension.
+	    /// </summary>
+	    internal static string ConvertString(string text, int key1, int key2)
+	    {
+	        switch ((key2 ^ key1))
+	        {
+	            case 103:
+	            case 107:
+	                return text.ToUpper();
+	            case 104:
+	                return text.Trim();
+	            case 105:
+	                return System.IO.Path.GetExtension(text);
+	            case 106:
+	                return System.IO.Path.GetFileNameWithoutExtension(text);
+	            default:
+	                while (true) { }
+	        }
+	    }
+
+	    internal static ImageList GetImageList(AppSession session, int key1, int key2)
+	    {
+	        switch ((key2 ^ key1))
+	        {
+	            case 0:
+	                return session.ImageList;
+	            default:
+	                while (true) { }
+	        }
+	    }
+
+	    /// <summary>
+	    /// 9 tests for an empty text, 10 for an existing folder, 11 and 12 for an existing file.
+	    /// </summary>
+	    internal static bool TestPath(string path, int key1, int key2)
+	    {
+	        switch ((key2 ^ key1))
+	        {
+	            case 9:
+	                return string.IsNullOrEmpty(path);
+	            case 10:
+	                return System.IO.Directory.Exists(path);
+	            case 11:
+	            case 12:
+	                return System.IO.File.Exists(path);
+	            default:
+	                while (true) { }
+	        }
+	    }
+
+	    public static DialogResult ShowConfirm(string headerText, string text, string dialogCaption)
+	    {
+	        return ShareConfirmDialog.Show(headerText, text, dialogCaption);
+	    }
 	}
 }

@@ -770,5 +770,104 @@ namespace SolnoVan.Windows
         {
             return AmuletHelper.ValidatePrintDatabase(session, tableNames);
         }
+
+        #region Helpers
+        /// <summary>
+        /// Hidden string lookup: the texts are not part of the sources.
+        /// </summary>
+        internal static string DecryptString(int id)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Designer colours: 95 footer panels, 96 text areas, 97 white grounds, 98 cancel and 99 OK
+        /// button text, 100 the wait button text, 101 the transparent colour of image lists.
+        /// </summary>
+        internal static System.Drawing.Color PickColor(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 95:
+                    return System.Drawing.SystemColors.GradientActiveCaption;
+                case 96:
+                    return System.Drawing.SystemColors.Window;
+                case 97:
+                    return System.Drawing.Color.White;
+                case 98:
+                    return System.Drawing.Color.DarkRed;
+                case 99:
+                    return System.Drawing.Color.DarkGreen;
+                case 100:
+                    return System.Drawing.Color.Navy;
+                case 101:
+                    return System.Drawing.Color.Transparent;
+                default:
+                    while (true) { }
+            }
+        }
+
+        /// <summary>
+        /// Asks for one file; an empty string when the user cancels.
+        /// </summary>
+        public static string GetOpenFileName(string filter)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = filter;
+                dialog.Multiselect = false;
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : string.Empty;
+            }
+        }
+
+        internal static void FillRectangleWithBrush(System.Drawing.Graphics graphics, System.Drawing.Brush brush, int x, int y, int width, int height, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 28:
+                    graphics.FillRectangle(brush, x, y, width, height);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static System.Drawing.Brush GetDefaultBrush(int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 73:
+                    return System.Drawing.Brushes.White;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static string TrimStringFrom(string text, int startIndex, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 76:
+                    return text.Substring(startIndex);
+                default:
+                    while (true) { }
+            }
+        }
+        #endregion
+
+        internal static void AssignControlLabel(Control control, string value, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 41:
+                    control.Name = value;
+                    return;
+                case 42:
+                    control.Text = value;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -47,6 +47,14 @@ namespace App.Forms.Resources
             }
         }
 
+        /// <summary>
+        /// The splash logo. No picture ships in ResourceAccessor.resx, so this is null.
+        /// </summary>
+        internal static Bitmap GetLogo()
+        {
+            return (Bitmap)ResourceManager.GetObject("Logo", resourceCulture);
+        }
+
         internal static void SuspendControlLayout(Control control, int code1, int code2)
         {
             control.SuspendLayout();

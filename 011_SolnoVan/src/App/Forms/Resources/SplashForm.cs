@@ -136,5 +136,32 @@ namespace App.Forms.Resources
         {
             exiting = true;
         }
+
+        internal static int GetSessionWidth(AppSession session, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 56:
+                    return session.MaxDBSize;
+                case 57:
+                    return session.ChildWidth;
+                case 58:
+                    return session.MainWidth;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ApplyAccessRule(System.Security.AccessControl.DirectorySecurity security, System.Security.AccessControl.FileSystemAccessRule rule, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 61:
+                    security.AddAccessRule(rule);
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

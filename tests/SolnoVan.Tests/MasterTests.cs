@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SolnoVan.Common;
+using SolnoVan.Data;
+using SolnoVan.Manager;
+using SolnoVan.Windows;
+using Xunit;
+
+namespace SolnoVan.Tests
+{
+    public class MasterTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "SolnoVanMaster" + Guid.NewGuid().ToString("N"));
+        private readonly AppSession session = new AppSession();
+
+        // The managers keep the first connection string they are given, so the ones these windows
+        // use are made again for this test's database.
+        public MasterTests()
+        {
+            Directory.CreateDirectory(folder);
+            session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
+            Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));
+            session.ImageList = new ImageList();
+            session.ImageList2 = new ImageList();
+            session.MdiParent = new Form();
+            foreach (Type type in new[] { typeof(OleCountryManager), typeof(OleTraderManager), typeof(OleAjarnManager), typeof(OleTempleManager), typeof(DynamicMasterForm) })
+                type.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, Private).GetValue(target);
+        }
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, Private).Invoke(target, args);
+        }
+
+        // Runs action while a timer answers the first modal window of type T that it opens.
+        private static bool Answer<T>(DialogResult answer, Action action) where T : Form
+        {
+            bool asked = false;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form is T)
+                        {
+                            asked = true;
+                            timer.Stop();
+                            form.DialogResult = answer;
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return asked;
+        }
+
+        private DataTable Read(string sql)
+        {
+            return OleManagerHelper.GetRecord(session.ConnectionString, sql, 0, string.Empty, "Data").Tables[0];
+        }
+
+        // Add, save (read back), rename, delete, and an empty name refused, through the window's
+        // own handlers. nameBox/grid/key name the window's fields.
+        private void AddSaveEditDeleteAndRefuse(Form form, string nameBox, string grid, string select)
+        {
+            TextBox name = (TextBox)Field(form, nameBox);
+            Call(form, "btnAdd_Click", form, EventArgs.Empty);
+            name.Text = "Siam";
+            Assert.True((bool)Call(form, "SaveData"));
+            int key = ((int?)Field(form, "primaryKey")).Value;
+            Assert.Equal("Siam", Read(string.Format(select, key)).Rows[0][0]);
+            Assert.Single(((DataTable)((DataGridView)Field(form, grid)).DataSource).Rows);
+
+            name.Text = "Thailand";
+            Assert.True((bool)Call(form, "SaveData"));
+            Assert.Equal("Thailand", Read(string.Format(select, key)).Rows[0][0]);
+
+            Assert.True(Answer<ShareConfirmDialog>(DialogResult.OK, () => Call(form, "btnDelete_Click", form, EventArgs.Empty)));
+            Assert.Empty(Read(string.Format(select, key)).Rows);
+            Assert.Null(Field(form, "primaryKey"));
+
+            Call(form, "btnAdd_Click", form, EventArgs.Empty);
+            name.Text = "  ";
+            bool saved = true;
+            Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, () => saved = (bool)Call(form, "SaveData")));
+            Assert.False(saved);
+            Assert.Empty(((DataTable)((DataGridView)Field(form, grid)).DataSource).Rows);
+        }
+
+        [Fact]
+        public void DynamicMasterFormEditsTheCountryList()
+        {
+            using (DynamicMasterForm form = new DynamicMasterForm(session))
+            {
+                Call(form, "SetMaster", "Country", "Country", MasterType.Country);
+                AddSaveEditDeleteAndRefuse(form, "txtName", "gridMaster", "SELECT tt_name FROM Country WHERE tt_id = {0}");
+            }
+        }
+
+        [Fact]
+        public void TraderFormEditsTheTraders()
+        {
+            using (TraderForm form = new TraderForm(session))
+            {
+                Call(form, "TraderForm_Shown", form, EventArgs.Empty);
+                AddSaveEditDeleteAndRefuse(form, "txtName", "gridTrader", "SELECT trad_full_name FROM trader WHERE trader_key = {0}");
+            }
+        }
+
+        // Their add and save reach tables under hidden names, so only the name check before them
+        // can run: an empty name is refused and nothing is stored.
+        [Fact]
+        public void AjarnAndTempleRefuseAnEmptyName()
+        {
+            using (AjarnForm ajarn = new AjarnForm(session))
+            {
+                bool saved = true;
+                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, () => saved = (bool)Call(ajarn, "TheBestLink", true)));
+                Assert.False(saved);
+            }
+            using (TempleForm temple = new TempleForm(session))
+            {
+                bool saved = true;
+                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, () => saved = (bool)Call(temple, "SaveData", true)));
+                Assert.False(saved);
+            }
+            Assert.Empty(Read("SELECT * FROM ajarn").Rows);
+            Assert.Empty(Read("SELECT * FROM Temple").Rows);
+        }
+
+        // A list the managers serve opens through DynamicMasterForm; one they don't is reported.
+        [Fact]
+        public void MenuOpensTheCountryListAndReportsAListWithoutManager()
+        {
+            using (MasterWindowsMenuForm menu = new MasterWindowsMenuForm(session))
+            {
+                ToolStripItemCollection items = menu.RootMenu.DropDownItems;
+                ToolStripItem country = items["menuCountry"];
+                Assert.True(Answer<DynamicMasterForm>(DialogResult.Cancel, country.PerformClick));
+                Assert.Equal(country.Text, DynamicMasterForm.GetInstance(session).Text);
+                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, items["menuAjarnGroup"].PerformClick));
+            }
+        }
+    }
+}
