@@ -405,5 +405,13 @@ namespace SolnoVan.Manager
                             while (true) { }
                     }
                 }
+
+        /// <summary>
+        /// The keyword rows (KTypeId, KName) that give the record window its input lengths.
+        /// </summary>
+        public DataSet GetDataSet()
+        {
+            return OleManagerHelper.GetRecord(connStr, "select * from [Keyword]", new OleDbParameter[0], new string[] { "Keyword" });
+        }
     }
 }

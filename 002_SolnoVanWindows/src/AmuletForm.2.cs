@@ -6,7 +6,7 @@ using SolnoVan.Media;
 using SolnoVan.Common;
 using System.Data;
 using SolnoVan.Sky;
- using SolnoVan.Model;
+using SolnoVan.Model;
 
 namespace SolnoVan.Windows
 {
@@ -44,13 +44,13 @@ namespace SolnoVan.Windows
             this.SaveAmuletSaleList();
         }
 
-        private void btnAddAmuletData_Click(object sender, EventArgs e)
+        private void DetailToolStripButton_Click(object sender, EventArgs e)
         {
             // A new detached row with index -1 opens the award dialog in add mode.
             this.ShowAmuletAwardUpdate(this.reportDataSet.Tables[Constant.TABLE_AWARD_LIST].NewRow(), -1);
         }
 
-        private void btnDeleteAmuletData_Click(object sender, EventArgs e)
+        private void ShowTimeToolStripButton_Click(object sender, EventArgs e)
         {
             if (this.certifyGridView.CurrentCell != null)
             {

@@ -415,42 +415,42 @@ namespace SolnoVan.Windows
         /// Each Leave handler reloads the lookup source, so entries created during save appear in
         /// the list next time.
         /// </summary>
-        private void ph_Leave(object sender, EventArgs e)
+        private void MaterialLookup_RefreshData(object sender, EventArgs e)
         {
             this.materialLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 269, 319).Tables[0];
         }
 
-        private void ov_Leave(object sender, EventArgs e)
+        private void AmuletDetailLookup_RefreshData(object sender, EventArgs e)
         {
             this.amuletDetailLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 630, 581).Tables[0];
         }
 
-        private void oo_Leave(object sender, EventArgs e)
+        private void TypeLookup_RefreshData(object sender, EventArgs e)
         {
             this.typeLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 483, 471).Tables[0];
         }
 
-        private void pj_Leave(object sender, EventArgs e)
+        private void PatternLookup_RefreshData(object sender, EventArgs e)
         {
             this.patternLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 473, 492).Tables[0];
         }
 
-        private void ot_Leave(object sender, EventArgs e)
+        private void WeightLookup_RefreshData(object sender, EventArgs e)
         {
             this.weightLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 370, 324).Tables[0];
         }
 
-        private void ou_Leave(object sender, EventArgs e)
+        private void OriginRateLookup_RefreshData(object sender, EventArgs e)
         {
             this.originRateLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 455, 496).Tables[0];
         }
 
-        private void pd_Leave(object sender, EventArgs e)
+        private void CostLookup_RefreshData(object sender, EventArgs e)
         {
             this.costLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 290, 275).Tables[0];
         }
 
-        private void tn_Leave(object sender, EventArgs e)
+        private void ParticipantLookup_RefreshData(object sender, EventArgs e)
         {
             this.participantLookup.DataTable = TextViewlDialog.GetMasterFormSession(this.conn, 785, 809).Tables[0];
         }

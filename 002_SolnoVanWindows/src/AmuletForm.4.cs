@@ -257,7 +257,7 @@ namespace SolnoVan.Windows {
             return result;
         }
 
-        private void AmountWithDefault_Changed(object sender, EventArgs e)
+        private void ProcessingRateTextBox_TextChanged(object sender, EventArgs e)
         {
             this.CalculateTotal();
 
@@ -271,19 +271,19 @@ namespace SolnoVan.Windows {
             this.Control_ValueChanged(sender, e);
         }
 
-        private void Amount_Changed(object sender, EventArgs e)
+        private void PrincipalTextBox_TextChanged(object sender, EventArgs e)
         {
             this.CalculateTotal();
             this.Control_ValueChanged(sender, e);
         }
 
-        private void Amount2_Changed(object sender, EventArgs e)
+        private void PaymentMethodTextBox_TextChanged(object sender, EventArgs e)
         {
             this.CalculateTotal();
             this.Control_ValueChanged(sender, e);
         }
 
-        private void Amount3_Changed(object sender, EventArgs e)
+        private void AmountTextBox_TextChanged(object sender, EventArgs e)
         {
             this.CalculateTotal();
             this.Control_ValueChanged(sender, e);
@@ -303,12 +303,12 @@ namespace SolnoVan.Windows {
             remarkAmountTextBox.Value = total;
         }
 
-        private void PreviousButton_Click(object sender, EventArgs e)
+        private void RevertButton_Click(object sender, EventArgs e)
         {
             this.MoveRecord(false);
         }
 
-        private void NextButton_Click(object sender, EventArgs e)
+        private void SaveFinalButton_Click(object sender, EventArgs e)
         {
             this.MoveRecord(true);
         }
@@ -362,48 +362,48 @@ namespace SolnoVan.Windows {
             }
         }
 
-        private void ShortcutRh_Click(object sender, EventArgs e)
+        private void MiddleMenuItem_Click(object sender, EventArgs e)
         {
             editButton.PerformClick();
         }
 
-        private void ShortcutRd_Click(object sender, EventArgs e)
+        private void EarlyMenuItem_Click(object sender, EventArgs e)
         {
             cancelButton.PerformClick();
         }
 
-        private void ShortcutRc_Click(object sender, EventArgs e)
+        private void MoreMenuItem_Click(object sender, EventArgs e)
         {
             addButton.PerformClick();
         }
 
-        private void ShortcutRe_Click(object sender, EventArgs e)
+        private void CancelResultMenuItem_Click(object sender, EventArgs e)
         {
             confirmButton.PerformClick();
         }
 
-        private void ShortcutPk_Click(object sender, EventArgs e)
+        private void NotPassedMenuItem_Click(object sender, EventArgs e)
         {
             sellerBuyerButton.PerformClick();
         }
 
         #region Print Button
-        private void PrintButton1_Click(object sender, EventArgs e)
+        private void OpenConfirmFormMenuItem_Click(object sender, EventArgs e)
         {
             this.ShowPreview(TradeHistosyForm.ႰႥ(182640330));
         }
 
-        private void PrintButton2_Click(object sender, EventArgs e)
+        private void ConfirmMenuItem_Click(object sender, EventArgs e)
         {
             this.ShowPreview(TradeHistosyForm.ႰႥ(182640329));
         }
 
-        private void PrintButton3_Click(object sender, EventArgs e)
+        private void OpenConfirmHistoryFormMenuItem_Click(object sender, EventArgs e)
         {
             this.ShowPreview(TradeHistosyForm.ႰႥ(182640328));
         }
 
-        private void PrintButton4_Click(object sender, EventArgs e)
+        private void ConfirmHistoryMenuItem_Click(object sender, EventArgs e)
         {
             this.ShowPreview(TradeHistosyForm.ႰႥ(182640335));
         }
@@ -412,13 +412,13 @@ namespace SolnoVan.Windows {
         #endregion Button Method
 
         #region Other Method
-        private void FirstPaymentType_CheckedChanged(object sender, EventArgs e)
+        private void CoinRRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             this.UpdatePaymentControls();
             this.Control_ValueChanged(sender, e);
         }
 
-        private void SecondPaymentType_CheckedChanged(object sender, EventArgs e)
+        private void CoinMRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             this.UpdatePaymentControls();
 

@@ -12,12 +12,12 @@ namespace SolnoVan.Windows
 	public partial class AmuletForm : Form
 	{
 		#region Methods
-		private void btnOpenAmulet_Click(object sender, EventArgs e)
+		private void CallD3ToolStripButton_Click(object sender, EventArgs e)
 		{
 			OpenAmulet();
 		}
 
-		private void btnOpenAmuletFromSearch_Click(object sender, EventArgs e)
+		private void DiscardButton_Click(object sender, EventArgs e)
 		{
 			OpenAmuletFromSearch();
 		}
@@ -95,7 +95,7 @@ namespace SolnoVan.Windows
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnSaveAll_Click(object sender, EventArgs e)
+		private void CallD4ToolStripButton_Click(object sender, EventArgs e)
 		{
 			// The view state read into isValidView is restored when the summary is cancelled, so
 			// it must be read before Ⴀ(false) is applied below.
@@ -153,7 +153,7 @@ namespace SolnoVan.Windows
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnRemarks_Click(object sender, EventArgs e)
+		private void IdCardButton_Click(object sender, EventArgs e)
 		{
 			this.textDialog.TextDetail = AmuletSaveAllDialog.Ⴗ(this.normalRateTextBox, 551, 526);
 
@@ -189,20 +189,20 @@ namespace SolnoVan.Windows
 		#endregion
 
 		#region Events Handlers
-		private void FocusCustomerLookup_Handler(object sender, EventArgs e)
+		private void MaterialLookup_ValueChanged(object sender, EventArgs e)
 		{
 			// Every focus handler calls Ⴄ first and then moves focus to its own target.
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.amuletDetailLookup, 650, 763);
 		}
 
-		private void FocusSchemeLookup_Handler(object sender, EventArgs e)
+		private void AmuletDetailLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.typeLookup, 71, 54);
 		}
 
-		private void ProjectLookup_Changed(object sender, EventArgs e)
+		private void TypeLookup_ValueChanged(object sender, EventArgs e)
         {
 			DataRow row;
 			System.Collections.IEnumerator myEnumerator;
@@ -247,37 +247,37 @@ namespace SolnoVan.Windows
 			this.descriptionTextBox.Focus();
         }
 
-		private void FocusExtraSaleLookup_Handler(object sender, EventArgs e)
+		private void PatternLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.weightLookup, 139, 250);
 		}
 
-		private void FocusDueTextBox_Handler(object sender, EventArgs e)
+		private void WeightLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.descriptionTextBox, 843, 826);
 		}
 
-		private void FocusDiscountTextBox_Handler(object sender, EventArgs e)
+		private void OriginRateLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.teacherTextBox, 906, 1019);
 		}
 
-		private void FocusRemarksTextBox_Handler(object sender, EventArgs e)
+		private void PieceDetailComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.normalRateTextBox, 572, 589);
 		}
 
-		private void FocusCustomerIdTextBox_Handler(object sender, EventArgs e)
+		private void CostLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.ctsCodeTextBox, 546, 595);
 		}
 
-		private void FocusListComboBox_Handler(object sender, EventArgs e)
+		private void ParticipantLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.pieceDetailComboBox, 16, 97);
@@ -286,7 +286,7 @@ namespace SolnoVan.Windows
 
 		#region Private Methods
 
-		private void btnPreviewSlip1_Click(object sender, EventArgs e)
+		private void OpenObservationFormMenuItem_Click(object sender, EventArgs e)
 		{
 			// Without this check, oa.Value below would throw if no card were open.
 			if (this.Ⴍ(TradeHistosyForm.ႰႥ(182639858)) == false)
@@ -313,7 +313,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		private void btnPreviewSlip2_Click(object sender, EventArgs e)
+		private void ObservationHistoryMenuItem_Click(object sender, EventArgs e)
 		{
 			// The same guard and flow as the first slip apply. Only the arguments and the slip
 			// code differ.
@@ -341,7 +341,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		private void btnPreviewSlip3_Click(object sender, EventArgs e)
+		private void ReferPreviousMenuItem_Click(object sender, EventArgs e)
 		{
 			// The same guard and flow as the first slip apply. Only the arguments and the slip
 			// code differ.

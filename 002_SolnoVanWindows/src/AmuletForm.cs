@@ -12,6 +12,7 @@ using SolnoVan.Common;
 
 using SolnoVan.Manager;
 using SolnoVan.Helper;
+using SolnoVan.Model;
 
 namespace SolnoVan.Windows
 {
@@ -608,5 +609,327 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        #region >--- Record ---<
+
+        // Whether the loaded record has been sold (its sale type is set).
+        private bool hasSaleType;
+
+        private void SetEditState(bool isEditing)
+        {
+            // The property setter redraws the buttons from the flag.
+            __IsInAddEditMode = isEditing;
+        }
+
+        /// <summary>
+        /// Unsaved input: the window is being edited, or the record or its awards hold changed rows.
+        /// </summary>
+        private bool IsDataChanged()
+        {
+            return _IsInAddEditMode || reportDataSet.HasChanges();
+        }
+
+        private bool IsTableChanged(string tableName)
+        {
+            DataTable table = reportDataSet.Tables[tableName];
+            return table != null && table.GetChanges() != null;
+        }
+
+        /// <summary>
+        /// Empties the window for a new record. The record table's schema is read once, so a new row
+        /// can be made before any record has been loaded.
+        /// </summary>
+        private void LoadBlankAmulet()
+        {
+            if (!reportDataSet.Tables.Contains(Constant.TABLE_AWARD))
+            {
+                reportDataSet.Merge(oleAmuletManager.GetSchema());
+            }
+
+            ReadData();
+        }
+
+        /// <summary>
+        /// The award grid is bound to the record's award table; this picks up its current row.
+        /// </summary>
+        private void LoadAmuletListHistory()
+        {
+            LoadAmuletTradeHistory(certifyGridView.CurrentRow);
+        }
+
+        /// <summary>
+        /// Saves the record on screen with its awards. The input and the trial limit are checked first,
+        /// typed lookup names become master records, the record row is filled from the window, and the
+        /// stored record is read back into the window.
+        /// </summary>
+        private void SaveAmuletSaleList()
+        {
+            this.Validate();
+
+            if (!ValidateInput())
+                return;
+
+            if (!AmuletHelper.ValidatePrintDatabase(session, Constant.TABLE_AWARD))
+                return;
+
+            try
+            {
+                _IsLoading = true;
+
+                SaveData();
+
+                string code = _HaveFrontOffice ? oleAmuletManager.GetSequence() : purchaseCodeTextBox.Text.Trim();
+
+                // A record saved again under its own code is not a duplicate of itself.
+                if (msg != code && oleAmuletManager.IsCodeDuplicate(code))
+                {
+                    ShowDuplicateCodeMessage();
+                    return;
+                }
+
+                FillAmuletRow(code);
+
+                DataSet saved = oleAmuletManager.UpdateRecord(reportDataSet);
+                int savedKey = Convert.ToInt32(saved.Tables[Constant.TABLE_AWARD].Rows[0][AmuletData.TABLE_AWARD_FIELD_KEY]);
+
+                ActivateForm();
+                itemId = savedKey;
+                LoadAmulet();
+                RefreshData();
+                SetEditState(false);
+            }
+            catch (Exception exception)
+            {
+                ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, MessageSystem.FailToSave, null, exception, this.Text);
+            }
+            finally
+            {
+                _IsLoading = false;
+            }
+        }
+
+        /// <summary>
+        /// Writes the window into the record row, the reverse of LoadAmuletListDetail. The sale fields are
+        /// only shown here (the sale dialog fills them), so the row keeps its own values for them.
+        /// </summary>
+        private void FillAmuletRow(string code)
+        {
+            DataTable table = reportDataSet.Tables[Constant.TABLE_AWARD];
+            DataRow row;
+
+            if (itemId.HasValue && table.Rows.Count == 1)
+            {
+                row = table.Rows[0];
+            }
+            else
+            {
+                table.Clear();
+                row = table.NewRow();
+            }
+
+            row[AmuletData.TABLE_AWARD_FIELD_AWD_CD] = code;
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_CTG_CD, AmuletData.TABLE_AWARD_FIELD_CTG_NM, originRateLookup);
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_TMP_SEQ, AmuletData.TABLE_AWARD_FIELD_TMP_NM, materialLookup);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_SIZ_CD, (object)patternLookup.LookupName);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_AWD_INFO, descriptionTextBox);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_BHV, ctsCodeTextBox);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_PLN, teacherTextBox);
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_DONOR_SEQ, AmuletData.TABLE_AWARD_FIELD_DONOR_NM, costLookup);
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_CRMNL_SEQ, AmuletData.TABLE_AWARD_FIELD_CRMNL_NM, typeLookup);
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_SEQ, AmuletData.TABLE_AWARD_FIELD_GRP_CRMNL_NM, amuletDetailLookup);
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_CD, AmuletData.TABLE_AWARD_FIELD_HCLTR_CTG_NM, participantLookup);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_RCMNDT_RING_AMOUNT, flawTextBox);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_AWD_TYPE, pieceDetailComboBox);
+
+            if (coinMRadioButton.Checked)
+                row[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] = BuyType.Buy;
+            else if (coinRRadioButton.Checked)
+                row[AmuletData.TABLE_AWARD_FIELD_BUY_TYPE] = BuyType.Rent;
+
+            row[AmuletData.TABLE_AWARD_FIELD_BUY_DT] = documentDateTextBox.IsValidValue ? (object)documentDateTextBox.Value : DBNull.Value;
+            FillLookupRow(row, AmuletData.TABLE_AWARD_FIELD_TRIL_CTG, AmuletData.TABLE_AWARD_FIELD_TRIL_CTG_NM, weightLookup);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_BUY_PRCE_AMT, processingRateTextBox);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_REPAIR_AMT, principalTextBox);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_CERT_AMT, paymentMethodTextBox);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_RMRK, normalRateTextBox);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_ESTM_PRCE_AMT, shopPriceTextBox);
+            FillAmountRow(row, AmuletData.TABLE_AWARD_FIELD_OTHER_AMT, amountTextBox);
+            UIHelper.FillRow(row, AmuletData.TABLE_AWARD_FIELD_COST_RMRK, annualNoteTextBox);
+
+            if (row.RowState == DataRowState.Detached)
+            {
+                table.Rows.Add(row);
+            }
+        }
+
+        // The value goes to the key column and the shown name to the name column (they may be one column).
+        private static void FillLookupRow(DataRow row, string valueColumn, string nameColumn, SmartLookup lookup)
+        {
+            UIHelper.FillRow(row, valueColumn, lookup);
+            if (lookup.LookupValue != null)
+            {
+                UIHelper.FillRow(row, nameColumn, (object)lookup.LookupName);
+            }
+        }
+
+        // An empty or unreadable amount is stored as no value (CurrencyTextBox.Value throws on it).
+        private static void FillAmountRow(DataRow row, string column, CurrencyTextBox amount)
+        {
+            row[column] = amount.IsValidValue ? (object)amount.Value : DBNull.Value;
+        }
+
+        /// <summary>
+        /// Without an activation the program runs as a trial: records may be added and edited, not deleted.
+        /// </summary>
+        private void ApplyAccessRight()
+        {
+            _IsAllowEditRecordOnly = !AmuletHelper.ValidateActivate(session, false);
+            __IsInAddEditMode = _IsInAddEditMode;
+        }
+
+        /// <summary>
+        /// Each lookup reloads its master list when it is left, so names added on save are offered next
+        /// time, and the window then shows a blank record.
+        /// </summary>
+        private void InitLookupNEvents()
+        {
+            materialLookup.Leave += new EventHandler(MaterialLookup_RefreshData);
+            amuletDetailLookup.Leave += new EventHandler(AmuletDetailLookup_RefreshData);
+            typeLookup.Leave += new EventHandler(TypeLookup_RefreshData);
+            patternLookup.Leave += new EventHandler(PatternLookup_RefreshData);
+            weightLookup.Leave += new EventHandler(WeightLookup_RefreshData);
+            originRateLookup.Leave += new EventHandler(OriginRateLookup_RefreshData);
+            costLookup.Leave += new EventHandler(CostLookup_RefreshData);
+            participantLookup.Leave += new EventHandler(ParticipantLookup_RefreshData);
+
+            EditButton_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Shows the stored record again, or a blank one when none is loaded.
+        /// </summary>
+        private void RefreshMemberData()
+        {
+            if (itemId.HasValue)
+            {
+                _IsLoading = true;
+                LoadAmulet();
+                RefreshData();
+                SetEditState(false);
+                _IsLoading = false;
+            }
+            else
+            {
+                LoadBlankAmulet();
+            }
+        }
+
+        /// <summary>
+        /// Enter in a one-line input moves on to the next input.
+        /// </summary>
+        private void SetTxtBxKeyDownEvent()
+        {
+            foreach (Control control in detailPanel.Controls)
+            {
+                TextBoxBase textBox = control as TextBoxBase;
+                if (textBox != null && !textBox.Multiline)
+                {
+                    textBox.KeyDown += new KeyEventHandler(TextBox_KeyDown);
+                }
+            }
+        }
+
+        private void TextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                UIHelper.NextControl(this, (Control)sender);
+            }
+        }
+
+        // Past the last record the first one is shown.
+        private void ႭႼ()
+        {
+            CallD3ToolStripButton_Click(this, EventArgs.Empty);
+        }
+
+        // Before the first record the last one is shown.
+        private void ႤႠ()
+        {
+            DiscardButton_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Printing needs a stored record and passes the trial check on the printed table.
+        /// </summary>
+        private bool Ⴍ(string tableName)
+        {
+            return itemId.HasValue && AmuletHelper.ValidatePrintDatabase(session, tableName);
+        }
+
+        private System.Collections.IEnumerator ႷႠ(DataRowCollection rows, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 25:
+                    return rows.GetEnumerator();
+                default:
+                    while (true) { }
+            }
+        }
+
+        // XOR 53 the lookup's code, 52 its name.
+        private string ႷႨ(SmartLookup lookup, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 52:
+                    return lookup.LookupName;
+                case 53:
+                    return lookup.LookupCode;
+                default:
+                    while (true) { }
+            }
+        }
+
+        #endregion
+
+        #region >--- Designer events ---<
+
+        private void AmuletForm_Activated(object sender, EventArgs e)
+        {
+            // The amulet menu entry is marked while this window is in front.
+            AmuletHelper.SetMenuBackColorItem(session.MniAmuletAdd, session.MainMenuStrip);
+        }
+
+        // Delete.
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            DeleteData();
+        }
+
+        // Cancel: the edits are dropped and the stored record (or a blank one) is shown again.
+        private void ConfirmButton_Click(object sender, EventArgs e)
+        {
+            if (ItemHighlight())
+                return;
+
+            SetEditState(false);
+            RefreshMemberData();
+        }
+
+        // Edit the amulet code.
+        private void SaveDraftButton_Click(object sender, EventArgs e)
+        {
+            SetEditState(true);
+            EditAmuletCode();
+        }
+
+        private void UndecidedMenuItem_Click(object sender, EventArgs e)
+        {
+            RefreshMemberData();
+        }
+
+        #endregion
     }
 }

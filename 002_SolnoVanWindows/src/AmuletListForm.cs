@@ -1141,5 +1141,51 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        internal static string ႳႥ(string code, string name, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 127:
+                    return UIHelper.CodeNameFormat(code, name);
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႷႰ(Control control, string text, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 45:
+                    control.Text = text;
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static void ႳႠ(SmartLookup lookup, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 17:
+                    lookup.ClearValues();
+                    return;
+                default:
+                    while (true) { }
+            }
+        }
+
+        internal static DataTable ႥႷ(DataTableCollection tables, int index, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 29:
+                    return tables[index];
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -891,5 +891,21 @@ namespace SolnoVan.Windows
         }
 
         #endregion
+
+        /// <summary>
+        /// XOR 30 gives the key of the first amulet, 31 of the last one (0 when there is none).
+        /// </summary>
+        internal static int ႳႨ(OleAmuletManager manager, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 30:
+                    return manager.GetFirstRecord();
+                case 31:
+                    return manager.GetLastRecord();
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

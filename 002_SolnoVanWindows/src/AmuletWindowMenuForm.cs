@@ -256,5 +256,16 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        internal static System.Data.DataRowCollection Ⴜ(System.Data.DataTable table, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 65:
+                    return table.Rows;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

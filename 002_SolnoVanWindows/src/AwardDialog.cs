@@ -286,86 +286,95 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-	    /// <summary>
-	    /// Designer colours: 3 footer panels, 5 white boxes and text, 6 the amount label, 12 navy
-	    /// titles, 13 the transparent colour of button images, 14 the info panel.
-	    /// </summary>
-	    internal static Color ႷႥ(int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 3:
-	    			return SystemColors.GradientActiveCaption;
-	    		case 5:
-	    			return Color.White;
-	    		case 6:
-	    			return Color.DarkRed;
-	    		case 12:
-	    			return Color.Navy;
-	    		case 13:
-	    			return Color.Magenta;
-	    		case 14:
-	    			return SystemColors.Info;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// Designer colours: 3 footer panels, 5 white boxes and text, 6 the amount label, 12 navy
+		/// titles, 13 the transparent colour of button images, 14 the info panel.
+		/// </summary>
+		internal static Color ႷႥ(int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 3:
+					return SystemColors.GradientActiveCaption;
+				case 5:
+					return Color.White;
+				case 6:
+					return Color.DarkRed;
+				case 12:
+					return Color.Navy;
+				case 13:
+					return Color.Magenta;
+				case 14:
+					return SystemColors.Info;
+				default:
+					while (true) { }
+			}
+		}
 
-	    /// <summary>
-	    /// 1 sets FullRowSelect and 3 ShowItemToolTips.
-	    /// </summary>
-	    internal static void ႥႣ(ListView listView, bool value, int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 1:
-	    			listView.FullRowSelect = value;
-	    			return;
-	    		case 3:
-	    			listView.ShowItemToolTips = value;
-	    			return;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// 1 sets FullRowSelect and 3 ShowItemToolTips.
+		/// </summary>
+		internal static void ႥႣ(ListView listView, bool value, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 1:
+					listView.FullRowSelect = value;
+					return;
+				case 3:
+					listView.ShowItemToolTips = value;
+					return;
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static DialogResult ႳႠ(ImageFullSizeDialog dialog, Image image, int mediaKey, int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 10:
-	    			return dialog.ShowDialog(image, mediaKey);
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static DialogResult ႳႠ(ImageFullSizeDialog dialog, Image image, int mediaKey, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 10:
+					return dialog.ShowDialog(image, mediaKey);
+				default:
+					while (true) { }
+			}
+		}
 
-	    /// <summary>
-	    /// The amulet record with its awards.
-	    /// </summary>
-	    internal static DataSet ႳႳ(SolnoVan.Manager.OleAmuletManager manager, int key, int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 125:
-	    		case 127:
-	    		case 128:
-	    			return manager.GetRecord(key);
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// The amulet record with its awards.
+		/// </summary>
+		internal static DataSet ႳႳ(SolnoVan.Manager.OleAmuletManager manager, int key, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 125:
+				case 127:
+				case 128:
+					return manager.GetRecord(key);
+				default:
+					while (true) { }
+			}
+		}
 
-	    /// <summary>
-	    /// Designer colours of the collection window: 3 the header panel, 9 its buttons.
-	    /// </summary>
-	    internal static Color GetColor(int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 3:
-	    			return SystemColors.GradientActiveCaption;
-	    		case 9:
-	    			return SystemColors.Control;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// Designer colours of the collection window: 3 the header panel, 9 its buttons.
+		/// </summary>
+		internal static Color GetColor(int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 3:
+					return SystemColors.GradientActiveCaption;
+				case 9:
+					return SystemColors.Control;
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static object ႥႠ(System.AppDomain domain, string name, int key1, int key2) {
+		internal static object ႥႠ(System.AppDomain domain, string name, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 61:
+					return domain.GetData(name);
+				default:
+					while (true) { }
+			}
+		}
+
+	    internal static DialogResult ႷႷ(Form dialog, int key1, int key2) {
 	    	switch ((key2 ^ key1)) {
-	    		case 61:
-	    			return domain.GetData(name);
+	    		case 4:
+	    			return dialog.ShowDialog();
 	    		default:
 	    			while (true) { }
 	    	}

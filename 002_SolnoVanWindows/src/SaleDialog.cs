@@ -412,5 +412,16 @@ namespace SolnoVan.Windows
             while (true) { }
         }
       }
+
+      internal static DataTableCollection ႷႨ(DataSet dataSet, int key1, int key2)
+      {
+        switch ((key2 ^ key1))
+        {
+          case 95:
+            return dataSet.Tables;
+          default:
+            while (true) { }
+        }
+      }
   }
 }

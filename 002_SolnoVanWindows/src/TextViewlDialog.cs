@@ -102,5 +102,51 @@ namespace SolnoVan.Windows
         {
             return SolnoVan.Manager.OleLookupManager.GetTraderList(connStr);
         }
+
+        /// <summary>
+        /// The text shown in the dialog.
+        /// </summary>
+        public string TextDetail
+        {
+            get { return this.txtView.Text; }
+            set { this.txtView.Text = value; }
+        }
+
+        /// <summary>
+        /// Shows the text under the given caption.
+        /// </summary>
+        public DialogResult ShowDialog(string caption)
+        {
+            this.Text = caption;
+            return base.ShowDialog();
+        }
+
+        /// <summary>
+        /// The master list behind one lookup of the record window: XOR 49 traders, 50 temples, 51
+        /// conditions, 52 ajarns, 53 temple names, 54 materials, 55 categories, 56 locations.
+        /// </summary>
+        internal static System.Data.DataSet GetMasterFormSession(string connStr, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 49:
+                    return SolnoVan.Manager.OleLookupManager.GetTraderList(connStr);
+                case 50:
+                case 53:
+                    return SolnoVan.Manager.OleLookupManager.GetTempleList(connStr);
+                case 51:
+                    return SolnoVan.Manager.OleLookupManager.GetConditionList(connStr);
+                case 52:
+                    return SolnoVan.Manager.OleLookupManager.GetAjarnList(connStr);
+                case 54:
+                    return SolnoVan.Manager.OleLookupManager.GetMaterialList(connStr);
+                case 55:
+                    return SolnoVan.Manager.OleLookupManager.GetCategoryList(connStr);
+                case 56:
+                    return SolnoVan.Manager.OleLookupManager.GetLocationList(connStr);
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -213,5 +213,40 @@ namespace SolnoVan.Windows
 	    			while (true) { }
 	    	}
 	    }
+
+	    // Hidden strings are not decoded here.
+	    internal static string GetString(int id)
+	    {
+	    	return string.Empty;
+	    }
+
+	    /// <summary>
+	    /// XOR 30 clears a panel's text boxes, 29 its lookups.
+	    /// </summary>
+	    internal static void Populate(Control container, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 29:
+	    			UIHelper.ClearLookups(container);
+	    			return;
+	    		case 30:
+	    			UIHelper.ClearTextBoxes(container);
+	    			return;
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
+
+	    internal static object ႤႣ(System.Data.DataRow row, string columnName, int key1, int key2)
+	    {
+	    	switch ((key2 ^ key1))
+	    	{
+	    		case 71:
+	    			return row[columnName];
+	    		default:
+	    			while (true) { }
+	    	}
+	    }
 	}
 }

@@ -23,7 +23,6 @@ namespace SolnoVan.Tests
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));
-            session.ImageList = new ImageList();
             session.ImageList2 = new ImageList();
             session.MaxDBSize = 2;
         }

@@ -83,11 +83,11 @@ namespace SolnoVan.Tests
             return dialog;
         }
 
-        private object ReadCost(int key)
+        private object Scalar(string sql, params OleDbParameter[] parameters)
         {
             using (var conn = new OleDbConnection(connStr))
             {
-                return OleDataHelper.ExecuteScalar(conn, "SELECT Cost FROM Amulet WHERE SeqId = @SeqId", CommandType.Text, new OleDbParameter("@SeqId", key));
+                return OleDataHelper.ExecuteScalar(conn, sql, CommandType.Text, parameters);
             }
         }
 
@@ -95,7 +95,6 @@ namespace SolnoVan.Tests
         public void TwentyAmuletsShowFifteenOnTheFirstPageAndFiveOnTheSecond()
         {
             var dialog = OpenSaveAll(100m);
-            Field<CurrencyTextBox>(dialog, "txtAmount").Value = 20;
             Assert.True((bool)Call(dialog, "DoSaveAmuletData", 20));
 
             var form = new CollectionForm(session);
@@ -116,7 +115,7 @@ namespace SolnoVan.Tests
             Assert.True((bool)Call(dialog, "Validate"));
             Assert.True((bool)Call(dialog, "DoSaveAmuletData", 1));
 
-            Assert.Equal(250.0, Convert.ToDouble(ReadCost(dialog.LastAmuletKey)));
+            Assert.Equal(250.0, Convert.ToDouble(Scalar("SELECT Cost FROM Amulet WHERE SeqId = @SeqId", new OleDbParameter("@SeqId", dialog.LastAmuletKey))));
         }
 
         // Manual codes are the base code plus 01, 02, ...; one already taken stops the whole batch.
@@ -128,7 +127,7 @@ namespace SolnoVan.Tests
             var dialog = OpenSaveAll(300m);
             Assert.False((bool)Call(dialog, "DoSaveAmuletData", 2));
             Assert.Equal(0, dialog.LastAmuletKey);
-            Assert.Equal(1, Convert.ToInt32(new OleCollectionManager(connStr).GetAmuletCount()));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT Count(*) FROM Amulet")));
         }
     }
 }

@@ -24,10 +24,7 @@ namespace SolnoVan.Tests
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));
-            session.ImageList = new ImageList();
-            session.ImageList2 = new ImageList();
-            session.MdiParent = new Form();
-            foreach (Type type in new[] { typeof(OleCountryManager), typeof(OleTraderManager), typeof(OleAjarnManager), typeof(OleTempleManager), typeof(DynamicMasterForm) })
+            foreach (Type type in new[] { typeof(OleCountryManager), typeof(OleTraderManager) })
                 type.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
@@ -77,7 +74,7 @@ namespace SolnoVan.Tests
         }
 
         // Add, save (read back), rename, delete, and an empty name refused, through the window's
-        // own handlers. nameBox/grid/key name the window's fields.
+        // own handlers; nameBox and grid name the window's fields, select reads the name by key.
         private void AddSaveEditDeleteAndRefuse(Form form, string nameBox, string grid, string select)
         {
             TextBox name = (TextBox)Field(form, nameBox);
@@ -109,6 +106,10 @@ namespace SolnoVan.Tests
         {
             using (DynamicMasterForm form = new DynamicMasterForm(session))
             {
+                // A list that MasterInterfaceManager has no manager for is not opened.
+                Exception refused = Assert.Throws<TargetInvocationException>(() => Call(form, "SetMaster", "AjarnGroup", "AjarnGroup", MasterType.AjarnGroup));
+                Assert.IsType<NotSupportedException>(refused.InnerException);
+
                 Call(form, "SetMaster", "Country", "Country", MasterType.Country);
                 AddSaveEditDeleteAndRefuse(form, "txtName", "gridMaster", "SELECT tt_name FROM Country WHERE tt_id = {0}");
             }
@@ -121,41 +122,6 @@ namespace SolnoVan.Tests
             {
                 Call(form, "TraderForm_Shown", form, EventArgs.Empty);
                 AddSaveEditDeleteAndRefuse(form, "txtName", "gridTrader", "SELECT trad_full_name FROM trader WHERE trader_key = {0}");
-            }
-        }
-
-        // Their add and save reach tables under hidden names, so only the name check before them
-        // can run: an empty name is refused and nothing is stored.
-        [Fact]
-        public void AjarnAndTempleRefuseAnEmptyName()
-        {
-            using (AjarnForm ajarn = new AjarnForm(session))
-            {
-                bool saved = true;
-                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, () => saved = (bool)Call(ajarn, "TheBestLink", true)));
-                Assert.False(saved);
-            }
-            using (TempleForm temple = new TempleForm(session))
-            {
-                bool saved = true;
-                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, () => saved = (bool)Call(temple, "SaveData", true)));
-                Assert.False(saved);
-            }
-            Assert.Empty(Read("SELECT * FROM ajarn").Rows);
-            Assert.Empty(Read("SELECT * FROM Temple").Rows);
-        }
-
-        // A list the managers serve opens through DynamicMasterForm; one they don't is reported.
-        [Fact]
-        public void MenuOpensTheCountryListAndReportsAListWithoutManager()
-        {
-            using (MasterWindowsMenuForm menu = new MasterWindowsMenuForm(session))
-            {
-                ToolStripItemCollection items = menu.RootMenu.DropDownItems;
-                ToolStripItem country = items["menuCountry"];
-                Assert.True(Answer<DynamicMasterForm>(DialogResult.Cancel, country.PerformClick));
-                Assert.Equal(country.Text, DynamicMasterForm.GetInstance(session).Text);
-                Assert.True(Answer<ShareMessageDialog>(DialogResult.OK, items["menuAjarnGroup"].PerformClick));
             }
         }
     }

@@ -297,5 +297,14 @@ namespace Ⴗ {
                     while (true) { }
             }
         }
+
+        internal static object Ⴜ(global::SolnoVan.Sky.SmartLookup lookup, int key1, int key2) {
+            switch ((key2 ^ key1)) {
+                case 22:
+                    return lookup.LookupValue;
+                default:
+                    while (true) { }
+            }
+        }
     }
 }

@@ -589,5 +589,18 @@ namespace SolnoVan.Sky
             get { return _lookupDialog.DisplayName; }
             set { _lookupDialog.DisplayName = value; }
         }
+
+        private bool required;
+
+        /// <summary>
+        /// Gets or sets whether the field must be filled; the owning form checks it on save.
+        /// </summary>
+        [Category("SolnoVan")]
+        [DefaultValue(false)]
+        public bool Required
+        {
+            get { return required; }
+            set { required = value; }
+        }
     }
 }

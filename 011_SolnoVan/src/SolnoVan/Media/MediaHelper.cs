@@ -270,9 +270,10 @@ namespace SolnoVan.Media
             int Height = thumbnailHeight;
             int X = 0;
             int Y = 0;
-            // The canvas is 48 bpp RGB, so it has no alpha channel. The fill on line 249 paints
+            // The canvas is 24 bpp RGB, so it has no alpha channel. The fill on line 249 paints
             // the whole box before the image is drawn, and that fill shows as letterbox bars.
-            Bitmap newImage = new Bitmap(thumbnailWidth, thumbnailHeight, PixelFormat.Format48bppRgb);
+            // (48 bpp, as first written, is not implemented by Mono's libgdiplus.)
+            Bitmap newImage = new Bitmap(thumbnailWidth, thumbnailHeight, PixelFormat.Format24bppRgb);
             Graphics graph = Graphics.FromImage(newImage);
             graph.SmoothingMode = SmoothingMode.HighQuality;
             graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -808,6 +809,27 @@ namespace SolnoVan.Media
         public static string GetThumbnailFileName(string fileName)
         {
             return string.Format("{0}_thumb{1}", Path.GetFileNameWithoutExtension(fileName), Path.GetExtension(fileName));
+        }
+
+        /// <summary>
+        /// The picture files of one amulet found in the media folder, named "key-sequence.ext" as
+        /// OleMediaManager numbers them, one TB_Media row (FileName) per file.
+        /// </summary>
+        public static DataSet GetMediaData(string mediaFolder, object amuletKey)
+        {
+            DataSet dataSet = new DataSet();
+            DataTable table = dataSet.Tables.Add("TB_Media");
+            table.Columns.Add("FileName", typeof(string));
+
+            if (Directory.Exists(mediaFolder))
+            {
+                foreach (string filePath in Directory.GetFiles(mediaFolder, Convert.ToString(amuletKey) + "-*.*"))
+                {
+                    table.Rows.Add(Path.GetFileName(filePath));
+                }
+            }
+
+            return dataSet;
         }
     }
 }

@@ -696,5 +696,13 @@ namespace SolnoVan.Windows
             }
             return value.ToString(format);
         }
+
+        /// <summary>
+        /// The picture shown while an amulet has none: a blank image.
+        /// </summary>
+        public static System.Drawing.Image GetBlankImage()
+        {
+            return new System.Drawing.Bitmap(1, 1);
+        }
     }
 }

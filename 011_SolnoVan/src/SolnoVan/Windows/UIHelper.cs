@@ -869,5 +869,37 @@ namespace SolnoVan.Windows
                     while (true) { }
             }
         }
+
+        /// <summary>
+        /// The back colour of an input that cannot be edited.
+        /// </summary>
+        public static System.Drawing.Color ReadOnlyColor
+        {
+            get { return System.Drawing.SystemColors.Control; }
+        }
+
+        /// <summary>
+        /// Selects the item whose value equals the given one (compared as numbers, so a stored int finds
+        /// an enum item); DBNull or null clears the selection.
+        /// </summary>
+        public static void SelectValue(ComboBox comboBox, object value)
+        {
+            comboBox.SelectedIndex = -1;
+            if (value == null || value == System.DBNull.Value)
+            {
+                return;
+            }
+
+            for (int index = 0; index < comboBox.Items.Count; index++)
+            {
+                comboBox.SelectedIndex = index;
+                if (comboBox.SelectedValue != null && Convert.ToInt32(comboBox.SelectedValue) == Convert.ToInt32(value))
+                {
+                    return;
+                }
+            }
+
+            comboBox.SelectedIndex = -1;
+        }
     }
 }

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SolnoVan.Common;
+using SolnoVan.Data;
+using SolnoVan.Manager;
+using SolnoVan.Sky;
+using SolnoVan.Windows;
+using Xunit;
+
+namespace SolnoVan.Tests
+{
+    public class AmuletFormTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "SolnoVanAmuletForm" + Guid.NewGuid().ToString("N"));
+        private readonly AppSession session = new AppSession();
+        private readonly List<string[]> messages = new List<string[]>();
+
+        // A database made from the shipped schema, and the session the login would make for it.
+        public AmuletFormTests()
+        {
+            Directory.CreateDirectory(folder);
+            session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
+            Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));
+            session.MediaFolder = folder;
+            session.ImageList = new ImageList();
+            session.ImageList2 = new ImageList();
+            session.MaxDBSize = 10;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Private).GetValue(target);
+        }
+
+        // Runs a handler of the window. A dialog it opens is handled by onDialog (message dialogs are
+        // noted and closed), so no modal loop waits for a user.
+        private void Click(AmuletForm form, string handler, Action<Form> onDialog = null)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is ShareMessageDialog)
+                    {
+                        messages.Add(Field<string[]>(open, "lineTexts") ?? new string[0]);
+                        open.Close();
+                        return;
+                    }
+                    if (open.Modal && onDialog != null && !(open is AmuletForm))
+                    {
+                        onDialog(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        // A blank record through the window's own new-record button, with the required fields filled.
+        private AmuletForm NewRecord(string code)
+        {
+            AmuletForm form = new AmuletForm(session);
+            Click(form, "EditButton_Click");
+            Field<TextBox>(form, "purchaseCodeTextBox").Text = code;
+            Field<SmartLookup>(form, "materialLookup").SetValues("1", "Wat Rakang", "Wat Rakang");
+            Field<SmartLookup>(form, "amuletDetailLookup").SetValues("2", "Somdej", 2);
+            return form;
+        }
+
+        private DataTable Listed(string code)
+        {
+            return new OleAmuletManager(session.ConnectionString)
+                .GetList(code, 0, 0, 0, "", "", AmuletStatus.All, false).Tables["tbl_Amulet_OLE"];
+        }
+
+        // Save: the new record is stored and the list's manager finds it under its code.
+        [Fact]
+        public void NewAmuletSavedThroughTheWindowIsListed()
+        {
+            using (AmuletForm form = NewRecord("A-100"))
+            {
+                Click(form, "AddButton_Click");
+
+                DataTable listed = Listed("A-100");
+                Assert.Empty(messages);
+                Assert.Equal(1, listed.Rows.Count);
+                Assert.Equal(Convert.ToInt32(listed.Rows[0]["amt_Key"]), Field<int?>(form, "itemId"));
+            }
+        }
+
+        // Awards: an award entered through the window's award dialog is stored with the record.
+        [Fact]
+        public void AwardAddedInTheWindowIsSavedWithTheRecord()
+        {
+            using (AmuletForm form = NewRecord("A-200"))
+            {
+                Click(form, "DetailToolStripButton_Click", dialog =>
+                {
+                    Field<TextBox>(dialog, "tbCustomerName").Text = "Somchai";
+                    Field<TextBox>(dialog, "tbCaption").Text = "First prize";
+                    Field<DateTimeTextBox>(dialog, "dtStartDate").Value = new DateTime(2024, 5, 1);
+                    dialog.GetType().GetMethod("btnYes_Click", Private).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                });
+                Click(form, "AddButton_Click");
+
+                Assert.Empty(messages);
+                int key = Field<int?>(form, "itemId").Value;
+                DataTable awards = new OleAmuletManager(session.ConnectionString).GetRecord(key).Tables["tbl_Award"];
+                Assert.Equal(1, awards.Rows.Count);
+                Assert.Equal("First prize", awards.Rows[0]["CaptionCustomer"]);
+            }
+        }
+
+        // Validation: without the amulet code the save is refused with one missing-data line, and
+        // nothing is stored.
+        [Fact]
+        public void RecordWithoutItsCodeIsRefused()
+        {
+            using (AmuletForm form = NewRecord(""))
+            {
+                Click(form, "AddButton_Click");
+
+                Assert.Single(messages);
+                Assert.Equal(new[] { string.Format(MessageSystem.MissData, Field<Label>(form, "purchaseCodeLabel").Text) }, messages[0]);
+                Assert.Null(Field<int?>(form, "itemId"));
+                Assert.Equal(0, Listed("").Rows.Count);
+            }
+        }
+    }
+}
