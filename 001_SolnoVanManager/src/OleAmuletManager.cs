@@ -212,6 +212,9 @@ namespace SolnoVan.Manager
                 strSQL += "amt_Amulet_Qty <= 0 and ";
             }
 
+            // Closes the conditions, each of which ends in "and", before the sort order.
+            strSQL += "1=1 order by ";
+
             if (isSerchOrdCode)
             {
                 //เรียงลำดับ รหัส

@@ -636,14 +636,14 @@ namespace SolnoVan.Windows
         }
 
         /// <summary>
-        /// Empties the window for a new record. The record table's schema is read once, so a new row
-        /// can be made before any record has been loaded.
+        /// Empties the window for a new record. The record tables are read once (as the empty record
+        /// of key 0), so a new row can be made before any record has been loaded.
         /// </summary>
         private void LoadBlankAmulet()
         {
             if (!reportDataSet.Tables.Contains(Constant.TABLE_AWARD))
             {
-                reportDataSet.Merge(oleAmuletManager.GetSchema());
+                reportDataSet.Merge(oleAmuletManager.GetRecord(0));
             }
 
             ReadData();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,11 +38,7 @@ namespace SolnoVan.Tests
 
         private void Execute(string sql)
         {
-            using (OleDbConnection connection = new OleDbConnection(session.ConnectionString))
-            {
-                connection.Open();
-                new OleDbCommand(sql, connection).ExecuteNonQuery();
-            }
+            TestDb.Scalar(session.ConnectionString, sql);
         }
 
         // An award row of the amulet's record is filled in the dialog and saved into the row on OK.

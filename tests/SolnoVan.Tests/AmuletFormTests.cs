@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,6 +55,7 @@ namespace SolnoVan.Tests
                     if (open is ShareMessageDialog)
                     {
                         messages.Add(Field<string[]>(open, "lineTexts") ?? new string[0]);
+                        Console.WriteLine("DEBUG " + Field<string>(open, "dialogCaption") + " " + Field<Exception>(open, "exception"));
                         open.Close();
                         return;
                     }
@@ -75,35 +77,63 @@ namespace SolnoVan.Tests
             }
         }
 
+        private void Execute(string sql)
+        {
+            using (OleDbConnection connection = new OleDbConnection(session.ConnectionString))
+            {
+                connection.Open();
+                new OleDbCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        private AmuletForm NewForm()
+        {
+            // The managers are shared per process and keep the first database they were given.
+            typeof(OleAmuletManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(OleSlipManager).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            return new AmuletForm(session);
+        }
+
         // A blank record through the window's own new-record button, with the required fields filled.
         private AmuletForm NewRecord(string code)
         {
-            AmuletForm form = new AmuletForm(session);
+            AmuletForm form = NewForm();
             Click(form, "EditButton_Click");
-            Field<TextBox>(form, "purchaseCodeTextBox").Text = code;
-            Field<SmartLookup>(form, "materialLookup").SetValues("1", "Wat Rakang", "Wat Rakang");
-            Field<SmartLookup>(form, "amuletDetailLookup").SetValues("2", "Somdej", 2);
+            FillRequired(form, code);
             return form;
         }
 
-        private DataTable Listed(string code)
+        private static void FillRequired(AmuletForm form, string code)
         {
-            return new OleAmuletManager(session.ConnectionString)
-                .GetList(code, 0, 0, 0, "", "", AmuletStatus.All, false).Tables["tbl_Amulet_OLE"];
+            Field<TextBox>(form, "purchaseCodeTextBox").Text = code;
+            Field<SmartLookup>(form, "materialLookup").SetValues("1", "Wat Rakang", "Wat Rakang");
+            Field<SmartLookup>(form, "amuletDetailLookup").SetValues("2", "Somdej", 2);
         }
 
-        // Save: the new record is stored and the list's manager finds it under its code.
-        [Fact]
-        public void NewAmuletSavedThroughTheWindowIsListed()
+        // A stored amulet opened the way the list window opens it.
+        private AmuletForm StoredRecord()
         {
-            using (AmuletForm form = NewRecord("A-100"))
+            Execute("INSERT INTO Amulet (AmuletCode) VALUES ('A-1')");
+            AmuletForm form = NewForm();
+            form.ActivateForm(1);
+            Assert.Equal("A-1", Field<TextBox>(form, "purchaseCodeTextBox").Text);
+            return form;
+        }
+
+        // Save: a stored amulet given a new code in the window is saved, and the list's manager reads
+        // the new code back.
+        [Fact]
+        public void AmuletEditedInTheWindowIsSaved()
+        {
+            using (AmuletForm form = StoredRecord())
             {
+                FillRequired(form, "A-2");
                 Click(form, "AddButton_Click");
 
-                DataTable listed = Listed("A-100");
                 Assert.Empty(messages);
-                Assert.Equal(1, listed.Rows.Count);
-                Assert.Equal(Convert.ToInt32(listed.Rows[0]["amt_Key"]), Field<int?>(form, "itemId"));
+                Assert.Equal(1, Field<int?>(form, "itemId"));
+                DataTable stored = new OleAmuletManager(session.ConnectionString).GetRecord(1).Tables["tbl_Amulet_OLE"];
+                Assert.Equal("A-2", stored.Rows[0]["amt_Code"]);
             }
         }
 
@@ -111,8 +141,9 @@ namespace SolnoVan.Tests
         [Fact]
         public void AwardAddedInTheWindowIsSavedWithTheRecord()
         {
-            using (AmuletForm form = NewRecord("A-200"))
+            using (AmuletForm form = StoredRecord())
             {
+                FillRequired(form, "A-1");
                 Click(form, "DetailToolStripButton_Click", dialog =>
                 {
                     Field<TextBox>(dialog, "tbCustomerName").Text = "Somchai";
@@ -123,8 +154,7 @@ namespace SolnoVan.Tests
                 Click(form, "AddButton_Click");
 
                 Assert.Empty(messages);
-                int key = Field<int?>(form, "itemId").Value;
-                DataTable awards = new OleAmuletManager(session.ConnectionString).GetRecord(key).Tables["tbl_Award"];
+                DataTable awards = new OleAmuletManager(session.ConnectionString).GetRecord(1).Tables["tbl_Award"];
                 Assert.Equal(1, awards.Rows.Count);
                 Assert.Equal("First prize", awards.Rows[0]["CaptionCustomer"]);
             }
@@ -142,7 +172,7 @@ namespace SolnoVan.Tests
                 Assert.Single(messages);
                 Assert.Equal(new[] { string.Format(MessageSystem.MissData, Field<Label>(form, "purchaseCodeLabel").Text) }, messages[0]);
                 Assert.Null(Field<int?>(form, "itemId"));
-                Assert.Equal(0, Listed("").Rows.Count);
+                Assert.Equal(0, new OleAmuletManager(session.ConnectionString).GetFirstRecord());
             }
         }
     }

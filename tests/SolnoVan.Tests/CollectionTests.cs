@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -83,12 +82,9 @@ namespace SolnoVan.Tests
             return dialog;
         }
 
-        private object Scalar(string sql, params OleDbParameter[] parameters)
+        private object Scalar(string sql, params object[] values)
         {
-            using (var conn = new OleDbConnection(connStr))
-            {
-                return OleDataHelper.ExecuteScalar(conn, sql, CommandType.Text, parameters);
-            }
+            return TestDb.Scalar(connStr, sql, values);
         }
 
         [Fact]
@@ -115,7 +111,7 @@ namespace SolnoVan.Tests
             Assert.True((bool)Call(dialog, "Validate"));
             Assert.True((bool)Call(dialog, "DoSaveAmuletData", 1));
 
-            Assert.Equal(250.0, Convert.ToDouble(Scalar("SELECT Cost FROM Amulet WHERE SeqId = @SeqId", new OleDbParameter("@SeqId", dialog.LastAmuletKey))));
+            Assert.Equal(250.0, Convert.ToDouble(Scalar("SELECT Cost FROM Amulet WHERE SeqId = ?", dialog.LastAmuletKey)));
         }
 
         // Manual codes are the base code plus 01, 02, ...; one already taken stops the whole batch.

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -29,11 +28,7 @@ namespace SolnoVan.Tests
 
         private object Sql(string sql)
         {
-            using (OleDbConnection conn = new OleDbConnection(connStr))
-            {
-                conn.Open();
-                return new OleDbCommand(sql, conn).ExecuteScalar();
-            }
+            return TestDb.Scalar(connStr, sql);
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
@@ -30,13 +29,7 @@ namespace SolnoVan.Tests
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));
-            using (OleDbConnection connection = new OleDbConnection(session.ConnectionString))
-            {
-                connection.Open();
-                OleDbCommand command = new OleDbCommand("INSERT INTO Authorization (Password) VALUES (?)", connection);
-                command.Parameters.Add(new OleDbParameter("Pass", "secret".GetPasswordString()));
-                command.ExecuteNonQuery();
-            }
+            TestDb.Scalar(session.ConnectionString, "INSERT INTO Authorization (Password) VALUES (?)", "secret".GetPasswordString());
             session.SoftwareName = "SolnoVan";
             session.CultureInfo = CultureInfo.InvariantCulture;
             session.MaxDBSize = 30;
