@@ -18,7 +18,7 @@ namespace SolnoVan.Windows {
             bool result = true;
             List<string> errors = new List<string>();
             {
-                // When og is set the code is generated on save, so an empty code box is accepted.
+                // When _HaveFrontOffice is set the code is generated on save, so an empty code box is accepted.
                 if (!_HaveFrontOffice) {
                     if (purchaseCodeTextBox.Text.Trim().Length == 0) {
                         errors.Add(string.Format(
@@ -64,8 +64,8 @@ namespace SolnoVan.Windows {
             // anything is read.
             base.Validate();
 
-            // A save without input checks, as done by SaveAsNew, skips validation and ႰႥ but still
-            // runs ႭႰ.
+            // A save without input checks, as done by SaveAsNew, skips validation and SetHeaderRow but still
+            // runs SaveData().
             if (checkInput) {
                 if (!this.ValidateInput()) {
                     return false;
@@ -78,7 +78,7 @@ namespace SolnoVan.Windows {
             }
 
             try {
-                // oe stays true while the saved record is reloaded into the controls; it is reset
+                // _IsLoading stays true while the saved record is reloaded into the controls; it is reset
                 // only on success, so a failing save leaves it true.
                 this._IsLoading = true;
                 string code;
@@ -90,15 +90,15 @@ namespace SolnoVan.Windows {
                 }
 
                 // The duplicate check runs only on a validated save whose code text differs from
-                // ob, so re-saving a record under its unchanged code never reports itself as a
-                // duplicate; a generated code (og) is checked too when the text changed.
+                // msg, so re-saving a record under its unchanged code never reports itself as a
+                // duplicate; a generated code (_HaveFrontOffice) is checked too when the text changed.
                 if (checkInput && msg != purchaseCodeTextBox.Text && oleAmuletManager.IsCodeDuplicate(code)) {
                     this.ShowDuplicateCodeMessage();
                     return false;
                 }
 
                 // The saved DataSet returns the stored row, whose key becomes the current record
-                // id oa before reloading.
+                // id itemId before reloading.
                 DataSet saved = oleAmuletManager.UpdateRecord(reportDataSet);
                 DataRow row = saved.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
                 itemId = (int)row[TradeHistosyForm.ႰႥ(182639857)];
@@ -156,7 +156,7 @@ namespace SolnoVan.Windows {
         private bool DeleteData()
         {
             bool result = true;
-            // A stored record is refused for deletion while of is set, and no confirmation is
+            // A stored record is refused for deletion while _IsAllowEditRecordOnly is set, and no confirmation is
             // shown.
             if (itemId.HasValue && _IsAllowEditRecordOnly) {
                 ShareMessageDialog.Show(
@@ -179,11 +179,11 @@ namespace SolnoVan.Windows {
                         // no longer be used to find its neighbour.
                         nextId = oleAmuletManager.GetRecord(itemId.Value, true);
                         oleAmuletManager.DeleteRecord(itemId.Value, session.MediaFolder);
-                        // rh is clicked after deletion, and the next record is loaded only if ႭႠ
+                        // editButton is clicked after deletion, and the next record is loaded only if ItemHighlight
                         // returns false.
                         editButton.PerformClick();
 
-                        // Zero or less means no further record exists, so the form is left as rh
+                        // Zero or less means no further record exists, so the form is left as editButton
                         // left it.
                         if (nextId > 0) {
                             if (!this.ItemHighlight()) {
@@ -226,7 +226,7 @@ namespace SolnoVan.Windows {
                     try {
                         DataRow row = reportDataSet.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
                         // These columns are cleared in the loaded row so the copy is saved without
-                        // them, and SaveData then reads the new id back into oa.
+                        // them, and SaveData then reads the new id back into itemId.
                         row[TradeHistosyForm.ႰႥ(182639749)] = DBNull.Value;
                         row[TradeHistosyForm.ႰႥ(182639748)] = DBNull.Value;
                         row[TradeHistosyForm.ႰႥ(182639755)] = DBNull.Value;
@@ -320,7 +320,7 @@ namespace SolnoVan.Windows {
             if (itemId.HasValue) {
                 try {
                     targetId = oleAmuletManager.GetRecord(itemId.Value, forward);
-                    // A target of zero or less, or ႭႠ returning true, leaves the current record
+                    // A target of zero or less, or ItemHighlight returning true, leaves the current record
                     // loaded and runs ႭႼ forward or ႤႠ backward.
                     if (targetId > 0 && !this.ItemHighlight()) {
                         this.ActivateForm();
@@ -474,7 +474,7 @@ namespace SolnoVan.Windows {
         /// <summary>Show the print preview of the current record.</summary>
         private void ShowPreview(string title)
         {
-            // The preview opens only when Ⴍ accepts the table name, and it reads oa.Value.
+            // The preview opens only when Ⴍ accepts the table name, and it reads itemId.Value.
             if (!this.Ⴍ(TradeHistosyForm.ႰႥ(182639858))) {
                 return;
             }

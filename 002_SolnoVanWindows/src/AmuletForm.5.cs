@@ -36,12 +36,12 @@ namespace SolnoVan.Windows
 				// untouched.
 				if (amuletID > 0)
 				{
-					// The new card loads only when ႭႠ() returns false.
+					// The new card loads only when ItemHighlight() returns false.
 					if (this.ItemHighlight() == false)
 					{
 						this.ActivateForm();
 						this.itemId = amuletID;
-						// oe is true only while the load steps run and is reset right after them.
+						// _IsLoading is true only while the load steps run and is reset right after them.
 						this._IsLoading = true;
 						this.LoadAmulet();
 						this.RefreshData();
@@ -98,7 +98,7 @@ namespace SolnoVan.Windows
 		private void CallD4ToolStripButton_Click(object sender, EventArgs e)
 		{
 			// The view state read into isValidView is restored when the summary is cancelled, so
-			// it must be read before Ⴀ(false) is applied below.
+			// it must be read before SetEditState(false) is applied below.
 			bool	isSuccess;
 			bool	isValidView;
 			DataSet dtsAmulet;
@@ -124,7 +124,7 @@ namespace SolnoVan.Windows
 				UIHelper.CodeNameFormat(this.originRateLookup.LookupCode, this.originRateLookup.LookupName),
 				UIHelper.CodeNameFormat(this.costLookup.LookupCode, this.costLookup.LookupName)) == DialogResult.OK)
 			{
-				// Ⴄ(false) is applied only when a card is open.
+				// SetEditState(false) is applied only when a card is open.
 				if (this.itemId.HasValue == true)
 				{
 					this.SetEditState(false);
@@ -137,7 +137,7 @@ namespace SolnoVan.Windows
 			}
 
 			// On cancel the view returns to the state it had before saving. After a confirmed save
-			// it stays at Ⴀ(false).
+			// it stays at SetEditState(false).
 			if (isSuccess == false)
 			{
 				this.SetEditState(isValidView);
@@ -160,7 +160,7 @@ namespace SolnoVan.Windows
 			this.textDialog.ShowDialog(AmuletSaveAllDialog.Ⴗ(this.normalRateLabel, 652, 677));
 			// The dialog's text is written back to the box even if the dialog was dismissed.
 			AmuletListForm.ႷႰ(this.normalRateTextBox, this.textDialog.TextDetail, 978, 1023);
-			// With a card open, clicking rc acts on the edited remarks right away.
+			// With a card open, clicking addButton acts on the edited remarks right away.
 			if (this.itemId.HasValue == true)
 			{
 				this.addButton.PerformClick();
@@ -191,7 +191,7 @@ namespace SolnoVan.Windows
 		#region Events Handlers
 		private void MaterialLookup_ValueChanged(object sender, EventArgs e)
 		{
-			// Every focus handler calls Ⴄ first and then moves focus to its own target.
+			// Every focus handler calls Control_ValueChanged first and then moves focus to its own target.
 			this.Control_ValueChanged(sender, e);
 			TradeHistosyForm.ႭႠ(this.amuletDetailLookup, 650, 763);
 		}
@@ -288,7 +288,7 @@ namespace SolnoVan.Windows
 
 		private void OpenObservationFormMenuItem_Click(object sender, EventArgs e)
 		{
-			// Without this check, oa.Value below would throw if no card were open.
+			// Without this check, itemId.Value below would throw if no card were open.
 			if (this.Ⴍ(TradeHistosyForm.ႰႥ(182639858)) == false)
 			{
 				return;

@@ -825,14 +825,15 @@ namespace SolnoVan.Windows
         }
 
         /// <summary>
-        /// Enter in a one-line input moves on to the next input.
+        /// Enter in a one-line input moves on to the next input (a lookup moves on by itself once a
+        /// value is picked).
         /// </summary>
         private void SetTxtBxKeyDownEvent()
         {
             foreach (Control control in detailPanel.Controls)
             {
                 TextBoxBase textBox = control as TextBoxBase;
-                if (textBox != null && !textBox.Multiline)
+                if (textBox != null && !textBox.Multiline && !(control is SmartLookup))
                 {
                     textBox.KeyDown += new KeyEventHandler(TextBox_KeyDown);
                 }
