@@ -69,7 +69,39 @@ CREATE TABLE Amulet (
     amt_Amulet_TempleName TEXT,
     amt_Amulet_ModelName TEXT,
     amt_Amulet_Qty INTEGER,
-    amt_Register_Date DATETIME
+    amt_Register_Date DATETIME,
+    -- the record window's fields (002 AmuletForm, SolnoVan.Model.AmuletData)
+    amt_Amulet_Catalog_Name TEXT,
+    amt_Award_Info TEXT,
+    amt_Behavior TEXT,
+    amt_Plan TEXT,
+    amt_Donor_Key INTEGER,
+    amt_Donor_Name TEXT,
+    amt_Amulet_Ajarn_Name TEXT,
+    amt_Group_Key INTEGER,
+    amt_Group_Name TEXT,
+    amt_Location_Key INTEGER,
+    amt_Location_Name TEXT,
+    amt_Ring_Amount REAL,
+    amt_Genuine_Type INTEGER,
+    amt_Buy_Type INTEGER,
+    amt_Amulet_Material_Name TEXT,
+    amt_Buy_Price REAL,
+    amt_Repair_Amount REAL,
+    amt_Cert_Amount REAL,
+    amt_Remark TEXT,
+    amt_Sale_Type INTEGER,
+    amt_Sale_Date DATETIME,
+    amt_Customer_Key INTEGER,
+    amt_Customer_Name TEXT,
+    amt_Sale_Price REAL,
+    amt_Sale_Fee REAL,
+    amt_Sale_Tax REAL,
+    amt_Sale_Other REAL,
+    amt_Sale_Remark TEXT,
+    amt_Estimate_Price REAL,
+    amt_Other_Amount REAL,
+    amt_Cost_Remark TEXT
 );
 
 -- 001 OleAmuletManager reads and deletes here what 008 AmuletOleDbData writes to Amulet
@@ -78,7 +110,14 @@ CREATE VIEW tbl_Amulet_OLE AS
     SELECT AmuletKey AS amt_Key, AmuletCode AS amt_Code, amt_ImageContentTypeFlag,
         amt_ImageContent_CompressMethod, amt_No_Image_File, amt_Amulet_Catalog_Key,
         amt_Amulet_Ajarn_Key, amt_Amulet_Material_Key, amt_Amulet_TempleName,
-        amt_Amulet_ModelName, amt_Amulet_Qty, amt_Register_Date
+        amt_Amulet_ModelName, amt_Amulet_Qty, amt_Register_Date,
+        amt_Amulet_Catalog_Name, amt_Award_Info, amt_Behavior, amt_Plan, amt_Donor_Key,
+        amt_Donor_Name, amt_Amulet_Ajarn_Name, amt_Group_Key, amt_Group_Name, amt_Location_Key,
+        amt_Location_Name, amt_Ring_Amount, amt_Genuine_Type, amt_Buy_Type,
+        amt_Amulet_Material_Name, amt_Buy_Price, amt_Repair_Amount, amt_Cert_Amount, amt_Remark,
+        amt_Sale_Type, amt_Sale_Date, amt_Customer_Key, amt_Customer_Name, amt_Sale_Price,
+        amt_Sale_Fee, amt_Sale_Tax, amt_Sale_Other, amt_Sale_Remark, amt_Estimate_Price,
+        amt_Other_Amount, amt_Cost_Remark
     FROM Amulet;
 
 CREATE TRIGGER tbl_Amulet_OLE_Delete INSTEAD OF DELETE ON tbl_Amulet_OLE
@@ -102,15 +141,16 @@ CREATE TABLE tbl_Embedding_History (
 );
 
 
--- 001 OleCollectionManager (likely Access queries over the amulet data)
-CREATE TABLE tb_Amulet_Key (
-    AmuletKey INTEGER PRIMARY KEY AUTOINCREMENT,
-    AjarnKey INTEGER,
-    ProvinceKey INTEGER,
-    CategoryKey INTEGER,
-    MaterialKey INTEGER,
-    CollStatus TEXT,
-    ColOrdCode TEXT
+-- 001 OleCollectionManager: the collection's view of the amulet records
+CREATE VIEW tb_Amulet_Key AS
+    SELECT AmuletKey, AjarnId AS AjarnKey, ProvinceId AS ProvinceKey, CategoryId AS CategoryKey,
+        MaterialId AS MaterialKey, AmuletMethodStatus AS CollStatus, Code AS ColOrdCode, BuyFrTrader, AmuletPic
+    FROM Amulet;
+
+-- 002 AmuletForm's keyword lists (SolnoVan.Common.Resource.DT_KEYWORD)
+CREATE TABLE Keyword (
+    KTypeId INTEGER,
+    KName TEXT
 );
 
 -- 001 OleCollectionManager: read with SELECT * only; the single column is a guess (see report)

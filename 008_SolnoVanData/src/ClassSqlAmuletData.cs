@@ -23,7 +23,8 @@ namespace SolnoVan.Data
         /// <summary>
         /// Creates the database file that the connection string's Data Source names, from the
         /// schema shipped in the program (the embedded resource SolnoVan.schema.sql), when no file
-        /// is there yet. Returns true when it created the file.
+        /// is there yet, with the picture records' schema beside it. Returns true when it created
+        /// the file.
         /// </summary>
         public static bool CreateDatabase(string connStr)
         {
@@ -48,6 +49,12 @@ namespace SolnoVan.Data
             {
                 connection.Open();
                 new OleDbCommand(schema, connection).ExecuteNonQuery();
+            }
+            // The picture records' schema, which AddImageDialog reads from the database folder.
+            using (Stream stream = typeof(AppDataClass).Assembly.GetManifestResourceStream("SolnoVan.AmuletImage.xsd"))
+            using (FileStream file = File.Create(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), "AmuletImage")))
+            {
+                stream.CopyTo(file);
             }
             return true;
         }

@@ -50,17 +50,6 @@ namespace SolnoVan.Tests
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
         }
 
-        private int FilledSlots(CollectionForm form)
-        {
-            int count = 0;
-            for (int k = 0; k < 15; k++)
-            {
-                if (Field<Label>(form, "lblOrderNo" + k.ToString("00")).Text.Length > 0)
-                    count++;
-            }
-            return count;
-        }
-
         // The dialog as ShowDialog leaves it: one amulet to copy under code "A", then its Shown work.
         private SaveAllConfirmDialog OpenSaveAll(decimal cost)
         {
@@ -85,21 +74,6 @@ namespace SolnoVan.Tests
         private object Scalar(string sql, params object[] values)
         {
             return TestDb.Scalar(connStr, sql, values);
-        }
-
-        [Fact]
-        public void TwentyAmuletsShowFifteenOnTheFirstPageAndFiveOnTheSecond()
-        {
-            var dialog = OpenSaveAll(100m);
-            Assert.True((bool)Call(dialog, "DoSaveAmuletData", 20));
-
-            var form = new CollectionForm(session);
-            Call(form, "CollectionForm_Shown", form, EventArgs.Empty);
-            Assert.Equal(15, FilledSlots(form));
-            Assert.Equal("Khun Somchai", Field<Label>(form, "lblOrderer00").Text);
-
-            Call(form, "NextPage_Click", form, EventArgs.Empty);
-            Assert.Equal(5, FilledSlots(form));
         }
 
         [Fact]

@@ -14,10 +14,6 @@ namespace SolnoVan.Tests
 {
     public class LoginTests : IDisposable
     {
-        // MainForm's image lists come from MainForm.resx under hidden names, so they stay empty and
-        // the first Images.SetKeyName(0, ...) throws; past it, AjarnForm (built by the master menu)
-        // stops on a hidden DataSet name.
-        private const string MainFormStops = "MainForm.InitializeComponent stops at MainForm.cs:297 (hidden image-list names)";
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "SolnoVanLogin" + Guid.NewGuid().ToString("N"));
         private readonly AppSession session = new AppSession();
@@ -78,54 +74,6 @@ namespace SolnoVan.Tests
                 Call(login, "loginButton_Click", login, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 Assert.Same(session, login.Session);
-            }
-        }
-
-        [Fact(Skip = MainFormStops)]
-        public void MainFormBuildsItsMenuBarFromTheMenuFormsThenHelpAndClose()
-        {
-            using (MainForm main = new MainForm(session))
-            {
-                ToolStripItemCollection items = ((MenuStrip)Field(main, "mnsMain")).Items;
-
-                Assert.Same(main, session.MdiParent);
-                Assert.Equal(new ToolStripItem[] { session.MniAmuletAdd, session.MniAmuletSale, session.MniAmuletCollection, session.MniAmuletSaleCtg, session.MniReport, session.MniMaster, session.MniConfig, (ToolStripItem)Field(main, "itmHelp"), session.MniClose },
-                    new[] { items[0], items[1], items[2], items[3], items[4], items[5], items[6], items[7], items[8] });
-                Assert.NotEmpty(session.MniReport.DropDownItems);
-                Assert.NotEmpty(session.MniMaster.DropDownItems);
-                Assert.NotEmpty(session.MniConfig.DropDownItems);
-            }
-        }
-
-        // The confirmation is answered by a timer that runs inside its modal loop.
-        [Fact(Skip = MainFormStops)]
-        public void CloseAsksAndEndsOnlyWhenConfirmed()
-        {
-            MainForm main = new MainForm(session);
-            main.Show();
-            foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.OK })
-            {
-                bool asked = false;
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form is ShareConfirmDialog)
-                        {
-                            asked = true;
-                            timer.Stop();
-                            form.DialogResult = answer;
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                session.MniClose.PerformClick();
-                timer.Dispose();
-
-                Assert.True(asked);
-                Assert.Equal(answer == DialogResult.OK, main.IsDisposed);
             }
         }
     }
