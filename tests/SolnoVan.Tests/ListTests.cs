@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
@@ -70,6 +71,26 @@ namespace SolnoVan.Tests
                 Assert.Equal(1500m, Convert.ToDecimal(row[MessageSystem.SaleCostPaid]));
                 // Paid = amount - budget - (discount + cost + share).
                 Assert.Equal(1400m, ((CurrencyTextBox)Field(dialog, "igp_Paid")).Value);
+            }
+        }
+
+        // The search lists the saved amulets; a code typed in the filter narrows the list to it.
+        [Fact]
+        public void ListShowsTheSavedAmuletsAndItsFilterNarrowsThem()
+        {
+            session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
+            SolnoVan.Data.AppDataClass.CreateDatabase(session.ConnectionString);
+            TestDb.Scalar(session.ConnectionString, "INSERT INTO Amulet (AmuletCode, amt_Register_Date) VALUES ('A-1', '2024-01-02'), ('B-2', '2024-02-03')");
+
+            using (var list = new AmuletListForm(session))
+            {
+                DataTable shown = (DataTable)Field(list, "dataTableAmulet");
+                Call(list, "btnSerch_Click", null, EventArgs.Empty);
+                Assert.Equal(2, shown.Rows.Count);
+
+                ((TextBox)Field(list, "txtNameLock")).Text = "B-2";
+                Call(list, "btnSerch_Click", null, EventArgs.Empty);
+                Assert.Equal("B-2", Assert.Single(shown.Rows.Cast<DataRow>())["amt_Code"]);
             }
         }
 
