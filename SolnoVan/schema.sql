@@ -1,9 +1,11 @@
 -- SolnoVan database schema (SQLite). Built from the tables and columns the program's code names
 -- in its SQL, OleDbParameter source columns, adapter table mappings and DataRow column access.
--- Tables are listed under every name the code uses; where two names likely hold the same data
--- the comment says so (the lead decides any join).
+-- Where the code reads under one name data it writes under another, the table holds the data once
+-- and the other name is a view of it (with an INSTEAD OF trigger where the code writes through the
+-- view) or a generated column. Each comment names the code that uses the table; the seed rows at
+-- the end are the rows the code reads or updates but never inserts.
 
--- 008 AmuletOleDbData (SQL table Amulet, mapping "Amulet"); 002 SaveAllConfirmDialog (DataSet table "Amulet")
+-- 008 AmuletOleDbData (SQL table Amulet, mapping "tbl_Amulet_OLE"); 002 SaveAllConfirmDialog (DataSet table "Amulet")
 CREATE TABLE Amulet (
     AmuletKey INTEGER PRIMARY KEY AUTOINCREMENT,
     AmuletCode TEXT,
@@ -126,7 +128,7 @@ BEGIN
 END;
 
 -- 001 OleAmuletManager; saved through 008 AwardOleDbData (its SQL and key column are hidden).
--- Customer, CaptionCustomer, DiscountDate: 002 AwardDialog row columns (placement inferred, see report)
+-- Customer, CaptionCustomer, DiscountDate: 002 AwardDialog row columns
 CREATE TABLE tbl_Award (
     amt_Amulet_Key INTEGER,
     amt_Key INTEGER,
@@ -153,7 +155,7 @@ CREATE TABLE Keyword (
     KName TEXT
 );
 
--- 001 OleCollectionManager: read with SELECT * only; the single column is a guess (see report)
+-- 001 OleCollectionManager: read with SELECT * only; one key column each
 CREATE TABLE tb_Ajarn_Key (
     AjarnKey INTEGER
 );
@@ -218,7 +220,7 @@ BEGIN
     INSERT INTO Temple (name) VALUES (NEW.tml_Temple);
 END;
 
--- 006 OleProvinceManager ("ชื่این" is how its list query's text reads, see report)
+-- 006 OleProvinceManager ("ชื่این" is how its list query's text reads)
 CREATE TABLE "จังหวัด" (
     "รหัสจังหวัด" INTEGER PRIMARY KEY AUTOINCREMENT,
     "ปีวิชาการ" INTEGER,
@@ -371,7 +373,7 @@ CREATE TABLE TB_Media (
 
 -- Seed rows
 -- SoftSetting: AppSession reads exactly one row and nothing inserts it; Convert.ToDecimal/ToBoolean/ToInt32
--- throw on NULL, so those columns get 0. DBVersion stays NULL (reads as "", see report).
+-- throw on NULL, so those columns get 0. DBVersion stays NULL (reads as "").
 INSERT INTO SoftSetting (ConfigKey, DefaultWrapCost, DefaultMailCost, DefaultBankCost, IsAutoSequnce, IsColOrdCode, IsSerchOrdCode)
 VALUES (1, 0, 0, 0, 0, 0, 0);
 

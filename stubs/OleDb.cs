@@ -62,10 +62,6 @@ namespace System.Data.OleDb
         private string connectionString = string.Empty;
         internal readonly SqliteConnection Inner = new SqliteConnection();
 
-        public OleDbConnection()
-        {
-        }
-
         public OleDbConnection(string connectionString)
         {
             ConnectionString = connectionString;
@@ -135,10 +131,6 @@ namespace System.Data.OleDb
         private static readonly Regex DatePart = new Regex(@"\bDatePart\s*\(\s*'(yyyy|m|d)'", RegexOptions.IgnoreCase);
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
-        public OleDbCommand()
-        {
-        }
-
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             CommandText = cmdText;
@@ -173,11 +165,6 @@ namespace System.Data.OleDb
         protected override DbParameter CreateDbParameter()
         {
             return new OleDbParameter();
-        }
-
-        public new OleDbDataReader ExecuteReader()
-        {
-            return ExecuteReader(CommandBehavior.Default);
         }
 
         public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
@@ -479,8 +466,6 @@ namespace System.Data.OleDb
             : base(dataRow, command, statementType, tableMapping)
         {
         }
-
-        public new OleDbCommand Command { get { return (OleDbCommand)base.Command; } }
     }
 
     public delegate void OleDbRowUpdatedEventHandler(object sender, OleDbRowUpdatedEventArgs e);

@@ -26,11 +26,8 @@ namespace Microsoft.Reporting.WinForms
     {
         public ReportDataSource(string name, object value)
         {
-            Name = name;
             Value = value;
         }
-
-        public string Name { get; set; }
 
         public object Value { get; set; }
     }

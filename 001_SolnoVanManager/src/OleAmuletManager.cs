@@ -388,26 +388,26 @@ namespace SolnoVan.Manager
             return OleCollectionManager.GetDataSet(connStr, strSQL, key, "amt_Key", tableName, 999, 964);
         }
 
-                /// <summary>
-                /// Adds a condition to a query: the first after WHERE, the next ones after AND.
-                /// </summary>
-                internal static string JoinStrings(string sqlText, string condition)
-                {
-                    if (sqlText.IndexOf(" WHERE ", StringComparison.OrdinalIgnoreCase) < 0)
-                        return sqlText + " WHERE " + condition;
-                    return sqlText + " AND " + condition;
-                }
+        /// <summary>
+        /// Adds a condition to a query: the first after WHERE, the next ones after AND.
+        /// </summary>
+        internal static string JoinStrings(string sqlText, string condition)
+        {
+            if (sqlText.IndexOf(" WHERE ", StringComparison.OrdinalIgnoreCase) < 0)
+                return sqlText + " WHERE " + condition;
+            return sqlText + " AND " + condition;
+        }
 
-                internal static DataRowCollection GetRows(DataTable table, int key1, int key2)
-                {
-                    switch ((key2 ^ key1))
-                    {
-                        case 22:
-                            return table.Rows;
-                        default:
-                            while (true) { }
-                    }
-                }
+        internal static DataRowCollection GetRows(DataTable table, int key1, int key2)
+        {
+            switch ((key2 ^ key1))
+            {
+                case 22:
+                    return table.Rows;
+                default:
+                    while (true) { }
+            }
+        }
 
         /// <summary>
         /// The keyword rows (KTypeId, KName) that give the record window its input lengths.

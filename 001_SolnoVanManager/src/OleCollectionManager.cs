@@ -4,6 +4,7 @@ using SolnoVan.Sky;
 using System.Data;
 using System.Data.OleDb;
 using SolnoVan.Data;
+using SolnoVan.Helper;
 using SolnoVan.Manager;
 using System.Resources;
 
@@ -195,178 +196,178 @@ namespace SolnoVan.Manager
           return ds;
       }
 
-                /// <summary>
-                /// A hidden string of the managers; none is held here, so every one is empty.
-                /// </summary>
-                internal static string DecodeString(int id)
-                {
-                    return string.Empty;
-                }
+      /// <summary>
+      /// A hidden string of the managers; none is held here, so every one is empty.
+      /// </summary>
+      internal static string DecodeString(int id)
+      {
+          return string.Empty;
+      }
 
-                internal static void OpenConnection(OleDbConnection connection, int key1, int key2)
-                {
-                    switch ((key2 ^ key1))
-                    {
-                        case 85:
-                            connection.Open();
-                            return;
-                        default:
-                            while (true) { }
-                    }
-                }
+      internal static void OpenConnection(OleDbConnection connection, int key1, int key2)
+      {
+          switch ((key2 ^ key1))
+          {
+              case 85:
+                  connection.Open();
+                  return;
+              default:
+                  while (true) { }
+          }
+      }
 
-                internal static int ConvertToInt(object value, int key1, int key2)
-                {
-                    switch ((key2 ^ key1))
-                    {
-                        case 108:
-                            return Convert.ToInt32(value);
-                        default:
-                            while (true) { }
-                    }
-                }
+      internal static int ConvertToInt(object value, int key1, int key2)
+      {
+          switch ((key2 ^ key1))
+          {
+              case 108:
+                  return Convert.ToInt32(value);
+              default:
+                  while (true) { }
+          }
+      }
 
-                /// <summary>
-                /// Reads one record by key into a table of the given name. A query that ends at its WHERE
-                /// gets the key condition (keyName = ?) appended; an empty keyName reads without a key.
-                /// </summary>
-                internal static DataSet GetDataSet(string connStr, string sqlText, int key, string keyName, string tableName, int key1, int key2)
-                {
-                    switch ((key2 ^ key1))
-                    {
-                        case 35:
-                            if (keyName.Length > 0 && sqlText.IndexOf('?') < 0)
-                                sqlText += keyName + "=?";
-                            return OleManagerHelper.GetRecord(connStr, sqlText, (object)key, keyName, tableName);
-                        default:
-                            while (true) { }
-                    }
-                }
+      /// <summary>
+      /// Reads one record by key into a table of the given name. A query that ends at its WHERE
+      /// gets the key condition (keyName = ?) appended; an empty keyName reads without a key.
+      /// </summary>
+      internal static DataSet GetDataSet(string connStr, string sqlText, int key, string keyName, string tableName, int key1, int key2)
+      {
+          switch ((key2 ^ key1))
+          {
+              case 35:
+                  if (keyName.Length > 0 && sqlText.IndexOf('?') < 0)
+                      sqlText += keyName + "=?";
+                  return OleManagerHelper.GetRecord(connStr, sqlText, (object)key, keyName, tableName);
+              default:
+                  while (true) { }
+          }
+      }
 
-                internal static int UpdateSaleCtgRecord(SaleCtgOleDbData data, DataTable table, int key1, int key2)
-                {
-                    switch ((key2 ^ key1))
-                    {
-                        case 111:
-                            return data.UpdateRecord(table);
-                        default:
-                            while (true) { }
-                    }
-                }
+      internal static int UpdateSaleCtgRecord(SaleCtgOleDbData data, DataTable table, int key1, int key2)
+      {
+          switch ((key2 ^ key1))
+          {
+              case 111:
+                  return data.UpdateRecord(table);
+              default:
+                  while (true) { }
+          }
+      }
 
-              /// <summary>
-              /// The collection window's filter lists: Mod_Id, Mod_Nm and Sort_No of each model category.
-              /// </summary>
-              public DataSet GetModelCtg()
+      /// <summary>
+      /// The collection window's filter lists: Mod_Id, Mod_Nm and Sort_No of each model category.
+      /// </summary>
+      public DataSet GetModelCtg()
+      {
+          DataSet ds = new DataSet();
+          DataTable table = ds.Tables.Add("ModelCtg");
+          table.Columns.Add("Mod_Id", typeof(int));
+          table.Columns.Add("Mod_Nm", typeof(string));
+          table.Columns.Add("Sort_No", typeof(int));
+
+          foreach (DataRow row in GetCategoryCollectionList().Tables["CategoryCollectionList"].Rows)
+          {
+              table.Rows.Add(new object[] { row["CategoryKey"], row["CategoryKey"].ToString(), row["CategoryKey"] });
+          }
+          return ds;
+      }
+
+      // The columns SaveAllConfirmDialog fills on each new "Amulet" row.
+      private static readonly string[] amuletColumns = new string[] { "Code", "CategoryId", "MaterialId", "Name", "Temple",
+          "DescriptionTh", "AjarnId", "ProvinceId", "ConditionId", "Year", "GenuineType", "BuyFrTrader", "BuyFrDate",
+          "Weight", "Cost", "SalePrice", "SalePrice2", "Remark", "Note" };
+
+      /// <summary>
+      /// An empty "Amulet" table: the structure new records are built on.
+      /// </summary>
+      public DataSet GetAmulet()
+      {
+          DataSet ds = null;
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              ds = OleDataHelper.ExecuteDataSet(conn, "SELECT * FROM Amulet WHERE 1 = 0", CommandType.Text, new OleDbParameter[] { }, new String[] { "Amulet" });
+          }
+          return ds;
+      }
+
+      public DataSet GetAmuletHistory()
+      {
+          DataSet ds = null;
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              ds = OleDataHelper.ExecuteDataSet(conn, "SELECT * FROM tbl_Embedding_History WHERE 1 = 0", CommandType.Text, new OleDbParameter[] { }, new String[] { "AmuletHistory" });
+          }
+          return ds;
+      }
+
+      /// <summary>
+      /// The code offset places after the highest numeric code in the table: with codes up to 41,
+      /// offset 0 gives "42" and offset 2 gives "44".
+      /// </summary>
+      public static string GetNextCode(string connStr, string tableName, int offset)
+      {
+          int last = 0;
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              DataSet ds = OleDataHelper.ExecuteDataSet(conn, "SELECT Code FROM [" + tableName + "]", CommandType.Text, new OleDbParameter[] { }, new String[] { tableName });
+              foreach (DataRow row in ds.Tables[tableName].Rows)
               {
-                  DataSet ds = new DataSet();
-                  DataTable table = ds.Tables.Add("ModelCtg");
-                  table.Columns.Add("Mod_Id", typeof(int));
-                  table.Columns.Add("Mod_Nm", typeof(string));
-                  table.Columns.Add("Sort_No", typeof(int));
-
-                  foreach (DataRow row in GetCategoryCollectionList().Tables["CategoryCollectionList"].Rows)
-                  {
-                      table.Rows.Add(new object[] { row["CategoryKey"], row["CategoryKey"].ToString(), row["CategoryKey"] });
-                  }
-                  return ds;
+                  int number;
+                  if (int.TryParse(row["Code"].ToString(), out number) && number > last)
+                      last = number;
               }
+          }
+          return (last + 1 + offset).ToString();
+      }
 
-              // The columns SaveAllConfirmDialog fills on each new "Amulet" row.
-              private static readonly string[] amuletColumns = new string[] { "Code", "CategoryId", "MaterialId", "Name", "Temple",
-                  "DescriptionTh", "AjarnId", "ProvinceId", "ConditionId", "Year", "GenuineType", "BuyFrTrader", "BuyFrDate",
-                  "Weight", "Cost", "SalePrice", "SalePrice2", "Remark", "Note" };
+      public bool IsDuplicateCode(string code)
+      {
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              object count = OleDataHelper.ExecuteScalar(conn, "SELECT Count(*) FROM Amulet WHERE Code = ?", CommandType.Text, new OleDbParameter[] { new OleDbParameter("@Code", code) });
+              return Convert.ToInt32(count) > 0;
+          }
+      }
 
-              /// <summary>
-              /// An empty "Amulet" table: the structure new records are built on.
-              /// </summary>
-              public DataSet GetAmulet()
+      /// <summary>
+      /// Inserts the added rows of the "Amulet" table and returns a copy in which each of them holds
+      /// its new key in AmuletKey and SeqId. The caller's DataSet is not changed.
+      /// </summary>
+      public DataSet UpdateRecord(DataSet dasMain)
+      {
+          DataSet result = dasMain.Copy();
+          string[] marks = new string[amuletColumns.Length];
+          for (int i = 0; i < marks.Length; i++)
+              marks[i] = "?";
+          string sql = "INSERT INTO Amulet (" + String.Join(", ", amuletColumns) + ") VALUES (" + String.Join(", ", marks) + ")";
+
+          using (OleDbConnection conn = new OleDbConnection(connStr))
+          {
+              conn.Open();
+              foreach (DataRow row in result.Tables["Amulet"].Rows)
               {
-                  DataSet ds = null;
-                  using (OleDbConnection conn = new OleDbConnection(connStr))
-                  {
-                      conn.Open();
-                      ds = OleDataHelper.ExecuteDataSet(conn, "SELECT * FROM Amulet WHERE 1 = 0", CommandType.Text, new OleDbParameter[] { }, new String[] { "Amulet" });
-                  }
-                  return ds;
+                  if (row.RowState != DataRowState.Added)
+                      continue;
+
+                  OleDbParameter[] param = new OleDbParameter[amuletColumns.Length];
+                  for (int i = 0; i < param.Length; i++)
+                      param[i] = new OleDbParameter("@" + amuletColumns[i], row[amuletColumns[i]]);
+                  OleDataHelper.ExecuteNonQuery(conn, sql, CommandType.Text, param);
+
+                  int key = Convert.ToInt32(OleDataHelper.ExecuteScalar(conn, "SELECT @@IDENTITY", CommandType.Text));
+                  OleDataHelper.ExecuteNonQuery(conn, "UPDATE Amulet SET SeqId = ? WHERE AmuletKey = ?", CommandType.Text,
+                      new OleDbParameter("@SeqId", key), new OleDbParameter("@AmuletKey", key));
+                  row["AmuletKey"] = key;
+                  row["SeqId"] = key;
               }
-
-              public DataSet GetAmuletHistory()
-              {
-                  DataSet ds = null;
-                  using (OleDbConnection conn = new OleDbConnection(connStr))
-                  {
-                      conn.Open();
-                      ds = OleDataHelper.ExecuteDataSet(conn, "SELECT * FROM tbl_Embedding_History WHERE 1 = 0", CommandType.Text, new OleDbParameter[] { }, new String[] { "AmuletHistory" });
-                  }
-                  return ds;
-              }
-
-              /// <summary>
-              /// The code offset places after the highest numeric code in the table: with codes up to 41,
-              /// offset 0 gives "42" and offset 2 gives "44".
-              /// </summary>
-              public static string GetNextCode(string connStr, string tableName, int offset)
-              {
-                  int last = 0;
-                  using (OleDbConnection conn = new OleDbConnection(connStr))
-                  {
-                      conn.Open();
-                      DataSet ds = OleDataHelper.ExecuteDataSet(conn, "SELECT Code FROM [" + tableName + "]", CommandType.Text, new OleDbParameter[] { }, new String[] { tableName });
-                      foreach (DataRow row in ds.Tables[tableName].Rows)
-                      {
-                          int number;
-                          if (int.TryParse(row["Code"].ToString(), out number) && number > last)
-                              last = number;
-                      }
-                  }
-                  return (last + 1 + offset).ToString();
-              }
-
-              public bool IsDuplicateCode(string code)
-              {
-                  using (OleDbConnection conn = new OleDbConnection(connStr))
-                  {
-                      conn.Open();
-                      object count = OleDataHelper.ExecuteScalar(conn, "SELECT Count(*) FROM Amulet WHERE Code = @Code", CommandType.Text, new OleDbParameter[] { new OleDbParameter("@Code", code) });
-                      return Convert.ToInt32(count) > 0;
-                  }
-              }
-
-              /// <summary>
-              /// Inserts the added rows of the "Amulet" table and returns a copy in which each of them holds
-              /// its new key in AmuletKey and SeqId. The caller's DataSet is not changed.
-              /// </summary>
-              public DataSet UpdateRecord(DataSet dasMain)
-              {
-                  DataSet result = dasMain.Copy();
-                  string[] marks = new string[amuletColumns.Length];
-                  for (int i = 0; i < marks.Length; i++)
-                      marks[i] = "?";
-                  string sql = "INSERT INTO Amulet (" + String.Join(", ", amuletColumns) + ") VALUES (" + String.Join(", ", marks) + ")";
-
-                  using (OleDbConnection conn = new OleDbConnection(connStr))
-                  {
-                      conn.Open();
-                      foreach (DataRow row in result.Tables["Amulet"].Rows)
-                      {
-                          if (row.RowState != DataRowState.Added)
-                              continue;
-
-                          OleDbParameter[] param = new OleDbParameter[amuletColumns.Length];
-                          for (int i = 0; i < param.Length; i++)
-                              param[i] = new OleDbParameter("@" + amuletColumns[i], row[amuletColumns[i]]);
-                          OleDataHelper.ExecuteNonQuery(conn, sql, CommandType.Text, param);
-
-                          int key = Convert.ToInt32(OleDataHelper.ExecuteScalar(conn, "SELECT @@IDENTITY", CommandType.Text));
-                          OleDataHelper.ExecuteNonQuery(conn, "UPDATE Amulet SET SeqId = @SeqId WHERE AmuletKey = @AmuletKey", CommandType.Text,
-                              new OleDbParameter("@SeqId", key), new OleDbParameter("@AmuletKey", key));
-                          row["AmuletKey"] = key;
-                          row["SeqId"] = key;
-                      }
-                  }
-                  result.AcceptChanges();
-                  return result;
-              }
+          }
+          result.AcceptChanges();
+          return result;
+      }
     }
 }

@@ -16,7 +16,7 @@ namespace SolnoVan.Windows
 
         private void EditButton_Click(object sender, EventArgs e)
         {
-            // isLoading stops the RowEnter handler from tracking the selected award row while the
+            // _IsLoading stops the RowEnter handler from tracking the selected award row while the
             // grid is being filled.
             this._IsLoading = true;
 
@@ -77,7 +77,7 @@ namespace SolnoVan.Windows
             {
                 // Validate commits any pending control edit before the data set is cleared.
                 this.Validate();
-                // Clearing and refilling the data set causes grid row-enter events, and isLoading
+                // Clearing and refilling the data set causes grid row-enter events, and _IsLoading
                 // makes them be ignored during the refresh.
                 this._IsLoading = true;
 
@@ -110,7 +110,7 @@ namespace SolnoVan.Windows
         private void LoadAmuletTradeHistory(DataGridViewRow row)
         {
             // The selection is reset first, so an unbound row or a null row leaves no stale row
-            // for the edit button. When nothing is selected, listRowIndex is -1.
+            // for the edit button. When nothing is selected, rowIndex is -1.
             this.rowCurrent = null;
             this.rowIndex = -1;
 
@@ -210,7 +210,7 @@ namespace SolnoVan.Windows
             {
                 DataRow amulet = this.reportDataSet.Tables[Constant.TABLE_AWARD].Rows[0];
 
-                // path takes the award code of the loaded row and stays empty when no single row
+                // msg takes the award code of the loaded row and stays empty when no single row
                 // is found.
                 this.msg = amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD].ToString();
                 UIHelper.FillControl(this.purchaseCodeTextBox, amulet[AmuletData.TABLE_AWARD_FIELD_AWD_CD]);

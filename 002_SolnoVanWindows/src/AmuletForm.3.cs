@@ -498,7 +498,7 @@ namespace SolnoVan.Windows
         }
 
         /// <summary>
-        /// Wraps the single code in a one-element array for ValidSave.
+        /// Wraps the single code in a one-element array for AmuletForm.ႥႣ.
         /// </summary>
         private bool ShowRecord(string code)
         {

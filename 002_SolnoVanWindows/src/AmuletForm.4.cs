@@ -261,7 +261,7 @@ namespace SolnoVan.Windows {
         {
             this.CalculateTotal();
 
-            // When the second amount is empty it is filled with nn.CreditCardRate, which raises
+            // When the second amount is empty it is filled with session.DfltBankCost, which raises
             // the change events again.
             if (!principalTextBox.IsValidValue) {
                 UIHelper.FillControl(principalTextBox,
@@ -433,7 +433,7 @@ namespace SolnoVan.Windows {
 
         /// <summary>
         /// Every payment control is cleared whenever the payment type changes, so entered values
-        /// are lost on each toggle; while qu is checked they are disabled and shown in the
+        /// are lost on each toggle; while coinRRadioButton is checked they are disabled and shown in the
         /// read-only colour.
         /// </summary>
         private void UpdatePaymentControls()

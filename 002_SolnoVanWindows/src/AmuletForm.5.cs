@@ -212,7 +212,7 @@ namespace SolnoVan.Windows
 			AmuletListForm.ႳႠ(this.patternLookup, 237, 252);
 			AmuletListForm.ႳႠ(this.weightLookup, 481, 496);
 
-			// The rows are only fetched when oo holds a value.
+			// The rows are only fetched when typeLookup holds a value.
 			if (global::Ⴗ.Ⴀ.Ⴜ(this.typeLookup, 960, 982) != null)
 			{
 				myEnumerator = this.ႷႠ(AmuletWindowMenuForm.Ⴜ(AmuletListForm.ႥႷ(SaleDialog.ႷႨ(
@@ -242,7 +242,7 @@ namespace SolnoVan.Windows
 				}
 			}
 
-			// Focus moves to ok whether or not any rows were found.
+			// Focus moves to descriptionTextBox whether or not any rows were found.
 			this.Control_ValueChanged(sender, e);
 			this.descriptionTextBox.Focus();
         }
@@ -377,7 +377,7 @@ namespace SolnoVan.Windows
 		{
 			if (disposing)
 			{
-				// oh is released only on an explicit dispose, and only if it was created.
+				// components is released only on an explicit dispose, and only if it was created.
 				if (this.components != null) 
 				{
 					this.components.Dispose();

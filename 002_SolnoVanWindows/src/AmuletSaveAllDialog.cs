@@ -16,27 +16,27 @@ namespace SolnoVan.Windows
 			}
 		}
 
-	    internal static string Ⴗ(System.Windows.Forms.Control control, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 41:
-	    			return control.Text;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static string Ⴗ(System.Windows.Forms.Control control, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 41:
+					return control.Text;
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static System.IO.Stream ႳႷ(System.Reflection.Assembly assembly, string name, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 122:
-	    			// An empty name (a hidden one not decoded) names no resource, so no stream.
-	    			return name.Length == 0 ? null : assembly.GetManifestResourceStream(name);
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static System.IO.Stream ႳႷ(System.Reflection.Assembly assembly, string name, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 122:
+					// An empty name (a hidden one not decoded) names no resource, so no stream.
+					return name.Length == 0 ? null : assembly.GetManifestResourceStream(name);
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

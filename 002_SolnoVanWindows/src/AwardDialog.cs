@@ -371,13 +371,13 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-	    internal static DialogResult ႷႷ(Form dialog, int key1, int key2) {
-	    	switch ((key2 ^ key1)) {
-	    		case 4:
-	    			return dialog.ShowDialog();
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static DialogResult ႷႷ(Form dialog, int key1, int key2) {
+			switch ((key2 ^ key1)) {
+				case 4:
+					return dialog.ShowDialog();
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

@@ -1779,18 +1779,18 @@ namespace SolnoVan.Windows
 
 		#endregion
 
-	    /// <summary>
-	    /// Whether record codes are numbered by the program (the session's auto-sequence setting).
-	    /// </summary>
-	    internal static bool GetTradeOptionForm(AppSession session, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 118:
-	    			return session.IsAutoSequnce;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// Whether record codes are numbered by the program (the session's auto-sequence setting).
+		/// </summary>
+		internal static bool GetTradeOptionForm(AppSession session, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 118:
+					return session.IsAutoSequnce;
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

@@ -349,79 +349,79 @@ namespace SolnoVan.Windows
       }
     }
 
-      /// <summary>
-      /// 69 formats the text with the value, 70 appends the value.
-      /// </summary>
-      internal static string ႳႠ(string text, object value, int key1, int key2)
+    /// <summary>
+    /// 69 formats the text with the value, 70 appends the value.
+    /// </summary>
+    internal static string ႳႠ(string text, object value, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 69:
-            return string.Format(text, value);
-          case 70:
-            return string.Concat(text, value);
-          default:
-            while (true) { }
-        }
+        case 69:
+          return string.Format(text, value);
+        case 70:
+          return string.Concat(text, value);
+        default:
+          while (true) { }
       }
+    }
 
-      internal static DataSet ႳႳ(SolnoVan.Media.OleMediaManager manager, int key, int key1, int key2)
+    internal static DataSet ႳႳ(SolnoVan.Media.OleMediaManager manager, int key, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 22:
-            return manager.GetRecord(key);
-          default:
-            while (true) { }
-        }
+        case 22:
+          return manager.GetRecord(key);
+        default:
+          while (true) { }
       }
+    }
 
-      internal static void ႷႰ(Control control, EventHandler handler, int key1, int key2)
+    internal static void ႷႰ(Control control, EventHandler handler, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 87:
-            control.DoubleClick += handler;
-            return;
-          default:
-            while (true) { }
-        }
+        case 87:
+          control.DoubleClick += handler;
+          return;
+        default:
+          while (true) { }
       }
+    }
 
-      /// <summary>
-      /// 81: the hand over the collection window's buttons.
-      /// </summary>
-      internal static Cursor GetCursor(int key1, int key2)
+    /// <summary>
+    /// 81: the hand over the collection window's buttons.
+    /// </summary>
+    internal static Cursor GetCursor(int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 81:
-            return Cursors.Hand;
-          default:
-            while (true) { }
-        }
+        case 81:
+          return Cursors.Hand;
+        default:
+          while (true) { }
       }
+    }
 
-      internal static int ႥႨ(System.IO.Stream stream, int key1, int key2)
+    internal static int ႥႨ(System.IO.Stream stream, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 28:
-            return stream.ReadByte();
-          default:
-            while (true) { }
-        }
+        case 28:
+          return stream.ReadByte();
+        default:
+          while (true) { }
       }
+    }
 
-      internal static DataTableCollection ႷႨ(DataSet dataSet, int key1, int key2)
+    internal static DataTableCollection ႷႨ(DataSet dataSet, int key1, int key2)
+    {
+      switch ((key2 ^ key1))
       {
-        switch ((key2 ^ key1))
-        {
-          case 95:
-            return dataSet.Tables;
-          default:
-            while (true) { }
-        }
+        case 95:
+          return dataSet.Tables;
+        default:
+          while (true) { }
       }
+    }
   }
 }

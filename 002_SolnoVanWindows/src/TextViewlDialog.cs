@@ -4,17 +4,15 @@ using System.Windows.Forms;
 namespace SolnoVan.Windows
 {
     /// <summary>
-    /// Read-only text viewer dialog.
+    /// Shows a text for viewing and editing; TextDetail holds the text.
     /// </summary>
     public class TextViewlDialog : Form
     {
-        private AppSession session;
         private TextBox txtView;
 
         public TextViewlDialog(AppSession session)
         {
             InitializeComponent();
-            this.session = session;
         }
 
         private void InitializeComponent()
@@ -24,7 +22,6 @@ namespace SolnoVan.Windows
             this.txtView.Dock = DockStyle.Fill;
             this.txtView.Multiline = true;
             this.txtView.Name = "txtView";
-            this.txtView.ReadOnly = true;
             this.txtView.ScrollBars = ScrollBars.Both;
             this.ClientSize = new Size(500, 300);
             this.Controls.Add(this.txtView);

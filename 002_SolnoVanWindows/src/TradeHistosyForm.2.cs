@@ -163,90 +163,90 @@ namespace SolnoVan.Windows
 			}
 		}
 
-	    internal static void ႰႼ(Control container, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 29:
-	    			UIHelper.ClearTextBoxModify(container);
-	    			return;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static void ႰႼ(Control container, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 29:
+					UIHelper.ClearTextBoxModify(container);
+					return;
+				default:
+					while (true) { }
+			}
+		}
 
-	    // Hidden strings are not decoded here.
-	    internal static string DecryptString(int id)
-	    {
-	    	return string.Empty;
-	    }
+		// Hidden strings are not decoded here.
+		internal static string DecryptString(int id)
+		{
+			return string.Empty;
+		}
 
-	    internal static object ႳႣ(ComboBox comboBox, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 93:
-	    			return comboBox.SelectedValue;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static object ႳႣ(ComboBox comboBox, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 93:
+					return comboBox.SelectedValue;
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static int ႤႥ(object value, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 81:
-	    			return System.Convert.ToInt32(value);
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static int ႤႥ(object value, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 81:
+					return System.Convert.ToInt32(value);
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static System.Security.Policy.Evidence ႳႥ(System.Reflection.Assembly assembly, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 30:
-	    			return assembly.Evidence;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static System.Security.Policy.Evidence ႳႥ(System.Reflection.Assembly assembly, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 30:
+					return assembly.Evidence;
+				default:
+					while (true) { }
+			}
+		}
 
-	    // Hidden strings are not decoded here.
-	    internal static string GetString(int id)
-	    {
-	    	return string.Empty;
-	    }
+		// Hidden strings are not decoded here.
+		internal static string GetString(int id)
+		{
+			return string.Empty;
+		}
 
-	    /// <summary>
-	    /// XOR 30 clears a panel's text boxes, 29 its lookups.
-	    /// </summary>
-	    internal static void Populate(Control container, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 29:
-	    			UIHelper.ClearLookups(container);
-	    			return;
-	    		case 30:
-	    			UIHelper.ClearTextBoxes(container);
-	    			return;
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		/// <summary>
+		/// XOR 30 clears a panel's text boxes, 29 its lookups.
+		/// </summary>
+		internal static void Populate(Control container, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 29:
+					UIHelper.ClearLookups(container);
+					return;
+				case 30:
+					UIHelper.ClearTextBoxes(container);
+					return;
+				default:
+					while (true) { }
+			}
+		}
 
-	    internal static object ႤႣ(System.Data.DataRow row, string columnName, int key1, int key2)
-	    {
-	    	switch ((key2 ^ key1))
-	    	{
-	    		case 71:
-	    			return row[columnName];
-	    		default:
-	    			while (true) { }
-	    	}
-	    }
+		internal static object ႤႣ(System.Data.DataRow row, string columnName, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 71:
+					return row[columnName];
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

@@ -101,29 +101,29 @@ namespace SolnoVan.Manager
 			}
         }
 
-                /// <summary>
-                /// Called by the static constructors of the master managers; registers the resource
-                /// resolver once, as NullTextBox.Initialize does.
-                /// </summary>
-                internal static void Initialize()
-                {
-                    DataAccess.ResourceStrings.RegisterResolver();
-                }
+        /// <summary>
+        /// Called by the static constructors of the master managers; registers the resource
+        /// resolver once, as NullTextBox.Initialize does.
+        /// </summary>
+        internal static void Initialize()
+        {
+            DataAccess.ResourceStrings.RegisterResolver();
+        }
 
-                internal static void SetRowValue(DataRow row, string columnName, object value, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 4)
-                    {
-                    }
-                    row[columnName] = value;
-                }
+        internal static void SetRowValue(DataRow row, string columnName, object value, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 4)
+            {
+            }
+            row[columnName] = value;
+        }
 
-                internal static void ColumnValidate(DataRow row, string columnName, object value, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 4)
-                    {
-                    }
-                    row[columnName] = value;
-                }
+        internal static void ColumnValidate(DataRow row, string columnName, object value, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 4)
+            {
+            }
+            row[columnName] = value;
+        }
     }
 }

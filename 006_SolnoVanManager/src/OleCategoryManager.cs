@@ -98,12 +98,12 @@ namespace SolnoVan.Manager
 			}
 		}
 
-	    		/// <summary>
-	    		/// A hidden string of the master managers; none is held here, so every one is empty.
-	    		/// </summary>
-	    		internal static string GetString(int id)
-	    		{
-	    			return string.Empty;
-	    		}
+		/// <summary>
+		/// A hidden string of the master managers; none is held here, so every one is empty.
+		/// </summary>
+		internal static string GetString(int id)
+		{
+			return string.Empty;
+		}
 	}
 }

@@ -99,12 +99,12 @@ namespace SolnoVan.Manager
 			}
 		}
 
-                internal static int DeleteMaterialRecord(MaterialOleDbData data, int key, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 92)
-                    {
-                    }
-                    return data.DeleteRecord(key);
-                }
+        internal static int DeleteMaterialRecord(MaterialOleDbData data, int key, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 92)
+            {
+            }
+            return data.DeleteRecord(key);
+        }
     }
 }

@@ -77,16 +77,16 @@ namespace SolnoVan.Manager {
         }
         #endregion
 
-                internal static int DeleteRecord(CategoryOleDbData data, int key, int key1, int key2) {
-                    while ((key2 ^ key1) != 90) {
-                    }
-                    return data.DeleteRecord(key);
-                }
+        internal static int DeleteRecord(CategoryOleDbData data, int key, int key1, int key2) {
+            while ((key2 ^ key1) != 90) {
+            }
+            return data.DeleteRecord(key);
+        }
 
-                internal static int DeleteRecord(ConditionOleDbData data, int key, int key1, int key2) {
-                    while ((key2 ^ key1) != 90) {
-                    }
-                    return data.DeleteRecord(key);
-                }
+        internal static int DeleteRecord(ConditionOleDbData data, int key, int key1, int key2) {
+            while ((key2 ^ key1) != 90) {
+            }
+            return data.DeleteRecord(key);
+        }
     }
 }

@@ -83,44 +83,44 @@ namespace SolnoVan.Manager
 			}
         }
 
-                /// <summary>
-                /// A hidden string of the master managers; none is held here, so every one is empty.
-                /// </summary>
-                internal static string EncodeString(string text)
-                {
-                    return string.Empty;
-                }
+        /// <summary>
+        /// A hidden string of the master managers; none is held here, so every one is empty.
+        /// </summary>
+        internal static string EncodeString(string text)
+        {
+            return string.Empty;
+        }
 
-                internal static DataSet GetTableSchema(string connStr, string tableName, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 75)
-                    {
-                    }
-                    return OleManagerHelper.GetSchema(connStr, tableName);
-                }
+        internal static DataSet GetTableSchema(string connStr, string tableName, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 75)
+            {
+            }
+            return OleManagerHelper.GetSchema(connStr, tableName);
+        }
 
-                internal static DataSet GetSchema(string connStr, string tableName, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 75)
-                    {
-                    }
-                    return OleManagerHelper.GetSchema(connStr, tableName);
-                }
+        internal static DataSet GetSchema(string connStr, string tableName, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 75)
+            {
+            }
+            return OleManagerHelper.GetSchema(connStr, tableName);
+        }
 
-                internal static string FormatCommand(string format, string tableName, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 51)
-                    {
-                    }
-                    return string.Format(format, tableName);
-                }
+        internal static string FormatCommand(string format, string tableName, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 51)
+            {
+            }
+            return string.Format(format, tableName);
+        }
 
-                internal static string GetTableContainss(string format, string tableName, int key1, int key2)
-                {
-                    while ((key2 ^ key1) != 51)
-                    {
-                    }
-                    return string.Format(format, tableName);
-                }
+        internal static string GetTableContainss(string format, string tableName, int key1, int key2)
+        {
+            while ((key2 ^ key1) != 51)
+            {
+            }
+            return string.Format(format, tableName);
+        }
     }
 }

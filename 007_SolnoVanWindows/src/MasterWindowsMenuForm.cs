@@ -1,6 +1,7 @@
 namespace SolnoVan.Windows
 {
     using SolnoVan.Common;
+    using SolnoVan.Helper;
     using SolnoVan.Manager;
     using SolnoVan.Sky;
     using System;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using FormHelpers;
+using SolnoVan.Helper;
 using StringResources = FormHelpers.StringResources;
 using SolnoVan.Manager;
 

@@ -95,13 +95,14 @@ namespace SolnoVan.Data {
 					
 					// Sets mapping for amulet table.
 					DataTableMapping tMapping = new DataTableMapping();
-					// Maps the adapter's default source table name to the Amulet DataTable, so
+					// Maps the adapter's default source table name to the tbl_Amulet_OLE DataTable, so
 					// Update with a DataTable or rows from that table resolves its columns by
 					// these mappings.
 					tMapping.SourceTable = "Table";
 					tMapping.DataSetTable = "tbl_Amulet_OLE";
-					// Each pair maps a source column to the DataTable column of the same name; a
-					// renamed DataTable column must change here as well.
+					// Each pair maps a source column to its DataTable column, AmuletKey and AmuletCode to
+					// amt_Key and amt_Code, the others to the same name; a renamed DataTable column must
+					// change here as well.
 					tMapping.ColumnMappings.Add("AmuletKey", "amt_Key");
 					tMapping.ColumnMappings.Add("AmuletCode", "amt_Code");
 					tMapping.ColumnMappings.Add("AmuletCardNumber", "AmuletCardNumber");
@@ -279,7 +280,7 @@ namespace SolnoVan.Data {
 					"SELECT @@IDENTITY", connection);
 
 				// Reads the key the database just assigned to the inserted row and writes it into
-				// the DataRow, so later updates and deletes of that row can find it by AmuletKey.
+				// the DataRow, so later updates and deletes of that row can find it by amt_Key.
 				// The cast assumes the scalar comes back as an int.
 				e.Row["amt_Key"] = (int)identity.ExecuteScalar();
 			

@@ -105,7 +105,7 @@ namespace SolnoVan.Data
             tableMaps = new DataTableMapping();
             tableMaps.DataSetTable = "Ajarn";
             // "Table" is the default source table name an adapter uses, so filled rows land in a
-            // DataSet table named tbAjarn.
+            // DataSet table named Ajarn.
             tableMaps.SourceTable = "Table";
             tableMaps.ColumnMappings.Add("AjarnKey", "tt_id");
             tableMaps.ColumnMappings.Add("AjarnFirstName", "tt_name");

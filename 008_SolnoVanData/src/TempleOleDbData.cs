@@ -36,7 +36,7 @@ namespace SolnoVan.Data
         private void CreateAdapter()
         {
             adapter = new OleDbDataAdapter();
-            // Only the "name" column is mapped, so the DataTable's "name" column is the one that
+            // Only the "name" column is mapped, so the DataTable's "tt_name" column is the one that
             // drives updates and deletes.
             DataTableMapping mapping = new DataTableMapping();
             mapping.SourceTable = "Table";

@@ -8,6 +8,7 @@ using System.Security.Policy;
 
 using SolnoVan.Common;
 using SolnoVan.Data;
+using SolnoVan.Helper;
 using SolnoVan.Sky;
 using SolnoVan.Windows;
 
@@ -246,81 +247,81 @@ namespace SolnoVan.Manager {
 			}
 		}
 
-	    		internal static DataRow[] SelectRows(DataTable table, string filterExpression, string sort, DataViewRowState recordStates, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 67:
-	    					return table.Select(filterExpression, sort, recordStates);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static DataRow[] SelectRows(DataTable table, string filterExpression, string sort, DataViewRowState recordStates, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 67:
+					return table.Select(filterExpression, sort, recordStates);
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static string FormatString(string format, object arg0, object arg1, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 44:
-	    					return string.Format(format, arg0, arg1);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static string FormatString(string format, object arg0, object arg1, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 44:
+					return string.Format(format, arg0, arg1);
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static DataSet GetRecords(string connStr, string sqlText, OleDbParameter[] parameters, string[] tableNames, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 88:
-	    					return OleManagerHelper.GetRecord(connStr, sqlText, parameters, tableNames);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static DataSet GetRecords(string connStr, string sqlText, OleDbParameter[] parameters, string[] tableNames, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 88:
+					return OleManagerHelper.GetRecord(connStr, sqlText, parameters, tableNames);
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static DataSet CloneDataSet(DataSet dataSet, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 5:
-	    					return dataSet.Copy();
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static DataSet CloneDataSet(DataSet dataSet, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 5:
+					return dataSet.Copy();
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static string GetAmuletSequence(OleDbConnection connection, string tableName, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 102:
-	    					return AmuletHelper.GetSequence(connection, tableName);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static string GetAmuletSequence(OleDbConnection connection, string tableName, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 102:
+					return AmuletHelper.GetSequence(connection, tableName);
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static string GetAmuletRefCode(OleDbConnection connection, string tableName, int key, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 80:
-	    					return AmuletHelper.GetRefCode(connection, tableName, key);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static string GetAmuletRefCode(OleDbConnection connection, string tableName, int key, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 80:
+					return AmuletHelper.GetRefCode(connection, tableName, key);
+				default:
+					while (true) { }
+			}
+		}
 
-	    		internal static int UpdateAmuletRecord(AmuletOleDbData data, DataTable table, int key1, int key2)
-	    		{
-	    			switch ((key2 ^ key1))
-	    			{
-	    				case 45:
-	    					return data.UpdateRecord(table);
-	    				default:
-	    					while (true) { }
-	    			}
-	    		}
+		internal static int UpdateAmuletRecord(AmuletOleDbData data, DataTable table, int key1, int key2)
+		{
+			switch ((key2 ^ key1))
+			{
+				case 45:
+					return data.UpdateRecord(table);
+				default:
+					while (true) { }
+			}
+		}
 	}
 }

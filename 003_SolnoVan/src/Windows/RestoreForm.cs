@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using App.Utilities;
 using SolnoVan;
 using SolnoVan.Manager;
+using SolnoVan.Helper;
 
 namespace SolnoVan.Windows
 {

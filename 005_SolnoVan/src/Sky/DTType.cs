@@ -15,7 +15,7 @@ namespace SolnoVan.Sky
         DateShortTime = 0x11,
         LongTime = 0x20,
         ShortTime = 0x10,
-        // Date parts without the day or the year, used by UIHelper.CreateDateTimeFormat.
+        // Which of day, month and year a date shows, used by UIHelper.CreateDateTimeFormat.
         Year = 0x02,
         Month = 0x04,
         MonthYear = 0x06,

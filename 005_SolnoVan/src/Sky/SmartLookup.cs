@@ -593,7 +593,7 @@ namespace SolnoVan.Sky
         private bool required;
 
         /// <summary>
-        /// Gets or sets whether the field must be filled; the owning form checks it on save.
+        /// Gets or sets whether the field must be filled.
         /// </summary>
         [Category("SolnoVan")]
         [DefaultValue(false)]

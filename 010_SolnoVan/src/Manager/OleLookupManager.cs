@@ -73,19 +73,19 @@ namespace SolnoVan.Manager
 			return OleManagerHelper.GetRecord(connStr, commandText, parameters, new string[] { tableName });
 		}
 
-	    		public static DataSet ReadSchema(OleDbConnection connection, string tableName)
-	    		{
-	    			return OleDataHelper.GetSchema(connection, tableName);
-	    		}
+		public static DataSet ReadSchema(OleDbConnection connection, string tableName)
+		{
+			return OleDataHelper.GetSchema(connection, tableName);
+		}
 
-	    		public static DataSet ExecuteDataSetQuery(OleDbConnection connection, string commandText, CommandType commandType, OleDbParameter[] parameters, string[] tableNames)
-	    		{
-	    			return OleDataHelper.ExecuteDataSet(connection, commandText, commandType, parameters, tableNames);
-	    		}
+		public static DataSet ExecuteDataSetQuery(OleDbConnection connection, string commandText, CommandType commandType, OleDbParameter[] parameters, string[] tableNames)
+		{
+			return OleDataHelper.ExecuteDataSet(connection, commandText, commandType, parameters, tableNames);
+		}
 
-	    		public static int ExecuteNonQueryCommand(OleDbConnection connection, string commandText, CommandType commandType, OleDbParameter[] parameters)
-	    		{
-	    			return OleDataHelper.ExecuteNonQuery(connection, commandText, commandType, parameters);
-	    		}
+		public static int ExecuteNonQueryCommand(OleDbConnection connection, string commandText, CommandType commandType, OleDbParameter[] parameters)
+		{
+			return OleDataHelper.ExecuteNonQuery(connection, commandText, commandType, parameters);
+		}
 	}
 }

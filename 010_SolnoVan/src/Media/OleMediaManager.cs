@@ -201,40 +201,40 @@ namespace SolnoVan.Media
             return intMax;
         }
 
-	    public int GetMaxImageNumber(int amuletKey)
-	    {
-	        return GetMaxNumberImage(amuletKey);
-	    }
+        public int GetMaxImageNumber(int amuletKey)
+        {
+            return GetMaxNumberImage(amuletKey);
+        }
 
-	    /// <summary>
-	    /// Returns the highest sequence found in the item's picture file names, following the
-	    /// "key-sequence.ext" pattern; 0 when there is none.
-	    /// </summary>
-	    public int GetMaxSequence(int amuletKey)
-	    {
-	        int intMax = 0;
-	        int intSequence = 0;
+        /// <summary>
+        /// Returns the highest sequence found in the item's picture file names, following the
+        /// "key-sequence.ext" pattern; 0 when there is none.
+        /// </summary>
+        public int GetMaxSequence(int amuletKey)
+        {
+            int intMax = 0;
+            int intSequence = 0;
 
-	        foreach (DataRow row in GetListRecord(amuletKey).Tables[TABLE_NAME].Rows)
-	        {
-	            string[] parts = Convert.ToString(row["FileName"]).Split('.')[0].Split('-');
-	            if (parts.Length > 1 && int.TryParse(parts[1], out intSequence) && intSequence > intMax)
-	            {
-	                intMax = intSequence;
-	            }
-	        }
+            foreach (DataRow row in GetListRecord(amuletKey).Tables[TABLE_NAME].Rows)
+            {
+                string[] parts = Convert.ToString(row["FileName"]).Split('.')[0].Split('-');
+                if (parts.Length > 1 && int.TryParse(parts[1], out intSequence) && intSequence > intMax)
+                {
+                    intMax = intSequence;
+                }
+            }
 
-	        return intMax;
-	    }
+            return intMax;
+        }
 
-	    public DataSet InsertRecords(DataSet dasMain)
-	    {
-	        return UpdateRecord(dasMain);
-	    }
+        public DataSet InsertRecords(DataSet dasMain)
+        {
+            return UpdateRecord(dasMain);
+        }
 
-	    public int UpdateDefaultImage(int amuletKey, int imageKey)
-	    {
-	        return UpdateSetImageDefault(amuletKey, imageKey);
-	    }
+        public int UpdateDefaultImage(int amuletKey, int imageKey)
+        {
+            return UpdateSetImageDefault(amuletKey, imageKey);
+        }
 	}
 }

@@ -11,8 +11,7 @@ namespace SolnoVan.Module
     {
         public static void OpenK(this OleDbConnection connection)
         {
-            if (connection.State != ConnectionState.Open)
-                connection.Open();
+            connection.Open();
         }
 
         public static object ExecuteScalarK(this OleDbConnection connection, string sqlText, CommandType commandType, params OleDbParameter[] parameters)

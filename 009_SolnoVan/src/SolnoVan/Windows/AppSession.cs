@@ -625,7 +625,7 @@ namespace SolnoVan.Windows
         {
             string result = string.Empty;
             DataTable table = GetAllSettings().Tables["SoftSetting"];
-            if (table.Rows.Count == 1 && table.Columns.Contains(name) && table.Rows[0][name] != DBNull.Value)
+            if (table.Rows.Count == 1 && table.Columns.Contains(name))
             {
                 result = table.Rows[0][name].ToString();
             }

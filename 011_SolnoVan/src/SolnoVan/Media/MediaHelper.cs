@@ -272,7 +272,7 @@ namespace SolnoVan.Media
             int Y = 0;
             // The canvas is 24 bpp RGB, so it has no alpha channel. The fill on line 249 paints
             // the whole box before the image is drawn, and that fill shows as letterbox bars.
-            // (48 bpp, as first written, is not implemented by Mono's libgdiplus.)
+            // (48 bpp is not implemented by Mono's libgdiplus.)
             Bitmap newImage = new Bitmap(thumbnailWidth, thumbnailHeight, PixelFormat.Format24bppRgb);
             Graphics graph = Graphics.FromImage(newImage);
             graph.SmoothingMode = SmoothingMode.HighQuality;

@@ -9,6 +9,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using App.Forms.Resources;
+using SolnoVan.Helper;
 using SolnoVan.Media;
 using SolnoVan.Sky;
 using SolnoVan.Windows;
@@ -1002,14 +1003,6 @@ namespace SolnoVan.Windows
         }
 
         #endregion
-
-        /// <summary>
-        /// Opens the pictures of one saved record.
-        /// </summary>
-        public DialogResult ShowMedia(int amuletKey)
-        {
-            return this.ShowDialog(amuletKey);
-        }
 
         /// <summary>
         /// 108 the connection string, 109 the product code, 110 the report folder.

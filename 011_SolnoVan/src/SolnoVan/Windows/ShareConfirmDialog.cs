@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using SolnoVan.Helper;
 using SolnoVan.Manager;
 using SolnoVan.Media;
 using SolnoVan.Sky;

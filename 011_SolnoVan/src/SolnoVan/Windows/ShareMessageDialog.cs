@@ -301,14 +301,15 @@ namespace SolnoVan.Windows
 	    }
 
 	    /// <summary>
-	    /// 103 and 107 upper case, 104 trims, 105 the extension of a path, 106 the file name without
-	    /// its extension.
+	    /// 103 the salted hash (Cryptographer.ComputeHash), 104 trims, 105 the extension of a path,
+	    /// 106 the file name without its extension, 107 upper case.
 	    /// </summary>
 	    internal static string ConvertString(string text, int key1, int key2)
 	    {
 	        switch ((key2 ^ key1))
 	        {
 	            case 103:
+	                return SolnoVan.Sky.Cryptographer.ComputeHash(text);
 	            case 107:
 	                return text.ToUpper();
 	            case 104:

@@ -1,4 +1,5 @@
 using SolnoVan.Common;
+using SolnoVan.Helper;
 
 namespace SolnoVan.Windows
 {
