@@ -123,6 +123,9 @@ namespace SolnoVan.Windows
         private void InitilizeGridSettings()
         {
             UIHelper.SetVisibleGridView(dgvTradeHistosy, true, true);
+            // The list only shows found records (they are opened in the record form), so it has no new-row line;
+            // with one, the rows merged into the bound table don't show under Mono.
+            dgvTradeHistosy.AllowUserToAddRows = false;
             dgvTradeHistosy.ColumnHeadersHeight = 44;
         }
 

@@ -90,7 +90,6 @@ namespace SolnoVan.Windows
             this.txtMemo = new TextBox();
 
             this.splitContainer.Dock = DockStyle.Fill;
-            this.splitContainer.SplitterDistance = 300;
             this.splitContainer.Panel1.Controls.Add(this.gridTrader);
             this.splitContainer.Panel1.Controls.Add(this.statusStrip);
             this.splitContainer.Panel2.Controls.Add(this.pnData);
@@ -137,6 +136,8 @@ namespace SolnoVan.Windows
             this.CancelButton = this.btnClose;
             this.ClientSize = new Size(924, 376);
             this.Controls.Add(this.splitContainer);
+            // Set once the container has the window's size, so the grid keeps 300 pixels and the record side the rest.
+            this.splitContainer.SplitterDistance = 300;
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -85,12 +85,17 @@ namespace SolnoVan.Tests
             using (var list = new AmuletListForm(session))
             {
                 DataTable shown = (DataTable)Field(list, "dataTableAmulet");
+                DataGridView grid = (DataGridView)Field(list, "dgvTradeHistosy");
+                list.Show();
                 Call(list, "btnSerch_Click", null, EventArgs.Empty);
                 Assert.Equal(2, shown.Rows.Count);
+                // Each found amulet is a row of the grid, with no empty new-row line below them.
+                Assert.Equal(new[] { "A-1", "B-2" }, grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["codeColumn"].Value).OrderBy(code => code));
 
                 ((TextBox)Field(list, "txtNameLock")).Text = "B-2";
                 Call(list, "btnSerch_Click", null, EventArgs.Empty);
                 Assert.Equal("B-2", Assert.Single(shown.Rows.Cast<DataRow>())["amt_Code"]);
+                Assert.Equal("B-2", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["codeColumn"].Value);
             }
         }
 

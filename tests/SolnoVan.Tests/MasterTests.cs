@@ -78,6 +78,11 @@ namespace SolnoVan.Tests
         private void AddSaveEditDeleteAndRefuse(Form form, string nameBox, string grid, string select)
         {
             TextBox name = (TextBox)Field(form, nameBox);
+            // The record side shows its buttons and fields whole at the window's own size.
+            form.Show();
+            SplitContainer split = (SplitContainer)Field(form, "splitContainer");
+            foreach (string control in new[] { "btnAdd", "btnSave", "btnDelete", "btnClose", nameBox })
+                Assert.True(((Control)Field(form, control)).Right <= split.Panel2.Width, control + " is cut off");
             Call(form, "btnAdd_Click", form, EventArgs.Empty);
             name.Text = "Siam";
             Assert.True((bool)Call(form, "SaveData"));
