@@ -406,10 +406,9 @@ namespace SolnoVan.Windows
             sNameToExt = String.Format("{0}_normal.{1}", Path.GetFileNameWithoutExtension(sNameToExt), sNameToLower);
             // Built from the "_normal" name, so "ring.jpg" gives "ring_normal_thumb.jpg".
             sThumbnailPath = String.Format("{0}_thumb.{1}", Path.GetFileNameWithoutExtension(sNameToExt), sNameToLower);
-            // Both temporary files go next to the front photo's path, even when the back photo is
-            // being prepared.
-            sNormalPath = FileHelper.ChangeFileName(m_sFrontImage, sNameToExt);
-            sThumbnailPath = FileHelper.ChangeFileName(m_sFrontImage, sThumbnailPath);
+            // Both temporary files go next to the photo being prepared.
+            sNormalPath = FileHelper.ChangeFileName(sSourcePath, sNameToExt);
+            sThumbnailPath = FileHelper.ChangeFileName(sSourcePath, sThumbnailPath);
 
             try
             {
