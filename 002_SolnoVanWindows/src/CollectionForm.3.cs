@@ -139,7 +139,7 @@ namespace SolnoVan.Windows
         // 表示コントロール設定
         private void DisplaySetControl(Label getExec, Label getLbl, object getOrderer, object getOrderNo, object getTitle)
         {
-            // Fills one grid slot: getExec gets the orderer name and getLbl gets the title.
+            // Fills one grid slot: getExec gets the orderer name and getLbl gets the order number.
             Color setBackColorMode;
             Color setColorOfCharacters;
 
@@ -164,7 +164,7 @@ namespace SolnoVan.Windows
             getExec.Font = new System.Drawing.Font(getExec.Font, FontStyle.Bold);
             // The click handlers read this label's text and pass it on as the order number to
             // open.
-            getLbl.Text = getTitle.ToString();
+            getLbl.Text = getOrderNo.ToString();
         }
 
         // 表示クリア
