@@ -1353,6 +1353,8 @@ namespace SolnoVan.Windows
 
 		private void btnNew_Click(object sender, EventArgs e)
 		{
+			if (this.IsDiscardCancelled()) { return; }
+
 			this._amuletDialog = new AmuletDialog(this._session);
 			this.NewRecord();
 		}
@@ -1602,7 +1604,7 @@ namespace SolnoVan.Windows
 
 			int amuletId = row.Cells[colAmuletId.Name].Value == DBNull.Value ? 0 : Convert.ToInt32(row.Cells[colAmuletId.Name].Value);
 			int saleCtgId = row.Cells[colSaleCtgId.Name].Value == DBNull.Value ? 0 : Convert.ToInt32(row.Cells[colSaleCtgId.Name].Value);
-			string amuletCode = row.Cells[colAmuletCode.Name].Value.ToString();
+			string amuletCode = Convert.ToString(row.Cells[colAmuletCode.Name].Value);
 
 			if (amuletId > 0
 				&& ShareConfirmDialog.Show(MessageSystem.DeleteDataHeader, string.Format(TradeHistosyForm.ႰႥ(182639913), amuletCode), this.Text) == DialogResult.OK)
