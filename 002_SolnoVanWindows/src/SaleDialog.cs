@@ -183,6 +183,7 @@ namespace SolnoVan.Windows
 
       dasTrader = new OleTraderManager(this._conn).GetRecord(
         AmuletListForm.TraderQuery(this._conn, MessageSystem.TraderTable), this.sb_Buyer.Text);
+      if (dasTrader.Tables[MessageSystem.TraderTable].Rows.Count == 0) return;
       dr = dasTrader.Tables[MessageSystem.TraderTable].Rows[0];
       UIHelper.FillControl(this.sb_Buyer, dr[MessageSystem.TraderCode], dr[MessageSystem.TraderName], dr[MessageSystem.TraderCode]);
     }
