@@ -180,6 +180,7 @@ namespace SolnoVan.Windows
             try
             {
                 this.Cursor = Cursors.WaitCursor;
+                this.btnSave.Enabled = false;
 
                 // Images are added and the dialog is closed with OK only after every copy has
                 // saved.
@@ -198,15 +199,20 @@ namespace SolnoVan.Windows
             {
                 // A duplicate code that gets past the pre-check, for example one taken by another
                 // user in the meantime, comes back from the insert with this error code. Any other
-                // OleDb error is caught here and no message is shown.
+                // OleDb error is caught here and its message is shown.
                 if (ex.ErrorCode == -2147217900)
                 {
                     this.ShowMessageIfAmuletCodeIsDuplicated();
+                }
+                else
+                {
+                    ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, ex.Message, new string[] { }, null, this.Text);
                 }
             }
             finally
             {
                 this.Cursor = Cursors.Default;
+                this.btnSave.Enabled = true;
             }
         }
 
@@ -244,6 +250,7 @@ namespace SolnoVan.Windows
             row["SalePrice2"] = this.txtSalePrice2.Value;
 
             _lastAmuletKey = 0;
+            prbStatus.Value = 0;
             // Integer division happens before the decimal conversion, so any fraction is dropped:
             // with amt 3 the step is 33 and the bar reaches 99, and with amt 7 the step is 14 and
             // it reaches 98. Validate keeps amt between 1 and 50, so the divisor is never zero and
