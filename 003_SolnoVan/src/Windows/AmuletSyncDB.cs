@@ -61,7 +61,7 @@ namespace SolnoVan.Windows
                 commandText = "Alter Table [Contact] Modify [Title] Text(25)";
                 result += OleDataHelper.ExecuteNonQuery(conn, commandText, CommandType.Text);
 
-                commandText = "Update [Version] Set [DBVersion]=@DBVersion";
+                commandText = "Insert Into [Version]([DBVersion]) Values(@DBVersion)";
                 // OleDb binds parameters by position, not by name, so the single parameter fills
                 // the single placeholder.
                 result += OleDataHelper.ExecuteNonQuery(conn, commandText, CommandType.Text,
