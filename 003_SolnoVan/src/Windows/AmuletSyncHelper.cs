@@ -17,6 +17,7 @@ namespace SolnoVan.Windows
         public static bool SyncDB(AppSession session)
         {
             bool result = true;
+            bool backupTaken = false;
             string backupPath = ForgetPasswordForm.FormatMessage(AboutDialog.LookupString(1208223633), RestoreForm.GetSessionValue(session, 348, 334), RestoreForm.GetSessionValue(session, 291, 304), 253, 198);
             string dbPath = ForgetPasswordForm.FormatMessage(AboutDialog.LookupString(1208223633), RestoreForm.GetSessionValue(session, 443, 428), RestoreForm.GetSessionValue(session, 522, 537), 116, 79);
 
@@ -25,6 +26,7 @@ namespace SolnoVan.Windows
                 // Must run before any version step so that AfterSync can restore or discard the
                 // backup taken from dbPath into backupPath.
                 AmuletSyncDB.BeforeSync(dbPath, backupPath);
+                backupTaken = true;
 
                 // Each version step is guarded independently, so several steps may run in one
                 // call, in the order written; reordering them changes the sequence applied to the
@@ -51,9 +53,12 @@ namespace SolnoVan.Windows
             catch (Exception ex)
             {
                 ShareMessageDialog.Show(AboutDialog.LookupString(1208223524), AboutDialog.LookupString(1208223523), null, ex, AboutDialog.LookupString(1208223522));
-                // Called with false after the error dialog, so the sync is undone using the same
-                // paths captured before the try block.
-                AmuletSyncDB.AfterSync(false, dbPath, backupPath);
+                // Called with false after the error dialog, once the backup was taken, so the sync
+                // is undone using the same paths captured before the try block.
+                if (backupTaken)
+                {
+                    AmuletSyncDB.AfterSync(false, dbPath, backupPath);
+                }
                 result = false;
             }
 
