@@ -1154,12 +1154,12 @@ namespace SolnoVan.Windows
             string logoName = ForgetPasswordForm.FormatMessage(AboutDialog.LookupString(1208223371), ForgetPasswordForm.GetAppInfoValue(594, 572), parts[parts.Length - 1], 306, 265);
             string destinationFileName = string.Format(AboutDialog.LookupString(1208223633), RestoreForm.GetSessionValue(_session, 412, 392), logoName);
 
+            // SetLogo deletes the file named by the current logo value before storing the new
+            // name; the copy is made afterwards, so a matching name keeps the new file.
+            SetLogo(logoName);
             // The copy overwrites an existing file of the same name, so re-importing a picture
             // with the same extension replaces the stored logo in place.
             File.Copy(sourceFileName, destinationFileName, true);
-            // SetLogo deletes the file named by the current logo value before storing the new
-            // name; if the old and new names match, the file just copied is deleted again.
-            SetLogo(logoName);
 
             // The preview is taken from the source file, not the copy, and only after the record
             // was saved; a failed save leaves the copied file and the changed row value in place.
