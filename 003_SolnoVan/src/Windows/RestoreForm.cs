@@ -328,11 +328,27 @@ namespace SolnoVan.Windows
 
 				LoginDialog.FolderExists(mTextDatabaseFile.Text, 515, 637);
 				progressStep(20);
-				// The current database file is deleted before the backup copy is made, so a failed
-				// copy leaves no database at this path.
-				File.Delete(mDatabaseFileNameO);
+				// The current database file is set aside before the backup copy is made, and put
+				// back at this path if the copy fails.
+				string savedDatabase = mDatabaseFileNameO + ".restore";
+				File.Delete(savedDatabase);
+				if (File.Exists(mDatabaseFileNameO))
+					File.Move(mDatabaseFileNameO, savedDatabase);
 				progressStep(5);
-				AmuletSyncDB.CopyFileOrWarn(string.Format(AboutDialog.LookupString(1208223633), mDatabaseFolderO, mAppSession.DatabaseFileName), mDatabaseFileNameO, 421, 386);
+				try
+				{
+					AmuletSyncDB.CopyFileOrWarn(string.Format(AboutDialog.LookupString(1208223633), mDatabaseFolderO, mAppSession.DatabaseFileName), mDatabaseFileNameO, 421, 386);
+				}
+				catch
+				{
+					if (File.Exists(savedDatabase))
+					{
+						File.Delete(mDatabaseFileNameO);
+						File.Move(savedDatabase, mDatabaseFileNameO);
+					}
+					throw;
+				}
+				File.Delete(savedDatabase);
 				progressStep(20);
 
 				// mMediaFiles was listed in setResource, before any restored file arrives, so only
