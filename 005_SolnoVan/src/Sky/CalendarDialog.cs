@@ -102,6 +102,8 @@ namespace SolnoVan.Sky
     {
       InitializeComponent();
 
+      this.SelectedDate = currentDate;
+
       Deactivate += new EventHandler(CalendarDialog_Deactivate);
     }
 
