@@ -95,7 +95,10 @@ namespace SolnoVan.Sky
         {
             
             if (this.ReadOnly)
+            {
+                base.OnEnter(e);
                 return;
+            }
             
             DateTime time;
             // Editing uses the input format; OnLeave switches back to the display format.
@@ -107,7 +110,10 @@ namespace SolnoVan.Sky
         {
             
             if (this.ReadOnly)
+            {
+                base.OnLeave(e);
                 return;
+            }
 
             // Text that does not parse is cleared on leave, which brings back the placeholder.
             DateTime time;
