@@ -28,7 +28,7 @@ namespace SolnoVan.Sky
                 var dt = rd.GetSchemaTable();
                 ds.Tables.Add(new DataTable(tableName));
                 ds.Tables[tableName].Columns.Add(new DataColumn("ColumnName", typeof(String)));
-                ds.Tables[tableName].Columns.Add(new DataColumn("DataType", typeof(long)));
+                ds.Tables[tableName].Columns.Add(new DataColumn("DataType", typeof(Type)));
                 ds.Tables[tableName].Columns.Add(new DataColumn("ColumnSize", typeof(String)));
                 ds.Tables[tableName].Columns.Add(new DataColumn("IsKey", typeof(String)));
                 ds.Tables[tableName].Columns.Add(new DataColumn("AllowDBNull", typeof(bool)));
