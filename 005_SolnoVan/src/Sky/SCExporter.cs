@@ -85,10 +85,35 @@ namespace SolnoVan.Sky
                 {
                     continue;
                 }
+                DataColumn oldColumn = DataTable.Columns[i];
+                object oldDefault = oldColumn.DefaultValue;
+                object[] values = new object[DataTable.Rows.Count];
+                for (int r = 0; r < DataTable.Rows.Count; r++)
+                {
+                    if (DataTable.Rows[r].RowState != DataRowState.Deleted)
+                    {
+                        values[r] = DataTable.Rows[r][oldColumn];
+                    }
+                }
                 DataTable.Columns.RemoveAt(i);
                 DataColumn column = new DataColumn(columnName, Type.GetType("System.String"));
-                column.DefaultValue = columnType;
+                column.DefaultValue = oldDefault == DBNull.Value ? oldDefault : oldDefault.ToString();
                 DataTable.Columns.Add(column);
+                column.SetOrdinal(i);
+                for (int r = 0; r < DataTable.Rows.Count; r++)
+                {
+                    DataRow row = DataTable.Rows[r];
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        continue;
+                    }
+                    bool unchanged = row.RowState == DataRowState.Unchanged;
+                    row[column] = values[r] == DBNull.Value ? values[r] : values[r].ToString();
+                    if (unchanged)
+                    {
+                        row.AcceptChanges();
+                    }
+                }
             }
         }
     }
