@@ -591,17 +591,17 @@ namespace SolnoVan.Sky
 				return;
 			}
 
-            if (e.KeyData == Keys.Alt)
+            if (e.KeyCode == Keys.Menu)
             {
                 return;
             }
 
-			if (e.KeyData == Keys.Control)
+			if (e.KeyCode == Keys.ControlKey)
 			{
 				return;
 			}
 
-			if (e.KeyData == Keys.Shift)
+			if (e.KeyCode == Keys.ShiftKey)
 			{
 				return;
 			}
