@@ -51,6 +51,7 @@ namespace SolnoVan.Sky {
                 // Removing and reinserting the column moves it: first when shown, after the name
                 // column when hidden.
                 dataGridView.Columns.Remove(codeColumn);
+                codeColumn.Frozen = value;
                 dataGridView.Columns.Insert(value ? 0 : nameColumn.Index + 1, codeColumn);
             }
         }
@@ -121,11 +122,11 @@ namespace SolnoVan.Sky {
 
         private void Textbox_TextChanged(Object sender, EventArgs e) {
             var selectionStart = textBox.SelectionStart;
+            if (dataTable.Rows.Count == 0) {
+                if (RefreshData != null)
+                RefreshData(this, EventArgs.Empty);
+            }
             try {
-                if (dataTable.Rows.Count == 0) {
-                    if (RefreshData != null)
-                    RefreshData(this, EventArgs.Empty);
-                }
                 // Filter on typed text as a prefix of either code or name. Some typed characters
                 // make the expression invalid and throw, so the catch restores the last text that
                 // filtered without error.
