@@ -469,7 +469,10 @@ namespace SolnoVan.Sky
         {
             // A read-only box keeps its text and values on leave.
             if (this.ReadOnly)
+            {
+                base.OnLeave(e);
                 return;
+            }
 
             // An emptied box drops the selection. Otherwise any edited text is replaced by the
             // stored values.
