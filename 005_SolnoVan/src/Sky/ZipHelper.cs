@@ -8,7 +8,7 @@ namespace SolnoVan.Sky
     {
         public static bool CompressFiles(string zipFileName, params string[] fileNames)
         {
-            using (FileStream fs = new FileStream(zipFileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fs = new FileStream(zipFileName, FileMode.Create, FileAccess.Write))
             {
                 using (ZipOutputStream zipStream = new ZipOutputStream(fs))
                 {
@@ -39,7 +39,7 @@ namespace SolnoVan.Sky
                 return false;
             }
             string folderName = folder.Replace(folder.Substring(0, folder.LastIndexOf(LocalConstant.SeparatorSingle) + 1), string.Empty);
-            using (FileStream fs = new FileStream(zipFileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fs = new FileStream(zipFileName, FileMode.Create, FileAccess.Write))
             {
                 using (ZipOutputStream zipStream = new ZipOutputStream(fs))
                 {
@@ -66,7 +66,7 @@ namespace SolnoVan.Sky
                 string fileName = string.Empty;
                 string outFile = string.Empty;
                 string folderName = string.Empty;
-                string zipFolder = Path.GetDirectoryName(zipFileName);
+                string zipFolder = Path.GetDirectoryName(Path.GetFullPath(zipFileName));
                 string baseFolder = Path.GetFullPath(zipFolder + LocalConstant.SeparatorSingle);
                 // The trailing separator stops the prefix check below from accepting a sibling
                 // folder whose name merely starts with the same text.
