@@ -220,12 +220,11 @@ BEGIN
     INSERT INTO Temple (name) VALUES (NEW.tml_Temple);
 END;
 
--- 006 OleProvinceManager ("ชื่این" is how its list query's text reads)
+-- 006 OleProvinceManager
 CREATE TABLE "จังหวัด" (
     "รหัสจังหวัด" INTEGER PRIMARY KEY AUTOINCREMENT,
     "ปีวิชาการ" INTEGER,
     "ชื่อจังหวัด ภาษาไทย" TEXT,
-    "ชื่این" TEXT,
     "ชอบพำนัก" INTEGER
 );
 

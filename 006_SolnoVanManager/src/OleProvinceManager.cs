@@ -33,7 +33,7 @@ namespace SolnoVan.Manager {
         }
 
         public override DataSet GetListRecord() {
-            string selectCommand = string.Format(@"SELECT ปีวิชาการ, รหัสจังหวัด, ชื่این ภาษาไทย 
+            string selectCommand = string.Format(@"SELECT ปีวิชาการ, รหัสจังหวัด, [ชื่อจังหวัด ภาษาไทย] 
                                      FROM {0} ORDER BY รหัสจังหวัด", this.tableName);
             return OleManagerHelper.GetRecord(this.connectionString, selectCommand, 0, string.Empty, "รหัสจังหวัด");
         }
