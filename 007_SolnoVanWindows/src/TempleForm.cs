@@ -280,7 +280,7 @@ namespace SolnoVan.Windows
             UIHelper.FillRow(row, TraderForm.LookupString(1944859516), txtAWAST_CTRL_ID);
 
             // Only a new row is added. A reused row already belongs to the table.
-            if (string.IsNullOrEmpty(RowID))
+            if (row.RowState == DataRowState.Detached)
                 this.dataSet.Tables[tableName].Rows.Add(row);
         }
 
