@@ -466,6 +466,8 @@ namespace System.Data.OleDb
             : base(dataRow, command, statementType, tableMapping)
         {
         }
+
+        public new OleDbCommand Command { get { return (OleDbCommand)base.Command; } }
     }
 
     public delegate void OleDbRowUpdatedEventHandler(object sender, OleDbRowUpdatedEventArgs e);

@@ -34,7 +34,7 @@ namespace SolnoVan.Data {
 		/// <param name="connection">An OleDbConnection object that represents the database connection.</param>
 		public AmuletOleDbData(OleDbConnection connection) {
 			// The connection is held in a static field and shared by every instance; constructing
-			// another instance replaces it for all of them, including the RowUpdated handler.
+			// another instance replaces it for all of them.
 			AmuletOleDbData.connection = connection; 
 		}
 		
@@ -277,7 +277,7 @@ namespace SolnoVan.Data {
 			if(e.StatementType == StatementType.Insert) {
 				// Gets last AmuletKey data.
 				identity = new OleDbCommand(
-					"SELECT @@IDENTITY", connection);
+					"SELECT @@IDENTITY", e.Command.Connection);
 
 				// Reads the key the database just assigned to the inserted row and writes it into
 				// the DataRow, so later updates and deletes of that row can find it by amt_Key.
