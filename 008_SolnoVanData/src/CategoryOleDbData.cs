@@ -13,11 +13,10 @@ namespace SolnoVan.Data
 
 		#region eigene Methoden & Objekte
 		/// <summary>
-		/// Static, so every instance shares one connection: constructing another instance with a
-		/// different connection redirects all instances, including the insert-key lookup in
-		/// OnRowUpdated.
+		/// Each instance keeps its own connection; the insert-key lookup in OnRowUpdated uses
+		/// the connection of the command that ran the insert.
 		/// </summary>
-		private static OleDbConnection nativeOleDbConnection;
+		private OleDbConnection nativeOleDbConnection;
 		private OleDbDataAdapter nativeOleDbDataAdapter = null;
 		private OleDbCommand nativeOleDbCommand = null;
 		private OleDbParameter PrimKeyParameter = null;
@@ -104,7 +103,7 @@ namespace SolnoVan.Data
 			// Wenn INSERT dann Schlüsselfeld abholen
 			if (e.StatementType == StatementType.Insert)
 			{
-				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), nativeOleDbConnection);
+				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), e.Command.Connection);
 				// Reads the key the database generated for this insert on the same connection and
 				// writes it back into the row, so callers see the real key without reloading.
 				e.Row[AwardOleDbData.GetString(1304539628)] = (int)getKeyCommand.ExecuteScalar();
