@@ -24,7 +24,7 @@ namespace SolnoVan.Data
 		public ConfigOleDbData(OleDbConnection connection) 
 		{
 			// The connection field is static, so every instance uses the connection given to the
-			// most recent constructor, and so does the handler below.
+			// most recent constructor.
 			m_conn = connection;
 		}
 
@@ -154,13 +154,13 @@ namespace SolnoVan.Data
 			{
 				// @@IDENTITY is tracked per connection. It must run on the same connection as the
 				// INSERT to return that insert's generated key.
-				OleDbCommand tempCommand = new OleDbCommand("SELECT @@IDENTITY", m_conn);
+				OleDbCommand tempCommand = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection);
 				// Writes the generated key back into the row, so later updates and deletes of this
 				// row match it.
 				e.Row["ConfigKey"] = (int)tempCommand.ExecuteScalar();
-				// Tells the adapter to do no further processing for this row after the key has
+				// Lets the adapter go on and accept the row's changes after the key has
 				// been set.
-				e.Status = UpdateStatus.SkipCurrentRow;
+				e.Status = UpdateStatus.Continue;
 			}
 		}
 		public int UpdateRecord(DataTable dataTable)
