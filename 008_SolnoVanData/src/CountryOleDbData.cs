@@ -89,7 +89,7 @@ namespace SolnoVan.Data {
         /// after the insert. The result must be a boxed Int32, or the cast throws.
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
-            if (e.StatementType == StatementType.Insert) {
+            if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
                 OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
                 e.Row[_KeyConstants.COUNTRY_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Tells the adapter to do no further processing of this row.
