@@ -86,7 +86,7 @@ namespace SolnoVan.Data {
         /// into the row. ExecuteScalar must return a boxed Int32, or the cast fails.
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
-            if (e.StatementType == StatementType.Insert) {
+            if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
                 OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
                 e.Row[_KeyConstants.IMAGE_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Stops the adapter from doing further processing of this row.
