@@ -87,7 +87,7 @@ namespace SolnoVan.Data {
         /// result that is not a boxed Int32 makes the cast throw.
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
-            if (e.StatementType == StatementType.Insert) {
+            if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
                 OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
                 e.Row[_KeyConstants.LOCATION_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Prevents the adapter from doing further processing of this row.
