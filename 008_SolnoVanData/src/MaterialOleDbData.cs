@@ -178,10 +178,10 @@ namespace SolnoVan.Data
 				e.Row[AwardOleDbData.GetString(1304539624)] = 
                     (int) cmd.ExecuteScalar();
 
-				// Skipping the current row keeps the adapter from overwriting the key just
-				// written, while the row is still counted and accepted.
+				// Continuing lets the adapter count and accept the row; the insert returns no
+				// columns, so the key just written is kept.
 				e.Status = 
-                    UpdateStatus.SkipCurrentRow;
+                    UpdateStatus.Continue;
 			}
 		}
 
