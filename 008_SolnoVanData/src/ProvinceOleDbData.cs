@@ -115,6 +115,8 @@ namespace SolnoVan.Data
 				// Throws if the scalar is null or not an int, which aborts the rest of the update.
 				e.Row[AwardOleDbData.GetString(1304539641)] = (int) cmd.ExecuteScalar();
 
+				e.Row.AcceptChanges();
+
 				// Tells the adapter not to overwrite the row with command output, so the key set
 				// above stays.
 				e.Status = UpdateStatus.SkipCurrentRow;
