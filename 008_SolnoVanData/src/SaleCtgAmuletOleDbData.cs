@@ -82,6 +82,14 @@ namespace SolnoVan.Data
             deleteCommand.Parameters.Add("Amulet_key_Original",
                 OleDbType.Integer, 0, "amulet_key").SourceVersion = DataRowVersion.Original;
             adapter.DeleteCommand = deleteCommand;
+            OleDbCommand insertCommand = new OleDbCommand("INSERT INTO SaleCTG"
+                + " (saleCtg_key, amulet_key) VALUES (?, ?);", connection);
+            insertCommand.CommandType = CommandType.Text;
+            insertCommand.Parameters.Add("saleCtg_key",
+                OleDbType.Integer, 0, "saleCtg_key");
+            insertCommand.Parameters.Add("amulet_key",
+                OleDbType.Integer, 0, "amulet_key");
+            adapter.InsertCommand = insertCommand;
         }
         /// <summary>
         /// Sends every added, changed or deleted row to the database and returns the number of rows
