@@ -68,6 +68,12 @@ namespace SolnoVan.Data
                 OleDbType.VarWChar, 0, "name");
             parameter.SourceVersion = DataRowVersion.Original;
             adapter.DeleteCommand = deleteCommand;
+            OleDbCommand insertCommand = new OleDbCommand("INSERT INTO Temple "
+                + "(name) VALUES (?)", connection);
+            insertCommand.CommandType = CommandType.Text;
+            insertCommand.Parameters.Add("name", 
+                OleDbType.VarWChar, 0, "name");
+            adapter.InsertCommand = insertCommand;
         }
         /// <summary>
         /// Returns the total number of rows affected across all the inserts, updates and deletes
