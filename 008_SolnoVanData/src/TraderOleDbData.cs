@@ -8,10 +8,10 @@ namespace SolnoVan.Data
     public  class TraderOleDbData
     {
         /// <summary>
-        /// The connection is static, so every instance shares it. The last constructor call decides
-        /// which connection all adapters and the row-updated handler use.
+        /// Each instance keeps the connection it was constructed with. Its adapter, commands and
+        /// row-updated handler use that connection.
         /// </summary>
-        static OleDbConnection myConnection;
+        OleDbConnection myConnection;
         OleDbDataAdapter myDbAdapter;
         OleDbCommand myDbCommand;
         OleDbParameter myDbParameter;
@@ -121,7 +121,7 @@ namespace SolnoVan.Data
             OleDbCommand cmdNewID;
             if (e.StatementType == System.Data.StatementType.Insert)
             {
-                cmdNewID = new OleDbCommand("SELECT @@IDENTITY", myConnection);
+                cmdNewID = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection);
                 // The new key is read back on the same connection straight after the insert,
                 // because @@IDENTITY gives the last identity value produced on that connection.
                 // The cast assumes that value comes back as an Int32.
