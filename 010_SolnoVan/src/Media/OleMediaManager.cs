@@ -114,6 +114,7 @@ namespace SolnoVan.Media
                 rtn = rtn + OleLookupManager.ExecuteNonQueryCommand(oleConn, strSQL, CommandType.StoredProcedure,
                     new OleDbParameter[] {
                         new OleDbParameter("@IsImageDefault", true),
+                        new OleDbParameter("@AmuletKey", amuletKey),
                         new OleDbParameter("@MediaKey", imageKey) });
             }
 
