@@ -60,9 +60,8 @@ namespace SolnoVan.Windows
             }
         }
         /// <summary>
-        /// Never returns an empty array: with nothing attached, an empty string is added to the
-        /// list itself, so later attached values start at index 1 in the array while the links
-        /// still count from 0.
+        /// Never returns an empty array: with nothing attached, an array holding one empty string
+        /// is returned without changing the list, so later attached values keep their indices.
         /// </summary>
         public object[] ObjValue
         {
@@ -70,7 +69,7 @@ namespace SolnoVan.Windows
             {
                 if (valueTopic.Count == 0)
                 {
-                    valueTopic.Add(string.Empty);
+                    return new object[] { string.Empty };
                 }
 
                 return valueTopic.ToArray();
