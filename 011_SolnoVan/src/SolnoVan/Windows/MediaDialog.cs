@@ -476,7 +476,7 @@ namespace SolnoVan.Windows
             // Get from DB
             DataSet dasMedia = this.RetrieveData(intMediaKey);
             // A record that no longer exists leaves the preview empty.
-            if (dasMedia.Tables[MediaTableName].Rows.Count == 0)
+            if (!dasMedia.Tables.Contains(MediaTableName) || dasMedia.Tables[MediaTableName].Rows.Count == 0)
             {
                 return;
             }
