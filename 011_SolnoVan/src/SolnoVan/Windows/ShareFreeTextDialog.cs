@@ -121,8 +121,8 @@ namespace SolnoVan.Windows {
       freeTextValue = HtmlHelper.GetText(textBoxFreeText, 491, 497);
       }
       private void buttonCancel_Click(object sender, System.EventArgs e) {
-      // Cancel disposes the form as well as closing it through its Cancel dialog result.
-      base.Dispose();
+      // Cancel closes the form through its Cancel dialog result and keeps it for a later ShowDialog.
+      DialogResult = DialogResult.Cancel;
       }
       private void ShareFreeTextDialog_Shown(object sender, System.EventArgs e) {
       // Focus is set again once the form is visible, because focusing a control before the form is
