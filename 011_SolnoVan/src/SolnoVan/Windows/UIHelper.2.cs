@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SolnoVan.Sky;
 
@@ -214,7 +215,7 @@ namespace SolnoVan.Windows
             long lvalue;
             // The length check alone lets letters through, so the whole string must also parse as
             // a number before each character is read as a digit.
-            if (!long.TryParse(cid, out lvalue))
+            if (!long.TryParse(cid, NumberStyles.None, CultureInfo.InvariantCulture, out lvalue))
             {
                 return false;
             }
