@@ -102,7 +102,7 @@ namespace SolnoVan.Windows
 
         public static DateTime GetMaxDateTime { get { return DateTime.ParseExact("99991231", "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); } }
 
-        public static DateTime GetZeroDateTime { get { return DateTime.ParseExact("00000000", "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); } }
+        public static DateTime GetZeroDateTime { get { return new DateTime(0L); } }
 
         /// <summary>
         /// 取得当前系统时间
