@@ -224,7 +224,7 @@ namespace SolnoVan.Windows
 
                 if (filter == ImageDataType.Tiff)
                 {
-                    dialog.Filter = "Tagged Image File Format|*.tif,*.tiff,*.TIF,*.TIFF";
+                    dialog.Filter = "Tagged Image File Format|*.tif;*.tiff;*.TIF;*.TIFF";
                     break;
                 }
 
