@@ -88,7 +88,7 @@ namespace SolnoVan.Data
 		{
 			if (e.StatementType == StatementType.Insert)
 			{
-				OleDbCommand selectCommand = new OleDbCommand(DecodeString(1304539634), connection);
+				OleDbCommand selectCommand = new OleDbCommand(DecodeString(1304539634), e.Command.Connection);
 				e.Row[DecodeString(1304539595)] = (int)selectCommand.ExecuteScalar();
 				e.Status = UpdateStatus.SkipCurrentRow;
 			}

@@ -72,7 +72,7 @@ namespace SolnoVan.Data
         public AjarnOleDbData(OleDbConnection connection)
         {
             // The connection field is static, so constructing another instance replaces the
-            // connection used by every instance, including the row-updated handler.
+            // connection used by every instance.
             AjarnOleDbData.connection = connection;                            // Save connection info      
         }
 
@@ -160,7 +160,7 @@ namespace SolnoVan.Data
             {
                 // @@IDENTITY reports the last identity created on this connection, so it must run
                 // on the same connection as the insert.
-                cmd = new OleDbCommand("SELECT @@IDENTITY", AjarnOleDbData.connection);
+                cmd = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection);
                 // The cast throws if the scalar is not a boxed Int32, for example DBNull.
                 e.Row["tt_id"] = (Int32)cmd.ExecuteScalar();
                 // Tells the adapter to skip its remaining processing of this row.

@@ -14,7 +14,7 @@ namespace SolnoVan.Data
 		#region eigene Methoden & Objekte
 		/// <summary>
 		/// Static and shared by all instances: a later constructor call with another connection
-		/// changes the connection used by every instance and by OnRowUpdated.
+		/// changes the connection used by every instance.
 		/// </summary>
 		private static OleDbConnection nativeOleDbConnection;
 		private OleDbDataAdapter nativeOleDbDataAdapter = null;
@@ -100,7 +100,7 @@ namespace SolnoVan.Data
 			// Wenn INSERT dann Schlüsselfeld abholen
 			if (e.StatementType == StatementType.Insert)
 			{
-				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), nativeOleDbConnection);
+				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), e.Command.Connection);
 				// Writes the key the database generated for this insert back into the row through
 				// the shared connection, so callers get the real key without reloading.
 				e.Row[AwardOleDbData.GetString(1304539625)] = (int)getKeyCommand.ExecuteScalar();

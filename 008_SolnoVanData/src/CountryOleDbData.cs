@@ -10,8 +10,8 @@ namespace SolnoVan.Data {
     public class CountryOleDbData
     {
         /// <summary>
-        /// Static, so every instance and the static OnRowUpdated use whichever connection was
-        /// passed to the most recent constructor.
+        /// Static, so every instance uses whichever connection was passed to the most recent
+        /// constructor.
         /// </summary>
         private static OleDbConnection _DBConnection;
         private OleDbDataAdapter _DataAdapter;
@@ -90,7 +90,7 @@ namespace SolnoVan.Data {
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
             if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
-                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
+                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, e.Command.Connection);
                 e.Row[_KeyConstants.COUNTRY_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Tells the adapter to do no further processing of this row.
                 e.Status = UpdateStatus.SkipCurrentRow;

@@ -10,8 +10,7 @@ namespace SolnoVan.Data {
     public class ImageOleDbData
     {
         /// <summary>
-        /// Static, so every instance and the static OnRowUpdated share the connection passed to the
-        /// most recent constructor.
+        /// Static, so every instance shares the connection passed to the most recent constructor.
         /// </summary>
         private static OleDbConnection _DBConnection;
         private OleDbDataAdapter _DataAdapter;
@@ -87,7 +86,7 @@ namespace SolnoVan.Data {
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
             if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
-                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
+                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, e.Command.Connection);
                 e.Row[_KeyConstants.IMAGE_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Stops the adapter from doing further processing of this row.
                 e.Status = UpdateStatus.SkipCurrentRow;

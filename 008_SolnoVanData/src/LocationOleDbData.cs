@@ -10,8 +10,7 @@ namespace SolnoVan.Data {
     public class LocationOleDbData 
     {
         /// <summary>
-        /// Static, so all instances and the static handler use the connection from the most recent
-        /// constructor call.
+        /// Static, so all instances use the connection from the most recent constructor call.
         /// </summary>
         private static OleDbConnection _DBConnection;
         private OleDbDataAdapter _DataAdapter;
@@ -88,7 +87,7 @@ namespace SolnoVan.Data {
         /// </summary>
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
             if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
-                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, _DBConnection);
+                OleDbCommand newIDCommand = new OleDbCommand(_KeyConstants.IDENTITY_COMMAND, e.Command.Connection);
                 e.Row[_KeyConstants.LOCATION_KEY] = (int)newIDCommand.ExecuteScalar();
                 // Prevents the adapter from doing further processing of this row.
                 e.Status = UpdateStatus.SkipCurrentRow;

@@ -14,7 +14,7 @@ namespace SolnoVan.Data
 	{
 		/// <summary>
 		/// The connection is static, so every instance shares it and the last constructor call
-		/// decides which connection all of them use, including the static row-updated handler.
+		/// decides which connection all of them use.
 		/// </summary>
 		private static OleDbConnection _connection;
 
@@ -171,7 +171,7 @@ namespace SolnoVan.Data
 			{
 				OleDbCommand cmd = new OleDbCommand(
                     AwardOleDbData.GetString(1304539634), 
-                    _connection);
+                    e.Command.Connection);
 
 				// The cast requires the scalar to be a boxed int; a null or other numeric type
 				// throws here and stops the update.

@@ -110,7 +110,7 @@ namespace SolnoVan.Data
 			//2. e.Command.CommandText.StartsWith("INSERT")
 			if (e.StatementType == StatementType.Insert) 
 			{
-				OleDbCommand cmd = new OleDbCommand(AwardOleDbData.GetString(1304539634), _connection);
+				OleDbCommand cmd = new OleDbCommand(AwardOleDbData.GetString(1304539634), e.Command.Connection);
 
 				// Throws if the scalar is null or not an int, which aborts the rest of the update.
 				e.Row[AwardOleDbData.GetString(1304539641)] = (int) cmd.ExecuteScalar();

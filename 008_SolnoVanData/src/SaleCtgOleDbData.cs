@@ -109,7 +109,7 @@ namespace SolnoVan.Data
 			{
 				OleDbCommand cmd = new OleDbCommand(
                     AwardOleDbData.GetString(1304539634), 
-                    _connection);
+                    e.Command.Connection);
 
 				// The result must be a boxed int; anything else, including null, throws and stops
 				// the save.
