@@ -274,7 +274,7 @@ namespace SolnoVan.Data {
 			OleDbCommand identity = null;
 			// Only inserts need a follow-up step; updates and deletes already hold their key in
 			// the row.
-			if(e.StatementType == StatementType.Insert) {
+			if(e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) {
 				// Gets last AmuletKey data.
 				identity = new OleDbCommand(
 					"SELECT @@IDENTITY", e.Command.Connection);

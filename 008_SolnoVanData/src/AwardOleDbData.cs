@@ -86,7 +86,7 @@ namespace SolnoVan.Data
 
 		protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e)
 		{
-			if (e.StatementType == StatementType.Insert)
+			if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
 			{
 				OleDbCommand selectCommand = new OleDbCommand(DecodeString(1304539634), e.Command.Connection);
 				e.Row[DecodeString(1304539595)] = (int)selectCommand.ExecuteScalar();

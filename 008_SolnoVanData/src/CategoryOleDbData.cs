@@ -101,7 +101,7 @@ namespace SolnoVan.Data
 		protected static void OnRowUpdated(Object sender, OleDbRowUpdatedEventArgs e)
 		{
 			// Wenn INSERT dann Schlüsselfeld abholen
-			if (e.StatementType == StatementType.Insert)
+			if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
 			{
 				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), e.Command.Connection);
 				// Reads the key the database generated for this insert on the same connection and

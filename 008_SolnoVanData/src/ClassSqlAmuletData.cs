@@ -156,7 +156,7 @@ namespace SolnoVan.Data
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e)
         {
             OleDbCommand cmd;
-            if (e.StatementType == StatementType.Insert)
+            if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
             {
                 // @@IDENTITY reports the last identity created on this connection, so it must run
                 // on the same connection as the insert.

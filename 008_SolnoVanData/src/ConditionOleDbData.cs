@@ -98,7 +98,7 @@ namespace SolnoVan.Data
 		protected static void OnRowUpdated(Object sender, OleDbRowUpdatedEventArgs e)
 		{
 			// Wenn INSERT dann Schlüsselfeld abholen
-			if (e.StatementType == StatementType.Insert)
+			if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
 			{
 				OleDbCommand getKeyCommand = new OleDbCommand(AwardOleDbData.GetString(1304539634), e.Command.Connection);
 				// Writes the key the database generated for this insert back into the row through

@@ -150,7 +150,7 @@ namespace SolnoVan.Data
 			
 		protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e)
 		{ 
-			if (e.StatementType == StatementType.Insert)
+			if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
 			{
 				// @@IDENTITY is tracked per connection. It must run on the same connection as the
 				// INSERT to return that insert's generated key.

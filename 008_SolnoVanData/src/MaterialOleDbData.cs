@@ -167,7 +167,7 @@ namespace SolnoVan.Data
 			//วิธีการที่จะรู้ว่าเป็น Query แบบ Insert Into หรือเปล่า
 			//1. e.StatementType == StatementType.Insert
 			//2. e.Command.CommandText.StartsWith("INSERT")
-			if (e.StatementType == StatementType.Insert) 
+			if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) 
 			{
 				OleDbCommand cmd = new OleDbCommand(
                     AwardOleDbData.GetString(1304539634), 

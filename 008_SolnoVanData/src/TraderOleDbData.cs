@@ -119,7 +119,7 @@ namespace SolnoVan.Data
         protected static void OnRowUpdated(object sender, OleDbRowUpdatedEventArgs e)
         {
             OleDbCommand cmdNewID;
-            if (e.StatementType == System.Data.StatementType.Insert)
+            if (e.StatementType == System.Data.StatementType.Insert && e.Status == UpdateStatus.Continue)
             {
                 cmdNewID = new OleDbCommand("SELECT @@IDENTITY", e.Command.Connection);
                 // The new key is read back on the same connection straight after the insert,
