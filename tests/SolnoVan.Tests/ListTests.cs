@@ -46,6 +46,8 @@ namespace SolnoVan.Tests
         [Fact]
         public void SaleDialogRecordsTheSaleTypeAndPrice()
         {
+            session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
+            SolnoVan.Data.AppDataClass.CreateDatabase(session.ConnectionString);
             var sale = new DataSet();
             DataTable detail = sale.Tables.Add(MessageSystem.SaleDetailTable);
             foreach (string column in new[] { MessageSystem.DateTimeStamp, MessageSystem.SaleBuyerCode, MessageSystem.SaleCostPaid,
@@ -63,6 +65,8 @@ namespace SolnoVan.Tests
                 ((CurrencyTextBox)Field(dialog, "ig_Discount")).Value = 50m;
                 ((CurrencyTextBox)Field(dialog, "igp_Cost")).Value = 30m;
                 ((CurrencyTextBox)Field(dialog, "igp_WinnerShare")).Value = 20m;
+                // A typed buyer that no trader matches is kept as typed.
+                ((SmartLookup)Field(dialog, "sb_Buyer")).Text = "Khun Nobody";
                 Call(dialog, "Save_Click", null, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
@@ -106,8 +110,9 @@ namespace SolnoVan.Tests
             DataTable table = list.Tables.Add("AmuletList");
             table.Columns.Add("Code");
             table.Columns.Add("Price", typeof(double));
-            table.Rows.Add("A-1", 100.0);
-            table.Rows.Add("A-2", 250.5);
+            table.Columns.Add("Sold", typeof(bool));
+            table.Rows.Add("A-1", 100.0, false);
+            table.Rows.Add("A-2", 250.5, true);
             string file = Path.Combine(folder, "AmuletList.xls");
 
             SCExporter.ExportToExcel(list, file);
@@ -118,6 +123,8 @@ namespace SolnoVan.Tests
                 Assert.Equal("Code", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal("A-2", sheet.GetRow(2).GetCell(0).StringCellValue);
                 Assert.Equal(250.5, sheet.GetRow(2).GetCell(1).NumericCellValue);
+                // A yes/no column keeps each row's value.
+                Assert.Equal("True", sheet.GetRow(2).GetCell(2).StringCellValue);
             }
         }
     }
