@@ -73,6 +73,13 @@ namespace SolnoVan.Tests
 
             Assert.Single(list.Rows);
             Assert.Equal("Wat Chang Hai", list.Rows[0]["tt_name"]);
+
+            // A temple added to the list is saved as a new row.
+            DataRow added = list.NewRow();
+            added["tt_name"] = "Wat Rakhang";
+            list.Rows.Add(added);
+            new OleTempleManager(connStr).UpdateRecord(list.DataSet);
+            Assert.Equal(2, new OleTempleManager(connStr).GetListRecord().Tables["Temple"].Rows.Count);
         }
 
         [Fact]
