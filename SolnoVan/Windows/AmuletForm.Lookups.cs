@@ -113,7 +113,7 @@ namespace SolnoVan.Windows
 			isValidView = this._IsInAddEditMode;
 			isSuccess = false;
 			this.SetEditState(false);
-			dtsAmulet = CollectionForm.ႭႰ(this.reportDataSet, 565, 519);
+			dtsAmulet = CollectionForm.CopyDataSet(this.reportDataSet, 565, 519);
 
 			if (this.saveDialog.ShowDialog(dtsAmulet,
 				AmuletSaveAllDialog.Ⴗ(this.purchaseCodeTextBox, 99, 74),

@@ -615,20 +615,6 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static System.Data.DataSet ႭႰ(
-      System.Data.DataSet dataSet,
-      int key1,
-      int key2)
-        {
-            switch ((key2 ^ key1))
-            {
-                case 50:
-                    return dataSet.Copy();
-                default:
-                    while (true) { }
-            }
-        }
-
         private static bool ႨႳ;
 
         /// <summary>
