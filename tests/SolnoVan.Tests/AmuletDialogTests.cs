@@ -19,6 +19,7 @@ namespace SolnoVan.Tests
         // A database made from the shipped schema, and the session the login would make for it.
         public AmuletDialogTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));

@@ -19,6 +19,7 @@ namespace SolnoVan.Tests
 
         public CollectionTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(connStr));

@@ -16,6 +16,7 @@ namespace SolnoVan.Tests
 
         public ConfigTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             AppDataClass.CreateDatabase(connStr);

@@ -20,6 +20,7 @@ namespace SolnoVan.Tests
 
         public ListTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             session = new AppSession();
             session.ImageList = new ImageList();

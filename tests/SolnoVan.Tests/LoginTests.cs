@@ -22,6 +22,7 @@ namespace SolnoVan.Tests
         // make, on a database made from the shipped schema with one stored password.
         public LoginTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));

@@ -21,6 +21,7 @@ namespace SolnoVan.Tests
         // use are made again for this test's database.
         public MasterTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             Assert.True(AppDataClass.CreateDatabase(session.ConnectionString));

@@ -18,6 +18,7 @@ namespace SolnoVan.Tests
 
         public ReportTests()
         {
+            TestDb.FinalizeOldBrowsers();
             Directory.CreateDirectory(folder);
             session.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "SolnoVan.mdb");
             AppDataClass.CreateDatabase(session.ConnectionString);

@@ -1,3 +1,4 @@
+using System;
 using System.Data.Common;
 using Mono.Data.Sqlite;
 
@@ -10,6 +11,18 @@ namespace SolnoVan.Tests
     /// </summary>
     static class TestDb
     {
+        /// <summary>
+        /// Mono's browser engine shuts down whenever a browser is finalized, and a browser made
+        /// while that happens has no page to open (the dialogs' SCBrowser then throws in its
+        /// constructor). Finalizing the browsers that earlier tests left behind before a test
+        /// starts keeps that from landing inside it.
+        /// </summary>
+        public static void FinalizeOldBrowsers()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         public static object Scalar(string connectionString, string sql, params object[] values)
         {
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
