@@ -28,7 +28,7 @@ namespace CallProxies
         /// </summary>
         static CallProxy()
         {
-            NullTextBox.ႰႤ();
+            NullTextBox.RegisterResourceStrings();
         }
 
         // Methods

@@ -1,6 +1,7 @@
 // Stand-in for the NativeExcel library, which is not served on NuGet and so is not available here.
 // It holds only the types and members the program calls (SolnoVan.Sky.SCExporter and
-// Ⴍ.__ႰႰ): a workbook of worksheets, a range that takes a DataTable, column autofit and SaveAs.
+// FontProperty.CreateWorkbook): a workbook of worksheets, a range that takes a DataTable, column
+// autofit and SaveAs.
 // The real writing is handed on to NPOI: SaveAs writes an .xlsx file when the name ends in
 // ".xlsx" and an Excel 97-2003 .xls file otherwise (the program proposes .xls names).
 using System;

@@ -42,14 +42,14 @@ namespace Ⴍ
         }
 
         /// <summary>
-        /// Runs NullTextBox.ႰႤ once, before any static helper of this class is first used.
+        /// Runs NullTextBox.RegisterResourceStrings once, before any static helper of this class is first used.
         /// </summary>
         static FontProperty()
         {
-            SolnoVan.Sky.NullTextBox.ႰႤ();
+            SolnoVan.Sky.NullTextBox.RegisterResourceStrings();
         }
 
-        internal static DateTime Ⴄ(ref DateTime value, int key1, int key2)
+        internal static DateTime GetDate(ref DateTime value, int key1, int key2)
         {
             // Returns only when key2 XOR key1 equals 40. Any other key pair blocks the calling
             // thread forever. Each helper below keeps the same rule with its own constant.
@@ -61,7 +61,7 @@ namespace Ⴍ
             return value.Date;
         }
 
-        internal static int Ⴓ(ListControl list, int key1, int key2)
+        internal static int GetSelectedIndex(ListControl list, int key1, int key2)
         {
             while ((key2 ^ key1) != 94)
             {
@@ -71,7 +71,7 @@ namespace Ⴍ
             return list.SelectedIndex;
         }
 
-        internal static DialogResult Ⴃ(string text, int key1, int key2)
+        internal static DialogResult ShowMessage(string text, int key1, int key2)
         {
             while ((key2 ^ key1) != 79)
             {
@@ -80,7 +80,7 @@ namespace Ⴍ
             return MessageBox.Show(text);
         }
 
-        internal static void Ⴅ(RichTextBox box, Font font, int key1, int key2)
+        internal static void SetSelectionFont(RichTextBox box, Font font, int key1, int key2)
         {
             while ((key2 ^ key1) != 35)
             {
@@ -89,7 +89,7 @@ namespace Ⴍ
             box.SelectionFont = font;
         }
 
-        internal static void Ⴈ(TextBoxBase box, int start, int key1, int key2)
+        internal static void SetSelectionStart(TextBoxBase box, int start, int key1, int key2)
         {
             while ((key2 ^ key1) != 106)
             {
@@ -98,7 +98,7 @@ namespace Ⴍ
             box.SelectionStart = start;
         }
 
-        internal static void Ⴗ(ImageList images, ImageListStreamer stream, int key1, int key2)
+        internal static void SetImageStream(ImageList images, ImageListStreamer stream, int key1, int key2)
         {
             while ((key2 ^ key1) != 112)
             {
@@ -107,7 +107,7 @@ namespace Ⴍ
             images.ImageStream = stream;
         }
 
-        internal static ImageList.ImageCollection Ⴜ(ImageList images, int key1, int key2)
+        internal static ImageList.ImageCollection GetImages(ImageList images, int key1, int key2)
         {
             while ((key2 ^ key1) != 36)
             {
@@ -119,7 +119,7 @@ namespace Ⴍ
         /// <summary>
         /// Both accepted XOR values read the same length; any other value loops forever.
         /// </summary>
-        internal static long ႰႠ(Stream stream, int key1, int key2)
+        internal static long GetStreamLength(Stream stream, int key1, int key2)
         {
             while (true)
             {
@@ -134,7 +134,7 @@ namespace Ⴍ
             }
         }
 
-        internal static Excel.IWorkbook ႰႰ(int key1, int key2)
+        internal static Excel.IWorkbook CreateWorkbook(int key1, int key2)
         {
             while ((key2 ^ key1) != 65)
             {
@@ -146,7 +146,7 @@ namespace Ⴍ
         /// <summary>
         /// string.Concat treats null elements as empty strings.
         /// </summary>
-        internal static string ႰႭ(object[] parts, int key1, int key2)
+        internal static string ConcatText(object[] parts, int key1, int key2)
         {
             while ((key2 ^ key1) != 30)
             {
@@ -155,7 +155,7 @@ namespace Ⴍ
             return string.Concat(parts);
         }
 
-        internal static DataColumn ႰႤ(DataColumnCollection columns, int index, int key1, int key2)
+        internal static DataColumn GetColumn(DataColumnCollection columns, int index, int key1, int key2)
         {
             while ((key2 ^ key1) != 34)
             {
@@ -170,7 +170,7 @@ namespace Ⴍ
 {
     sealed class Ⴍ
     {
-        internal static System.Windows.Forms.DataGridViewCellStyle Ⴈ(System.Windows.Forms.DataGridView grid, int key1, int key2)
+        internal static System.Windows.Forms.DataGridViewCellStyle GetDefaultCellStyle(System.Windows.Forms.DataGridView grid, int key1, int key2)
         {
             while ((key2 ^ key1) != 67)
             {

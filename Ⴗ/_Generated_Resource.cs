@@ -22,7 +22,7 @@ namespace Ⴗ {
         static Ⴀ() {
             // Runs once, before the first use of any member of this class, so every helper and
             // resource lookup waits until this call returns.
-            global::SolnoVan.Windows.CollectionForm.ႨႥ();
+            global::SolnoVan.Windows.CollectionForm.RegisterResourceStrings();
         }
         
         /// <summary>
@@ -265,43 +265,6 @@ namespace Ⴗ {
                 case 108:
                     stream.Write(buffer, offset, count);
                     return;
-                default:
-                    while (true) { }
-            }
-        }
-
-        /// <summary>
-        /// The same events as AddCellHandler: XOR 44 RowEnter, 45 CellDoubleClick, 43 CellContentClick.
-        /// </summary>
-        internal static void ႷႣ(global::System.Windows.Forms.DataGridView grid, global::System.Windows.Forms.DataGridViewCellEventHandler handler, int key1, int key2) {
-            switch ((key2 ^ key1)) {
-                case 44:
-                    grid.RowEnter += handler;
-                    return;
-                case 45:
-                    grid.CellDoubleClick += handler;
-                    return;
-                case 43:
-                    grid.CellContentClick += handler;
-                    return;
-                default:
-                    while (true) { }
-            }
-        }
-
-        internal static global::System.Data.DataSet ႷႼ(global::SolnoVan.Manager.OleSaleCtgManager manager, global::System.Data.DataSet dataSet, int key1, int key2) {
-            switch ((key2 ^ key1)) {
-                case 6:
-                    return manager.UpdateRecord(dataSet);
-                default:
-                    while (true) { }
-            }
-        }
-
-        internal static object Ⴜ(global::SolnoVan.Sky.SmartLookup lookup, int key1, int key2) {
-            switch ((key2 ^ key1)) {
-                case 22:
-                    return lookup.LookupValue;
                 default:
                     while (true) { }
             }

@@ -132,7 +132,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 39 sets RowHeadersVisible, 38 ReadOnly, 33 AllowUserToAddRows and 40 AllowUserToResizeRows.
         /// </summary>
-        internal static void Ⴃ(DataGridView grid, bool flag, int key1, int key2)
+        internal static void SetGridFlag(DataGridView grid, bool flag, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -156,7 +156,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 79 sets the grid's BackgroundColor and 80 its GridColor.
         /// </summary>
-        internal static void Ⴅ(DataGridView grid, System.Drawing.Color color, int key1, int key2)
+        internal static void SetGridColor(DataGridView grid, System.Drawing.Color color, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -171,7 +171,7 @@ namespace SolnoVan.Sky
             }
         }
 
-        internal static void Ⴗ(DataGridViewCellStyle style, DataGridViewTriState wrapMode, int key1, int key2)
+        internal static void SetWrapMode(DataGridViewCellStyle style, DataGridViewTriState wrapMode, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

@@ -92,7 +92,7 @@ namespace SolnoVan.Sky
         /// Called by the static constructors of the helper classes; registers the resource resolver once,
         /// as ResourceStrings.RegisterResolver does.
         /// </summary>
-        internal static void ႰႤ()
+        internal static void RegisterResourceStrings()
         {
             DataAccess.ResourceStrings.RegisterResolver();
         }

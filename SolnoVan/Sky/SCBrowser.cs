@@ -62,7 +62,7 @@ namespace SolnoVan.Sky
             DocumentText = string.Format(_htmlTemplate, args);
         }
 
-        internal static void Ⴅ(DataGridView grid, DataGridViewColumnHeadersHeightSizeMode mode, int key1, int key2)
+        internal static void SetColumnHeadersHeightSizeMode(DataGridView grid, DataGridViewColumnHeadersHeightSizeMode mode, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

@@ -338,7 +338,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 37 sets the column headers' border style and 38 the row headers'.
         /// </summary>
-        internal static void ႰႠ(DataGridView grid, DataGridViewHeaderBorderStyle style, int key1, int key2)
+        internal static void SetHeaderBorderStyle(DataGridView grid, DataGridViewHeaderBorderStyle style, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

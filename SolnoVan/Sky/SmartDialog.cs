@@ -364,7 +364,7 @@ namespace SolnoVan.Sky {
         }
         #endregion
 
-        internal static void ႰႥ(DataGridView grid, DataGridViewCellBorderStyle style, int key1, int key2)
+        internal static void SetCellBorderStyle(DataGridView grid, DataGridViewCellBorderStyle style, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

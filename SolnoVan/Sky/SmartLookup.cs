@@ -560,7 +560,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 126 gives the window colour and 120 the light control colour.
         /// </summary>
-        internal static System.Drawing.Color Ⴅ(int key1, int key2)
+        internal static System.Drawing.Color GetLookupBackColor(int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

@@ -7,12 +7,12 @@ namespace SolnoVan.Sky
         /// <summary>
         /// Hidden string lookup: the texts are not part of the sources.
         /// </summary>
-        internal static string Ⴐ(int id)
+        internal static string LookupString(int id)
         {
             return string.Empty;
         }
 
-        internal static void Ⴈ(DataGridView grid, int height, int key1, int key2)
+        internal static void SetColumnHeadersHeight(DataGridView grid, int height, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -24,7 +24,7 @@ namespace SolnoVan.Sky
             }
         }
 
-        internal static void Ⴜ(DataGridViewCellStyle style, System.Drawing.Color color, int key1, int key2)
+        internal static void SetBackColor(DataGridViewCellStyle style, System.Drawing.Color color, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

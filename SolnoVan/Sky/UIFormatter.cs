@@ -14,7 +14,7 @@ namespace SolnoVan.Sky
     {
         static UIFormatter()
         {
-            NullTextBox.ႰႤ();
+            NullTextBox.RegisterResourceStrings();
         }
 
         /// <summary>
@@ -29,28 +29,28 @@ namespace SolnoVan.Sky
         {
             // Every helper call here must pass the key pair its helper expects, or the call never
             // returns.
-            CurrencyTextBox.Ⴃ(grid, rowHeaderVisible, 765, 730);
-            ToolStripNullTextBox.Ⴈ(grid, 24, 542, 524);
-            CurrencyTextBox.Ⴃ(grid, isReadOnly, 892, 858);
+            CurrencyTextBox.SetGridFlag(grid, rowHeaderVisible, 765, 730);
+            ToolStripNullTextBox.SetColumnHeadersHeight(grid, 24, 542, 524);
+            CurrencyTextBox.SetGridFlag(grid, isReadOnly, 892, 858);
 
             // Read-only grids select whole rows. Editable grids select single cells so one value
             // can be edited.
             if (isReadOnly)
             {
-                SolnoVan.Windows.SCRichTextBox.Ⴃ(grid, DataGridViewSelectionMode.FullRowSelect, 268, 355);
-                CurrencyTextBox.Ⴃ(grid, false, 430, 399);
+                SolnoVan.Windows.SCRichTextBox.SetSelectionMode(grid, DataGridViewSelectionMode.FullRowSelect, 268, 355);
+                CurrencyTextBox.SetGridFlag(grid, false, 430, 399);
             }
             else
             {
-                SolnoVan.Windows.SCRichTextBox.Ⴃ(grid, DataGridViewSelectionMode.CellSelect, 242, 157);
+                SolnoVan.Windows.SCRichTextBox.SetSelectionMode(grid, DataGridViewSelectionMode.CellSelect, 242, 157);
             }
 
-            SCButtonTextBox.ႰႠ(grid, DataGridViewHeaderBorderStyle.Raised, 361, 332);
-            CurrencyTextBox.Ⴗ(SolnoVan.Windows.SCRichTextBox.Ⴗ(grid, 865, 796), DataGridViewTriState.False, 486, 464);
-            SCButtonTextBox.ႰႠ(grid, DataGridViewHeaderBorderStyle.Raised, 895, 857);
-            SCBrowser.Ⴅ(grid, DataGridViewColumnHeadersHeightSizeMode.DisableResizing, 216, 128);
-            Ⴃ(grid, BorderStyle.None, 263, 308);
-            CurrencyTextBox.Ⴅ(grid, SmartLookup.Ⴅ(775, 889), 990, 913);
+            SCButtonTextBox.SetHeaderBorderStyle(grid, DataGridViewHeaderBorderStyle.Raised, 361, 332);
+            CurrencyTextBox.SetWrapMode(SolnoVan.Windows.SCRichTextBox.GetColumnHeadersStyle(grid, 865, 796), DataGridViewTriState.False, 486, 464);
+            SCButtonTextBox.SetHeaderBorderStyle(grid, DataGridViewHeaderBorderStyle.Raised, 895, 857);
+            SCBrowser.SetColumnHeadersHeightSizeMode(grid, DataGridViewColumnHeadersHeightSizeMode.DisableResizing, 216, 128);
+            SetBorderStyle(grid, BorderStyle.None, 263, 308);
+            CurrencyTextBox.SetGridColor(grid, SmartLookup.GetLookupBackColor(775, 889), 990, 913);
 
             // When false, any column sizing the caller already set is left as it is.
             if (isAllColumnsSetFill)
@@ -67,7 +67,7 @@ namespace SolnoVan.Sky
             grid.RowsDefaultCellStyle.SelectionForeColor = SystemColors.WindowText;
 
             // The last argument is the GDI character set, passed as a byte.
-            grid.RowsDefaultCellStyle.Font = new Font(ToolStripNullTextBox.Ⴐ(1049483691), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(222)));
+            grid.RowsDefaultCellStyle.Font = new Font(ToolStripNullTextBox.LookupString(1049483691), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(222)));
             grid.RowsDefaultCellStyle.WrapMode = DataGridViewTriState.False;
             grid.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
@@ -75,23 +75,23 @@ namespace SolnoVan.Sky
 
         public static void SetDataGridViewDisplayDetail(DataGridView grid)
         {
-            CurrencyTextBox.Ⴅ(grid, SmartLookup.Ⴅ(233, 151), 492, 419);
-            Ⴃ(grid, BorderStyle.None, 538, 553);
-            SmartDialog.ႰႥ(grid, DataGridViewCellBorderStyle.SingleHorizontal, 845, 820);
+            CurrencyTextBox.SetGridColor(grid, SmartLookup.GetLookupBackColor(233, 151), 492, 419);
+            SetBorderStyle(grid, BorderStyle.None, 538, 553);
+            SmartDialog.SetCellBorderStyle(grid, DataGridViewCellBorderStyle.SingleHorizontal, 845, 820);
 
-            CurrencyTextBox.Ⴗ(SolnoVan.Windows.SCRichTextBox.Ⴗ(grid, 127, 2), DataGridViewTriState.True, 451, 501);
-            CurrencyTextBox.Ⴃ(grid, false, 397, 421);
+            CurrencyTextBox.SetWrapMode(SolnoVan.Windows.SCRichTextBox.GetColumnHeadersStyle(grid, 127, 2), DataGridViewTriState.True, 451, 501);
+            CurrencyTextBox.SetGridFlag(grid, false, 397, 421);
 
-            SCBrowser.Ⴅ(grid, DataGridViewColumnHeadersHeightSizeMode.DisableResizing, 594, 522);
-            CurrencyTextBox.Ⴃ(grid, false, 366, 329);
-            CurrencyTextBox.Ⴃ(grid, true, 432, 406);
+            SCBrowser.SetColumnHeadersHeightSizeMode(grid, DataGridViewColumnHeadersHeightSizeMode.DisableResizing, 594, 522);
+            CurrencyTextBox.SetGridFlag(grid, false, 366, 329);
+            CurrencyTextBox.SetGridFlag(grid, true, 432, 406);
 
-            SolnoVan.Windows.SCRichTextBox.Ⴃ(grid, DataGridViewSelectionMode.FullRowSelect, 313, 342);
-            CurrencyTextBox.Ⴃ(grid, false, 223, 254);
-            CurrencyTextBox.Ⴅ(grid, SmartLookup.Ⴅ(5, 125), 839, 791);
+            SolnoVan.Windows.SCRichTextBox.SetSelectionMode(grid, DataGridViewSelectionMode.FullRowSelect, 313, 342);
+            CurrencyTextBox.SetGridFlag(grid, false, 223, 254);
+            CurrencyTextBox.SetGridColor(grid, SmartLookup.GetLookupBackColor(5, 125), 839, 791);
 
-            ToolStripNullTextBox.Ⴜ(global::Ⴍ.Ⴍ.Ⴈ(grid, 331, 264), SmartLookup.Ⴅ(189, 195), 320, 261);
-            global::Ⴍ.Ⴍ.Ⴈ(grid, 724, 663).ForeColor = SystemColors.WindowText;
+            ToolStripNullTextBox.SetBackColor(global::Ⴍ.Ⴍ.GetDefaultCellStyle(grid, 331, 264), SmartLookup.GetLookupBackColor(189, 195), 320, 261);
+            global::Ⴍ.Ⴍ.GetDefaultCellStyle(grid, 724, 663).ForeColor = SystemColors.WindowText;
 
             // Copies the current normal colours, so selection shows no visible change. A later
             // change to BackColor or ForeColor does not carry over to the selection colours.
@@ -101,20 +101,20 @@ namespace SolnoVan.Sky
 
             grid.DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
             // Each call adds two more columns, so calling this twice on one grid doubles them.
-            grid.Columns.Add(ToolStripNullTextBox.Ⴐ(1049483688), ToolStripNullTextBox.Ⴐ(1049483756));
-            grid.Columns.Add(ToolStripNullTextBox.Ⴐ(1049483689), ToolStripNullTextBox.Ⴐ(1049483756));
+            grid.Columns.Add(ToolStripNullTextBox.LookupString(1049483688), ToolStripNullTextBox.LookupString(1049483756));
+            grid.Columns.Add(ToolStripNullTextBox.LookupString(1049483689), ToolStripNullTextBox.LookupString(1049483756));
 
             // The first column sizes to its displayed content; the second takes whatever width
             // remains.
-            grid.Columns[ToolStripNullTextBox.Ⴐ(1049483688)].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            grid.Columns[ToolStripNullTextBox.Ⴐ(1049483689)].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            grid.Columns[ToolStripNullTextBox.LookupString(1049483688)].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            grid.Columns[ToolStripNullTextBox.LookupString(1049483689)].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         /// <summary>
         /// Here the key XOR also picks the property: 65 sets Width and 64 sets TabIndex. Any other
         /// value loops forever.
         /// </summary>
-        internal static void Ⴀ(Control control, int value, int key1, int key2)
+        internal static void SetWidthOrTabIndex(Control control, int value, int key1, int key2)
         {
             while (true)
             {
@@ -131,7 +131,7 @@ namespace SolnoVan.Sky
             }
         }
 
-        internal static void Ⴐ(ContainerControl container, SizeF dimensions, int key1, int key2)
+        internal static void SetAutoScaleDimensions(ContainerControl container, SizeF dimensions, int key1, int key2)
         {
             while ((key2 ^ key1) != 42)
             {
@@ -140,7 +140,7 @@ namespace SolnoVan.Sky
             container.AutoScaleDimensions = dimensions;
         }
 
-        internal static void Ⴍ(DataColumnCollection columns, DataColumn column, int key1, int key2)
+        internal static void AddColumn(DataColumnCollection columns, DataColumn column, int key1, int key2)
         {
             while ((key2 ^ key1) != 127)
             {
@@ -152,7 +152,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 77 sets Modified; 78 and 79 both set ReadOnly.
         /// </summary>
-        internal static void Ⴄ(TextBoxBase box, bool flag, int key1, int key2)
+        internal static void SetModifiedOrReadOnly(TextBoxBase box, bool flag, int key1, int key2)
         {
             while (true)
             {
@@ -173,7 +173,7 @@ namespace SolnoVan.Sky
             }
         }
 
-        internal static void Ⴓ(DataColumnCollection columns, DataColumn[] newColumns, int key1, int key2)
+        internal static void AddColumns(DataColumnCollection columns, DataColumn[] newColumns, int key1, int key2)
         {
             while ((key2 ^ key1) != 10)
             {
@@ -182,7 +182,7 @@ namespace SolnoVan.Sky
             columns.AddRange(newColumns);
         }
 
-        internal static void Ⴃ(DataGridView grid, BorderStyle style, int key1, int key2)
+        internal static void SetBorderStyle(DataGridView grid, BorderStyle style, int key1, int key2)
         {
             while ((key2 ^ key1) != 51)
             {
@@ -191,7 +191,7 @@ namespace SolnoVan.Sky
             grid.BorderStyle = style;
         }
 
-        internal static DataGridViewColumnCollection Ⴅ(DataGridView grid, int key1, int key2)
+        internal static DataGridViewColumnCollection GetColumns(DataGridView grid, int key1, int key2)
         {
             while ((key2 ^ key1) != 93)
             {
@@ -203,7 +203,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// XOR 60 reads ForeColor and 61 reads BackColor.
         /// </summary>
-        internal static Color Ⴈ(Control control, int key1, int key2)
+        internal static Color GetForeOrBackColor(Control control, int key1, int key2)
         {
             while (true)
             {
@@ -222,7 +222,7 @@ namespace SolnoVan.Sky
         /// XOR 60 tests for null or empty, 61 for an existing file, and 62 for an existing
         /// directory. So a file path gives false under 62.
         /// </summary>
-        internal static bool Ⴗ(string path, int key1, int key2)
+        internal static bool CheckPath(string path, int key1, int key2)
         {
             while (true)
             {
@@ -243,7 +243,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// Returns only when both keys are equal, because XOR is zero exactly then.
         /// </summary>
-        internal static string Ⴜ(FontFamily family, int key1, int key2)
+        internal static string GetFamilyName(FontFamily family, int key1, int key2)
         {
             while ((key2 ^ key1) != 0)
             {
@@ -252,7 +252,7 @@ namespace SolnoVan.Sky
             return family.Name;
         }
 
-        internal static void ႰႠ(Form form, DialogResult result, int key1, int key2)
+        internal static void SetDialogResult(Form form, DialogResult result, int key1, int key2)
         {
             while ((key2 ^ key1) != 74)
             {
@@ -264,7 +264,7 @@ namespace SolnoVan.Sky
         /// <summary>
         /// Clone copies the schema only, so the returned set has no rows.
         /// </summary>
-        internal static DataSet ႰႰ(DataSet dataSet, int key1, int key2)
+        internal static DataSet CloneDataSet(DataSet dataSet, int key1, int key2)
         {
             while ((key2 ^ key1) != 47)
             {
@@ -273,7 +273,7 @@ namespace SolnoVan.Sky
             return dataSet.Clone();
         }
 
-        internal static Type ႰႭ(DataColumn column, int key1, int key2)
+        internal static Type GetDataType(DataColumn column, int key1, int key2)
         {
             while ((key2 ^ key1) != 74)
             {

@@ -406,8 +406,8 @@ namespace SolnoVan.Windows
             this.SmartLookup1.Name = TraderForm.LookupString(1944859449);
             this.SmartLookup1.Size = new System.Drawing.Size(410, 26);
             this.SmartLookup1.TabIndex = 3;
-            TempleForm.ႳႠ(this.SmartLookup1, new System.EventHandler(this.SmartLookup1_DataChanged), 991, 954);
-            TempleForm.ႳႠ(this.SmartLookup1, new System.EventHandler(this.SmartLookup1_DropDown), 220, 186);
+            TempleForm.AddLookupHandler(this.SmartLookup1, new System.EventHandler(this.SmartLookup1_DataChanged), 991, 954);
+            TempleForm.AddLookupHandler(this.SmartLookup1, new System.EventHandler(this.SmartLookup1_DropDown), 220, 186);
             // 
             // NullTextBox2
             // 
@@ -808,7 +808,7 @@ namespace SolnoVan.Windows
         //按数据结构设置文本框最大长度。
         private void CookSchema()
         {
-            DataSet dataSet = TempleForm.ႳႰ(dataManager, 276, 289);
+            DataSet dataSet = TempleForm.GetAjarnSchemaOrList(dataManager, 276, 289);
             int maxLength = 0;
             foreach (DataRow row in dataSet.Tables[dataMember].Rows)
             {
@@ -848,7 +848,7 @@ namespace SolnoVan.Windows
                 // resetting and merging DataSet1 are ignored. The finally block always clears it.
                 ChangeValue = true;
                 TraderForm.ResetDataSet(DataSet1, 329, 382);
-                DataSet1.Merge(TempleForm.ႳႰ(dataManager, 566, 512));
+                DataSet1.Merge(TempleForm.GetAjarnSchemaOrList(dataManager, 566, 512));
                 TraderForm.ResetDataSet(DataSet1, 873, 849);
                 // The count shows rows that are visible through the current filter, not the whole
                 // table.
@@ -936,7 +936,7 @@ namespace SolnoVan.Windows
             // refilled from the last loaded record in DataSet3.
             if (CancelByUser())
                 return;
-            TempleForm.ႤႳ(this, 315, 315);
+            TempleForm.ValidateControls(this, 315, 315);
             ChangeValue = true;
             TraderForm.ResetDataSet(DataSet3, 411, 418);
             RefreshControls();
@@ -986,7 +986,7 @@ namespace SolnoVan.Windows
             {
                 try
                 {
-                    TempleForm.ႤႥ(DataSet1, SaveFileDialog1.FileName, 387, 451);
+                    TempleForm.ExportToExcel(DataSet1, SaveFileDialog1.FileName, 387, 451);
                     ShareDialog.SuccessExportExcel(SaveFileDialog1.FileName, this.Text);
                 }
                 catch (Exception ex)
@@ -1074,7 +1074,7 @@ namespace SolnoVan.Windows
             // Returns true only when there are unsaved changes and the user answers Cancel.
             // Previous/Next set MoveCurrentRow after they have already asked, so the RowEnter that
             // their move raises does not ask a second time.
-            return !MoveCurrentRow && HotKeys && TempleForm.ႤႨ(17, 77) == DialogResult.Cancel;
+            return !MoveCurrentRow && HotKeys && TempleForm.ShowCancelUpdateDialog(17, 77) == DialogResult.Cancel;
         }
 
         private void Control_DataChanged(object sender, EventArgs e)
@@ -1118,7 +1118,7 @@ namespace SolnoVan.Windows
             bool ok = true;
             DataSet dataSet;
 
-            TempleForm.ႤႳ(this, 353, 353);
+            TempleForm.ValidateControls(this, 353, 353);
             if (IsValidate)
             {
                 // Validation runs before LinkToRow so that invalid input never reaches DataSet3.
@@ -1130,7 +1130,7 @@ namespace SolnoVan.Windows
             try
             {
                 ChangeValue = true;
-                dataSet = TempleForm.ႳႭ(dataManager, DataSet3, 87, 4);
+                dataSet = TempleForm.UpdateAjarnRecord(dataManager, DataSet3, 87, 4);
                 // The save returns the stored row with its id, which gives a new record its key.
                 // RefreshGrid then uses that key in SelectCurrentRow to highlight the saved row.
                 primaryKey = (int)dataSet.Tables[dataMember].Rows[0][TraderForm.LookupString(1944859410)];

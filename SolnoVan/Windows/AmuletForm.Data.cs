@@ -185,7 +185,7 @@ namespace SolnoVan.Windows
             #region Validate
             if (this.IsDataChanged() == true)
             {
-                if (AmuletForm.ႥႳ(1014, 978) == DialogResult.Cancel)
+                if (AmuletForm.ConfirmCancelEdit(1014, 978) == DialogResult.Cancel)
                 {
                     return true;
                 }

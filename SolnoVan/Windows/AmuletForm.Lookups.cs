@@ -31,7 +31,7 @@ namespace SolnoVan.Windows
 
 			try
 			{
-				amuletID = AmuletShowDialog.ႳႨ(this.oleAmuletManager, 486, 504);
+				amuletID = AmuletShowDialog.GetFirstOrLastRecord(this.oleAmuletManager, 486, 504);
 				// Zero or a negative ID means no card was picked, and the current card is left
 				// untouched.
 				if (amuletID > 0)
@@ -52,7 +52,7 @@ namespace SolnoVan.Windows
 			}
 			catch (Exception ex)
 			{
-				ShareMessageDialog.Show(MessageSystem.FailToReadHeader,MessageSystem.FailToRead, null,ex,AmuletSaveAllDialog.Ⴗ(this, 333, 356), TradeHistosyForm.ႰႥ(182640371));
+				ShareMessageDialog.Show(MessageSystem.FailToReadHeader,MessageSystem.FailToRead, null,ex,AmuletSaveAllDialog.GetControlText(this, 333, 356), TradeHistosyForm.LookupString(182640371));
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace SolnoVan.Windows
 
 			try
 			{
-				amuletID = AmuletShowDialog.ႳႨ(this.oleAmuletManager, 768, 799);
+				amuletID = AmuletShowDialog.GetFirstOrLastRecord(this.oleAmuletManager, 768, 799);
 				if (amuletID > 0)
 				{
 					// The same checks and load order as OpenAmulet apply. Only the dialog
@@ -85,7 +85,7 @@ namespace SolnoVan.Windows
 			}
 			catch (Exception ex)
 			{
-				ShareMessageDialog.Show(MessageSystem.FailToReadHeader,MessageSystem.FailToRead, null,ex,AmuletSaveAllDialog.Ⴗ(this, 1017, 976), TradeHistosyForm.ႰႥ(182640370));
+				ShareMessageDialog.Show(MessageSystem.FailToReadHeader,MessageSystem.FailToRead, null,ex,AmuletSaveAllDialog.GetControlText(this, 1017, 976), TradeHistosyForm.LookupString(182640370));
 			}
 		}
 		#endregion
@@ -116,11 +116,11 @@ namespace SolnoVan.Windows
 			dtsAmulet = CollectionForm.CopyDataSet(this.reportDataSet, 565, 519);
 
 			if (this.saveDialog.ShowDialog(dtsAmulet,
-				AmuletSaveAllDialog.Ⴗ(this.purchaseCodeTextBox, 99, 74),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.materialLookup, 996, 977), this.ႷႨ(this.materialLookup, 475, 495), 147, 236),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.amuletDetailLookup, 489, 476), this.ႷႨ(this.amuletDetailLookup, 833, 885), 279, 360),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.typeLookup, 614, 595), this.ႷႨ(this.typeLookup, 84, 96), 142, 241),
-				AmuletListForm.ႳႥ(this.ႷႨ(this.weightLookup, 570, 527), this.ႷႨ(this.weightLookup, 9, 61), 651, 756),
+				AmuletSaveAllDialog.GetControlText(this.purchaseCodeTextBox, 99, 74),
+				AmuletListForm.FormatCodeName(this.GetLookupText(this.materialLookup, 996, 977), this.GetLookupText(this.materialLookup, 475, 495), 147, 236),
+				AmuletListForm.FormatCodeName(this.GetLookupText(this.amuletDetailLookup, 489, 476), this.GetLookupText(this.amuletDetailLookup, 833, 885), 279, 360),
+				AmuletListForm.FormatCodeName(this.GetLookupText(this.typeLookup, 614, 595), this.GetLookupText(this.typeLookup, 84, 96), 142, 241),
+				AmuletListForm.FormatCodeName(this.GetLookupText(this.weightLookup, 570, 527), this.GetLookupText(this.weightLookup, 9, 61), 651, 756),
 				UIHelper.CodeNameFormat(this.originRateLookup.LookupCode, this.originRateLookup.LookupName),
 				UIHelper.CodeNameFormat(this.costLookup.LookupCode, this.costLookup.LookupName)) == DialogResult.OK)
 			{
@@ -155,11 +155,11 @@ namespace SolnoVan.Windows
 		/// <param name="e"></param>
 		private void IdCardButton_Click(object sender, EventArgs e)
 		{
-			this.textDialog.TextDetail = AmuletSaveAllDialog.Ⴗ(this.normalRateTextBox, 551, 526);
+			this.textDialog.TextDetail = AmuletSaveAllDialog.GetControlText(this.normalRateTextBox, 551, 526);
 
-			this.textDialog.ShowDialog(AmuletSaveAllDialog.Ⴗ(this.normalRateLabel, 652, 677));
+			this.textDialog.ShowDialog(AmuletSaveAllDialog.GetControlText(this.normalRateLabel, 652, 677));
 			// The dialog's text is written back to the box even if the dialog was dismissed.
-			AmuletListForm.ႷႰ(this.normalRateTextBox, this.textDialog.TextDetail, 978, 1023);
+			AmuletListForm.SetControlText(this.normalRateTextBox, this.textDialog.TextDetail, 978, 1023);
 			// With a card open, clicking addButton acts on the edited remarks right away.
 			if (this.itemId.HasValue == true)
 			{
@@ -180,7 +180,7 @@ namespace SolnoVan.Windows
 		private void FocusRemarks()
 		{
 			// The text is selected only when the focus call reports true.
-			if (TradeHistosyForm.ႭႠ(this.normalRateTextBox, 515, 625) == true)
+			if (TradeHistosyForm.FocusOrIsDisposed(this.normalRateTextBox, 515, 625) == true)
 			{
 				this.normalRateTextBox.SelectAll();
 			}
@@ -193,13 +193,13 @@ namespace SolnoVan.Windows
 		{
 			// Every focus handler calls Control_ValueChanged first and then moves focus to its own target.
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.amuletDetailLookup, 650, 763);
+			TradeHistosyForm.FocusOrIsDisposed(this.amuletDetailLookup, 650, 763);
 		}
 
 		private void AmuletDetailLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.typeLookup, 71, 54);
+			TradeHistosyForm.FocusOrIsDisposed(this.typeLookup, 71, 54);
 		}
 
 		private void TypeLookup_ValueChanged(object sender, EventArgs e)
@@ -209,15 +209,15 @@ namespace SolnoVan.Windows
 
 			// Both dependent lookups are emptied first, so entries from the previous code never
 			// remain. They also stay empty when no code is chosen.
-			AmuletListForm.ႳႠ(this.patternLookup, 237, 252);
-			AmuletListForm.ႳႠ(this.weightLookup, 481, 496);
+			AmuletListForm.ClearLookup(this.patternLookup, 237, 252);
+			AmuletListForm.ClearLookup(this.weightLookup, 481, 496);
 
 			// The rows are only fetched when typeLookup holds a value.
-			if (global::Ⴗ.Ⴀ.Ⴜ(this.typeLookup, 960, 982) != null)
+			if (global::Ⴗ.Ⴀ.GetLookupValue(this.typeLookup, 960, 982) != null)
 			{
-				myEnumerator = this.ႷႠ(AmuletWindowMenuForm.Ⴜ(AmuletListForm.ႥႷ(SaleDialog.ႷႨ(
-					AwardDialog.ႳႳ(new OleAmuletManager(this.conn), 
-									TradeHistosyForm.ႤႥ(global::Ⴗ.Ⴀ.Ⴜ(this.typeLookup, 587, 605), 373, 292), 77, 50), 187, 228), 0, 476, 449), 216, 153), 656, 649);
+				myEnumerator = this.GetRowEnumerator(AmuletWindowMenuForm.GetRows(AmuletListForm.GetTable(SaleDialog.GetTables(
+					AwardDialog.GetAmuletRecord(new OleAmuletManager(this.conn), 
+									TradeHistosyForm.ToInt32(global::Ⴗ.Ⴀ.GetLookupValue(this.typeLookup, 587, 605), 373, 292), 77, 50), 187, 228), 0, 476, 449), 216, 153), 656, 649);
 				// This matches foreach: the enumerator is disposed even if filling a control
 				// throws.
 				try
@@ -225,13 +225,13 @@ namespace SolnoVan.Windows
 					while (myEnumerator.MoveNext() == true)
 					{
 						row = (DataRow)myEnumerator.Current;
-						UIHelper.FillControl(this.patternLookup, TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 437, 498),
-							TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 148, 211),
-							TradeHistosyForm.ႤႣ(row, TradeHistosyForm.ႰႥ(182640369), 901, 962));
+						UIHelper.FillControl(this.patternLookup, TradeHistosyForm.GetRowValue(row, TradeHistosyForm.LookupString(182640369), 437, 498),
+							TradeHistosyForm.GetRowValue(row, TradeHistosyForm.LookupString(182640369), 148, 211),
+							TradeHistosyForm.GetRowValue(row, TradeHistosyForm.LookupString(182640369), 901, 962));
 
 						// The same column fills both the first and third arguments.
-						UIHelper.FillControl(this.weightLookup, row[TradeHistosyForm.ႰႥ(182640058)],
-							row[TradeHistosyForm.ႰႥ(182640346)], row[TradeHistosyForm.ႰႥ(182640058)]);
+						UIHelper.FillControl(this.weightLookup, row[TradeHistosyForm.LookupString(182640058)],
+							row[TradeHistosyForm.LookupString(182640346)], row[TradeHistosyForm.LookupString(182640058)]);
                     }
 				}
 				finally
@@ -250,37 +250,37 @@ namespace SolnoVan.Windows
 		private void PatternLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.weightLookup, 139, 250);
+			TradeHistosyForm.FocusOrIsDisposed(this.weightLookup, 139, 250);
 		}
 
 		private void WeightLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.descriptionTextBox, 843, 826);
+			TradeHistosyForm.FocusOrIsDisposed(this.descriptionTextBox, 843, 826);
 		}
 
 		private void OriginRateLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.teacherTextBox, 906, 1019);
+			TradeHistosyForm.FocusOrIsDisposed(this.teacherTextBox, 906, 1019);
 		}
 
 		private void PieceDetailComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.normalRateTextBox, 572, 589);
+			TradeHistosyForm.FocusOrIsDisposed(this.normalRateTextBox, 572, 589);
 		}
 
 		private void CostLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.ctsCodeTextBox, 546, 595);
+			TradeHistosyForm.FocusOrIsDisposed(this.ctsCodeTextBox, 546, 595);
 		}
 
 		private void ParticipantLookup_ValueChanged(object sender, EventArgs e)
 		{
 			this.Control_ValueChanged(sender, e);
-			TradeHistosyForm.ႭႠ(this.pieceDetailComboBox, 16, 97);
+			TradeHistosyForm.FocusOrIsDisposed(this.pieceDetailComboBox, 16, 97);
 		}
 		#endregion
 
@@ -289,7 +289,7 @@ namespace SolnoVan.Windows
 		private void OpenObservationFormMenuItem_Click(object sender, EventArgs e)
 		{
 			// Without this check, itemId.Value below would throw if no card were open.
-			if (this.Ⴍ(TradeHistosyForm.ႰႥ(182639858)) == false)
+			if (this.Ⴍ(TradeHistosyForm.LookupString(182639858)) == false)
 			{
 				return;
 			}
@@ -298,12 +298,12 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
-					SaleCtgForm.ႳႨ(this.session, 121, 123), this.itemId.Value, 352, 298), 
-					TradeHistosyForm.ႰႥ(182640334));
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.GetSlip(this.oleSlipManager, 
+					SaleCtgForm.GetSessionNumber(this.session, 121, 123), this.itemId.Value, 352, 298), 
+					TradeHistosyForm.LookupString(182640334));
 				using (previewDocDialog)
 				{
-					AwardDialog.ႷႷ(previewDocDialog, 168, 172);
+					AwardDialog.ShowModal(previewDocDialog, 168, 172);
 				}
 			}
 			catch (System.Exception exc)
@@ -317,7 +317,7 @@ namespace SolnoVan.Windows
 		{
 			// The same guard and flow as the first slip apply. Only the arguments and the slip
 			// code differ.
-			if (this.Ⴍ(TradeHistosyForm.ႰႥ(182639858)) == false)
+			if (this.Ⴍ(TradeHistosyForm.LookupString(182639858)) == false)
 			{
 				return;
 			}
@@ -326,12 +326,12 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
-					SaleCtgForm.ႳႨ(this.session, 990, 988), this.itemId.Value, 372, 318), 
-					TradeHistosyForm.ႰႥ(182640333));
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.GetSlip(this.oleSlipManager, 
+					SaleCtgForm.GetSessionNumber(this.session, 990, 988), this.itemId.Value, 372, 318), 
+					TradeHistosyForm.LookupString(182640333));
 				using (previewDocDialog)
 				{
-					AwardDialog.ႷႷ(previewDocDialog, 381, 377);
+					AwardDialog.ShowModal(previewDocDialog, 381, 377);
 				}
 			}
 			catch (System.Exception exc)
@@ -345,7 +345,7 @@ namespace SolnoVan.Windows
 		{
 			// The same guard and flow as the first slip apply. Only the arguments and the slip
 			// code differ.
-			if (this.Ⴍ(TradeHistosyForm.ႰႥ(182639858)) == false)
+			if (this.Ⴍ(TradeHistosyForm.LookupString(182639858)) == false)
 			{
 				return;
 			}
@@ -354,12 +354,12 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog	previewDocDialog;
 
-				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.ႷႥ(this.oleSlipManager, 
-					SaleCtgForm.ႳႨ(this.session, 825, 827), this.itemId.Value, 659, 728), 
-					TradeHistosyForm.ႰႥ(182640332));
+				previewDocDialog = new PreviewDocDialog(this.session, TextViewlDialog.GetSlip(this.oleSlipManager, 
+					SaleCtgForm.GetSessionNumber(this.session, 825, 827), this.itemId.Value, 659, 728), 
+					TradeHistosyForm.LookupString(182640332));
 				using (previewDocDialog)
 				{
-					AwardDialog.ႷႷ(previewDocDialog, 125, 121);
+					AwardDialog.ShowModal(previewDocDialog, 125, 121);
 				}
 			}
 			catch (System.Exception exc)

@@ -100,8 +100,8 @@ namespace SolnoVan.Windows {
                 // The saved DataSet returns the stored row, whose key becomes the current record
                 // id itemId before reloading.
                 DataSet saved = oleAmuletManager.UpdateRecord(reportDataSet);
-                DataRow row = saved.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
-                itemId = (int)row[TradeHistosyForm.ႰႥ(182639857)];
+                DataRow row = saved.Tables[TradeHistosyForm.LookupString(182639858)].Rows[0];
+                itemId = (int)row[TradeHistosyForm.LookupString(182639857)];
                 this.LoadAmulet();
                 this.RefreshData();
                 this.SetEditState(false);
@@ -125,7 +125,7 @@ namespace SolnoVan.Windows {
                     null,
                     ex,
                     this.Text,
-                    TradeHistosyForm.ႰႥ(182640321));
+                    TradeHistosyForm.LookupString(182640321));
 
                 result = false;
             }
@@ -150,7 +150,7 @@ namespace SolnoVan.Windows {
                 null,
                 null,
                 this.Text,
-                TradeHistosyForm.ႰႥ(182640061));
+                TradeHistosyForm.LookupString(182640061));
         }
 
         private bool DeleteData()
@@ -160,8 +160,8 @@ namespace SolnoVan.Windows {
             // shown.
             if (itemId.HasValue && _IsAllowEditRecordOnly) {
                 ShareMessageDialog.Show(
-                    TradeHistosyForm.ႰႥ(182640320),
-                    TradeHistosyForm.ႰႥ(182640327),
+                    TradeHistosyForm.LookupString(182640320),
+                    TradeHistosyForm.LookupString(182640327),
                     null,
                     null,
                     this.Text);
@@ -204,7 +204,7 @@ namespace SolnoVan.Windows {
                             null,
                             ex,
                             this.Text,
-                            TradeHistosyForm.ႰႥ(182639933));
+                            TradeHistosyForm.LookupString(182639933));
                         result = false;
                     }
                 }
@@ -220,21 +220,21 @@ namespace SolnoVan.Windows {
             // Only a record that has been stored can be copied; with no id nothing happens.
             if (itemId.HasValue) {
                 if (ShareMessageDialog.ShowConfirm(
-                    TradeHistosyForm.ႰႥ(182640326),
-                    TradeHistosyForm.ႰႥ(182640325),
+                    TradeHistosyForm.LookupString(182640326),
+                    TradeHistosyForm.LookupString(182640325),
                     this.Text) == DialogResult.OK) {
                     try {
-                        DataRow row = reportDataSet.Tables[TradeHistosyForm.ႰႥ(182639858)].Rows[0];
+                        DataRow row = reportDataSet.Tables[TradeHistosyForm.LookupString(182639858)].Rows[0];
                         // These columns are cleared in the loaded row so the copy is saved without
                         // them, and SaveData then reads the new id back into itemId.
-                        row[TradeHistosyForm.ႰႥ(182639749)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639748)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639755)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639753)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639752)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639759)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639758)] = DBNull.Value;
-                        row[TradeHistosyForm.ႰႥ(182639757)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639749)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639748)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639755)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639753)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639752)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639759)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639758)] = DBNull.Value;
+                        row[TradeHistosyForm.LookupString(182639757)] = DBNull.Value;
 
                         // Its result is ignored, so a failed save still returns true here;
                         // SaveData shows its own message.
@@ -248,7 +248,7 @@ namespace SolnoVan.Windows {
                             null,
                             ex,
                             this.Text,
-                            TradeHistosyForm.ႰႥ(182640324));
+                            TradeHistosyForm.LookupString(182640324));
                         result = false;
                     }
                 }
@@ -321,7 +321,7 @@ namespace SolnoVan.Windows {
                 try {
                     targetId = oleAmuletManager.GetRecord(itemId.Value, forward);
                     // A target of zero or less, or ItemHighlight returning true, leaves the current record
-                    // loaded and runs ႭႼ forward or ႤႠ backward.
+                    // loaded and runs RunCallD3Button forward or RunDiscardButton backward.
                     if (targetId > 0 && !this.ItemHighlight()) {
                         this.ActivateForm();
                         itemId = targetId;
@@ -333,10 +333,10 @@ namespace SolnoVan.Windows {
                     }
                     else {
                         if (forward) {
-                            this.ႭႼ();
+                            this.RunCallD3Button();
                         }
                         else {
-                            this.ႤႠ();
+                            this.RunDiscardButton();
                         }
                     }
                 }
@@ -347,17 +347,17 @@ namespace SolnoVan.Windows {
                     null,
                     ex,
                     this.Text,
-                    TradeHistosyForm.ႰႥ(182640331));
+                    TradeHistosyForm.LookupString(182640331));
                 }
             }
             else {
                 // With no stored record there is nothing to step from, so the same end-of-list
                 // action runs.
                 if (forward) {
-                    this.ႭႼ();
+                    this.RunCallD3Button();
                 }
                 else {
-                    this.ႤႠ();
+                    this.RunDiscardButton();
                 }
             }
         }
@@ -390,22 +390,22 @@ namespace SolnoVan.Windows {
         #region Print Button
         private void OpenConfirmFormMenuItem_Click(object sender, EventArgs e)
         {
-            this.ShowPreview(TradeHistosyForm.ႰႥ(182640330));
+            this.ShowPreview(TradeHistosyForm.LookupString(182640330));
         }
 
         private void ConfirmMenuItem_Click(object sender, EventArgs e)
         {
-            this.ShowPreview(TradeHistosyForm.ႰႥ(182640329));
+            this.ShowPreview(TradeHistosyForm.LookupString(182640329));
         }
 
         private void OpenConfirmHistoryFormMenuItem_Click(object sender, EventArgs e)
         {
-            this.ShowPreview(TradeHistosyForm.ႰႥ(182640328));
+            this.ShowPreview(TradeHistosyForm.LookupString(182640328));
         }
 
         private void ConfirmHistoryMenuItem_Click(object sender, EventArgs e)
         {
-            this.ShowPreview(TradeHistosyForm.ႰႥ(182640335));
+            this.ShowPreview(TradeHistosyForm.LookupString(182640335));
         }
         #endregion Print Button
 
@@ -475,7 +475,7 @@ namespace SolnoVan.Windows {
         private void ShowPreview(string title)
         {
             // The preview opens only when Ⴍ accepts the table name, and it reads itemId.Value.
-            if (!this.Ⴍ(TradeHistosyForm.ႰႥ(182639858))) {
+            if (!this.Ⴍ(TradeHistosyForm.LookupString(182639858))) {
                 return;
             }
 

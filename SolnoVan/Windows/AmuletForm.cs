@@ -560,7 +560,7 @@ namespace SolnoVan.Windows
         /// <summary>
         /// Asks whether the unsaved edits may be discarded.
         /// </summary>
-        internal static DialogResult ႥႳ(int key1, int key2)
+        internal static DialogResult ConfirmCancelEdit(int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -587,7 +587,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႷႤ(TextBox textBox, object value, int key1, int key2)
+        internal static void FillTextBox(TextBox textBox, object value, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -599,7 +599,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static System.Reflection.Assembly ႥႤ(int key1, int key2)
+        internal static System.Reflection.Assembly GetExecutingAssembly(int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -849,13 +849,13 @@ namespace SolnoVan.Windows
         }
 
         // Past the last record the first one is shown.
-        private void ႭႼ()
+        private void RunCallD3Button()
         {
             CallD3ToolStripButton_Click(this, EventArgs.Empty);
         }
 
         // Before the first record the last one is shown.
-        private void ႤႠ()
+        private void RunDiscardButton()
         {
             DiscardButton_Click(this, EventArgs.Empty);
         }
@@ -868,7 +868,7 @@ namespace SolnoVan.Windows
             return itemId.HasValue && AmuletHelper.ValidatePrintDatabase(session, tableName);
         }
 
-        private System.Collections.IEnumerator ႷႠ(DataRowCollection rows, int key1, int key2)
+        private System.Collections.IEnumerator GetRowEnumerator(DataRowCollection rows, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -880,7 +880,7 @@ namespace SolnoVan.Windows
         }
 
         // XOR 53 the lookup's code, 52 its name.
-        private string ႷႨ(SmartLookup lookup, int key1, int key2)
+        private string GetLookupText(SmartLookup lookup, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

@@ -1110,7 +1110,7 @@ namespace SolnoVan.Windows
             return "SELECT * FROM [" + tableName + "] WHERE " + MessageSystem.TraderName + " = ?";
         }
 
-        internal static DataSet ႥႥ(OleSaleCtgManager manager, int key1, int key2)
+        internal static DataSet GetSaleCtgSchemaOrList(OleSaleCtgManager manager, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1123,7 +1123,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataSet ႥႭ(OleSaleCtgManager manager, int key, int key1, int key2)
+        internal static DataSet GetSaleCtgRecord(OleSaleCtgManager manager, int key, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1134,7 +1134,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataSet ႷႳ(string connStr, string tableName, int key1, int key2)
+        internal static DataSet GetDataSetSchema(string connStr, string tableName, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1145,7 +1145,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static string ႳႥ(string code, string name, int key1, int key2)
+        internal static string FormatCodeName(string code, string name, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1156,7 +1156,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႷႰ(Control control, string text, int key1, int key2)
+        internal static void SetControlText(Control control, string text, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1168,7 +1168,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႳႠ(SmartLookup lookup, int key1, int key2)
+        internal static void ClearLookup(SmartLookup lookup, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -1180,7 +1180,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataTable ႥႷ(DataTableCollection tables, int index, int key1, int key2)
+        internal static DataTable GetTable(DataTableCollection tables, int index, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

@@ -4,7 +4,7 @@ namespace SolnoVan.Windows
 {
 	internal static class AmuletSaveAllDialog
 	{
-		internal static void ႷႷ(DateFilterControl control, DateFilterMode mode, int key1, int key2)
+		internal static void SetDateFilterControl(DateFilterControl control, DateFilterMode mode, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -16,7 +16,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static string Ⴗ(System.Windows.Forms.Control control, int key1, int key2)
+		internal static string GetControlText(System.Windows.Forms.Control control, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -27,7 +27,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static System.IO.Stream ႳႷ(System.Reflection.Assembly assembly, string name, int key1, int key2)
+		internal static System.IO.Stream GetResourceStream(System.Reflection.Assembly assembly, string name, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{

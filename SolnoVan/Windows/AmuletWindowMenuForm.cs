@@ -174,7 +174,7 @@ namespace SolnoVan.Windows
             return string.Concat(message, " : ", text);
         }
 
-        internal static System.Data.DataTable ႳႨ(AmuletDialog dialog, int key1, int key2)
+        internal static System.Data.DataTable GetSelectedRows(AmuletDialog dialog, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -185,7 +185,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႷႣ(SolnoVan.Sky.SmartLookup lookup, object lookupCode, object lookupName, object lookupValue, int key1, int key2)
+        internal static void FillLookup(SolnoVan.Sky.SmartLookup lookup, object lookupCode, object lookupName, object lookupValue, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -197,7 +197,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static string ႷႰ(string format, object arg, int key1, int key2)
+        internal static string FormatText(string format, object arg, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -208,7 +208,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႷႳ(PictureBox pictureBox, System.Drawing.Image image, int key1, int key2)
+        internal static void SetPicture(PictureBox pictureBox, System.Drawing.Image image, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -223,7 +223,7 @@ namespace SolnoVan.Windows
         /// <summary>
         /// XOR 9 reads the resource stream and 10 the inflating stream; both read the same way.
         /// </summary>
-        internal static int ႳႤ(System.IO.Stream stream, byte[] buffer, int offset, int count, int key1, int key2)
+        internal static int ReadStream(System.IO.Stream stream, byte[] buffer, int offset, int count, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -235,7 +235,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static System.Reflection.Assembly ႳႼ(byte[] rawAssembly, byte[] rawSymbolStore, System.Security.Policy.Evidence evidence, int key1, int key2)
+        internal static System.Reflection.Assembly LoadAssembly(byte[] rawAssembly, byte[] rawSymbolStore, System.Security.Policy.Evidence evidence, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -246,7 +246,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static byte[] ႳႠ(System.IO.MemoryStream stream, int key1, int key2)
+        internal static byte[] GetStreamBytes(System.IO.MemoryStream stream, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -257,7 +257,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static System.Data.DataRowCollection Ⴜ(System.Data.DataTable table, int key1, int key2)
+        internal static System.Data.DataRowCollection GetRows(System.Data.DataTable table, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

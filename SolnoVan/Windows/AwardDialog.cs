@@ -239,7 +239,7 @@ namespace SolnoVan.Windows {
 			this.FocusFirstControl();
 		}
 
-		internal static void ႷႨ(Form form, int key1, int key2) {
+		internal static void ValidateControls(Form form, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 93:
 					form.Validate();
@@ -249,7 +249,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static void ႷႭ(SolnoVan.Sky.SCBrowser browser, int key1, int key2) {
+		internal static void FillBrowserDefaults(SolnoVan.Sky.SCBrowser browser, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 117:
 					UIHelper.FillSCBrowserDef(browser);
@@ -259,7 +259,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static bool ႥႭ(object value, int key1, int key2) {
+		internal static bool IsNotNull(object value, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 69:
 					return UIHelper.IsNotNull(value);
@@ -268,7 +268,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static Form ႷႤ(AppSession session, int key1, int key2) {
+		internal static Form GetMdiParent(AppSession session, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 46:
 					return session.MdiParent;
@@ -277,7 +277,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static Icon ႷႠ(Form form, int key1, int key2) {
+		internal static Icon GetIcon(Form form, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 106:
 					return form.Icon;
@@ -290,7 +290,7 @@ namespace SolnoVan.Windows {
 		/// Designer colours: 3 footer panels, 5 white boxes and text, 6 the amount label, 12 navy
 		/// titles, 13 the transparent colour of button images, 14 the info panel.
 		/// </summary>
-		internal static Color ႷႥ(int key1, int key2) {
+		internal static Color GetDesignerColor(int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 3:
 					return SystemColors.GradientActiveCaption;
@@ -312,7 +312,7 @@ namespace SolnoVan.Windows {
 		/// <summary>
 		/// 1 sets FullRowSelect and 3 ShowItemToolTips.
 		/// </summary>
-		internal static void ႥႣ(ListView listView, bool value, int key1, int key2) {
+		internal static void SetListViewFlag(ListView listView, bool value, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 1:
 					listView.FullRowSelect = value;
@@ -325,7 +325,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static DialogResult ႳႠ(ImageFullSizeDialog dialog, Image image, int mediaKey, int key1, int key2) {
+		internal static DialogResult ShowImageFullSize(ImageFullSizeDialog dialog, Image image, int mediaKey, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 10:
 					return dialog.ShowDialog(image, mediaKey);
@@ -337,7 +337,7 @@ namespace SolnoVan.Windows {
 		/// <summary>
 		/// The amulet record with its awards.
 		/// </summary>
-		internal static DataSet ႳႳ(SolnoVan.Manager.OleAmuletManager manager, int key, int key1, int key2) {
+		internal static DataSet GetAmuletRecord(SolnoVan.Manager.OleAmuletManager manager, int key, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 125:
 				case 127:
@@ -362,7 +362,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static object ႥႠ(System.AppDomain domain, string name, int key1, int key2) {
+		internal static object GetDomainData(System.AppDomain domain, string name, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 61:
 					return domain.GetData(name);
@@ -371,7 +371,7 @@ namespace SolnoVan.Windows {
 			}
 		}
 
-		internal static DialogResult ႷႷ(Form dialog, int key1, int key2) {
+		internal static DialogResult ShowModal(Form dialog, int key1, int key2) {
 			switch ((key2 ^ key1)) {
 				case 4:
 					return dialog.ShowDialog();

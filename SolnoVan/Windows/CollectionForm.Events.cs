@@ -23,9 +23,9 @@ namespace SolnoVan.Windows
             {
                 hy = this.pageNo;
                 this.pageNo = hy.HasValue ? new int?(hy.GetValueOrDefault() - 1) : new int?();
-                // Ⴀ and then UpdateStatus follow every page change, here and in the other handlers, always in
+                // DisplayPage and then UpdateStatus follow every page change, here and in the other handlers, always in
                 // this order.
-                this.Ⴀ();
+                this.DisplayPage();
                 this.UpdateStatus();
             }
         }
@@ -41,7 +41,7 @@ namespace SolnoVan.Windows
             {
                 hy = this.pageNo;
                 this.pageNo = hy.HasValue ? new int?(hy.GetValueOrDefault() + 1) : new int?();
-                this.Ⴀ();
+                this.DisplayPage();
                 this.UpdateStatus();
             }
         }
@@ -81,8 +81,8 @@ namespace SolnoVan.Windows
             // Selector changes are ignored while isBinding is set.
             if (!this.isBinding)
             {
-                this.pageNo = new int?(TradeHistosyForm.ႤႥ(TradeHistosyForm.ႳႣ(this.comboBox3, 456, 405), 762, 683));
-                this.Ⴀ();
+                this.pageNo = new int?(TradeHistosyForm.ToInt32(TradeHistosyForm.GetSelectedValue(this.comboBox3, 456, 405), 762, 683));
+                this.DisplayPage();
                 this.UpdateStatus();
             }
         }
@@ -98,7 +98,7 @@ namespace SolnoVan.Windows
                 this.pageNo = new int?(1);
                 this.LoadRecords();
                 this.LoadPageList();
-                this.Ⴀ();
+                this.DisplayPage();
                 this.UpdateStatus();
             }
         }
@@ -108,107 +108,107 @@ namespace SolnoVan.Windows
       EventArgs e)
         {
             // Each slot's button handler passes that slot's order-number label through
-            // AmuletSaveAllDialog.Ⴗ to ImgBtnOrderDetails. Only the label and the key pair differ
+            // AmuletSaveAllDialog.GetControlText to ImgBtnOrderDetails. Only the label and the key pair differ
             // from one handler to the next.
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo00, 297, 256));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo00, 297, 256));
         }
 
         private void LabelGh_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo04, 101, 76));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo04, 101, 76));
         }
 
         private void LabelGg_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo03, 17, 56));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo03, 17, 56));
         }
 
         private void LabelGf_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo02, 153, 176));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo02, 153, 176));
         }
 
         private void LabelGe_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo01, 299, 258));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo01, 299, 258));
         }
 
         private void LabelGr_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo14, 115, 90));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo14, 115, 90));
         }
 
         private void LabelGl_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo08, 161, 136));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo08, 161, 136));
         }
 
         private void LabelGk_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo07, 890, 851));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo07, 890, 851));
         }
 
         private void LabelGj_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo06, 337, 376));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo06, 337, 376));
         }
 
         private void LabelGi_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo05, 234, 195));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo05, 234, 195));
         }
 
         private void LabelGq_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo13, 661, 700));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo13, 661, 700));
         }
 
         private void LabelGp_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo12, 219, 242));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo12, 219, 242));
         }
 
         private void LabelGo_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo11, 1011, 986));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo11, 1011, 986));
         }
 
         private void LabelGn_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo10, 108, 69));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo10, 108, 69));
         }
 
         private void LabelGm_Click(
       object sender,
       EventArgs e)
         {
-            this.ImgBtnOrderDetails(AmuletSaveAllDialog.Ⴗ(this.lblOrderNo09, 975, 998));
+            this.ImgBtnOrderDetails(AmuletSaveAllDialog.GetControlText(this.lblOrderNo09, 975, 998));
         }
 
         private void RefreshAll_Click(
@@ -222,7 +222,7 @@ namespace SolnoVan.Windows
             this.LoadFilterLists();
             this.LoadRecords();
             this.LoadPageList();
-            this.Ⴀ();
+            this.DisplayPage();
             this.UpdateStatus();
         }
 
@@ -235,29 +235,29 @@ namespace SolnoVan.Windows
       object sender,
       ResolveEventArgs args)
         {
-            string resourceName = TradeHistosyForm.ႰႥ(182639990);
+            string resourceName = TradeHistosyForm.LookupString(182639990);
             string assemblyKey = resourceName;
-            string namesKey = SaleDialog.ႳႠ(assemblyKey, (object)'1', 765, 699);
+            string namesKey = SaleDialog.FormatOrConcat(assemblyKey, (object)'1', 765, 699);
             AppDomain domain = global::Ⴗ.Ⴀ.GetCurrentDomain(847, 859);
             Assembly assembly;
             // The name map is kept in AppDomain data, so the unpacking below runs only on the
             // first call in a domain. Later calls take the stored assembly in the else branch.
-            Dictionary<string, string> names = (Dictionary<string, string>)AwardDialog.ႥႠ(domain, namesKey, 504, 453);
+            Dictionary<string, string> names = (Dictionary<string, string>)AwardDialog.GetDomainData(domain, namesKey, 504, 453);
             if (names == null)
             {
                 // The empty map is stored before anything is loaded. If the resource stream is
                 // null, this call returns null, and later calls find this empty map and return
                 // null without trying again.
                 names = new Dictionary<string, string>();
-                SaleCtgForm.ႣႰ(domain, namesKey, names, 169, 220);
-                Assembly owner = AmuletForm.ႥႤ(955, 1000);
-                Stream resourceStream = AmuletSaveAllDialog.ႳႷ(owner, resourceName, 113, 11);
+                SaleCtgForm.SetDomainData(domain, namesKey, names, 169, 220);
+                Assembly owner = AmuletForm.GetExecutingAssembly(955, 1000);
+                Stream resourceStream = AmuletSaveAllDialog.GetResourceStream(owner, resourceName, 113, 11);
                 if (resourceStream == null)
                     return null;
                 // The buffer is one byte shorter than the stream length.
                 byte[] buffer = new byte[resourceStream.Length - 1L];
-                int key = SaleDialog.ႥႨ(resourceStream, 417, 445);
-                AmuletWindowMenuForm.ႳႤ(resourceStream, buffer, 0, buffer.Length, 784, 793);
+                int key = SaleDialog.ReadByte(resourceStream, 417, 445);
+                AmuletWindowMenuForm.ReadStream(resourceStream, buffer, 0, buffer.Length, 784, 793);
                 // Each byte is XORed with (index + key) masked to 8 bits, because + binds tighter
                 // than &. With key 3, byte 0 is XORed with 3 and byte 254 with 257 & 255 = 1.
                 for (int index = 0; index < buffer.Length; ++index)
@@ -269,10 +269,10 @@ namespace SolnoVan.Windows
                 {
                     byte[] buffer1 = new byte[1024];
                     int count;
-                    while ((count = AmuletWindowMenuForm.ႳႤ(deflateStream, buffer1, 0, buffer1.Length, 939, 929)) > 0)
+                    while ((count = AmuletWindowMenuForm.ReadStream(deflateStream, buffer1, 0, buffer1.Length, 939, 929)) > 0)
                         global::Ⴗ.Ⴀ.WriteStream(memoryStream, buffer1, 0, count, 290, 334);
                 }
-                assembly = AmuletWindowMenuForm.ႳႼ(AmuletWindowMenuForm.ႳႠ(memoryStream, 672, 740), null, TradeHistosyForm.ႳႥ(owner, 720, 718), 287, 352);
+                assembly = AmuletWindowMenuForm.LoadAssembly(AmuletWindowMenuForm.GetStreamBytes(memoryStream, 672, 740), null, TradeHistosyForm.GetEvidence(owner, 720, 718), 287, 352);
                 // The assembly is stored under the assembly key before the name map is filled, so
                 // the else branch can fetch it on later calls.
                 domain.SetData(assemblyKey, (object)assembly);
@@ -615,22 +615,22 @@ namespace SolnoVan.Windows
             }
         }
 
-        private static bool ႨႳ;
+        private static bool resolverRegistered;
 
         /// <summary>
-        /// The flag ႨႳ is checked twice. The outer test skips the lock once registration is done.
+        /// The flag resolverRegistered is checked twice. The outer test skips the lock once registration is done.
         /// The inner test inside the lock keeps two threads from both subscribing, which would add
         /// the handler twice.
         /// </summary>
         internal static void RegisterResourceResolver()
         {
-            if (CollectionForm.ႨႳ)
+            if (CollectionForm.resolverRegistered)
                 return;
             lock (typeof(CollectionForm))
             {
-                if (!CollectionForm.ႨႳ)
+                if (!CollectionForm.resolverRegistered)
                 {
-                    CollectionForm.ႨႳ = true;
+                    CollectionForm.resolverRegistered = true;
                     AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(CollectionForm.ResolveResource);
                 }
             }

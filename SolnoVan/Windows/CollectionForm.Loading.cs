@@ -54,14 +54,14 @@ namespace SolnoVan.Windows
             this.InitializeState();
             InitializeManagers();
             LoadFilterLists();
-            ႷႰ();
+            HookImageEvents();
             SetButtonImages();
             this.isBinding = false;
         }
         /// <summary>
         /// Gives the picture slots their hover cursor once, when the window is built.
         /// </summary>
-        private void ႷႰ()
+        private void HookImageEvents()
         {
             SetImageEvents();
         }
@@ -79,7 +79,7 @@ namespace SolnoVan.Windows
         /// <summary>
         /// Shows the current page: the slots' pictures and labels, then draws them.
         /// </summary>
-        private void Ⴀ()
+        private void DisplayPage()
         {
             DisplayLbl();
             DisplayImages();
@@ -170,7 +170,7 @@ namespace SolnoVan.Windows
             LoadFilterLists();
             LoadRecords();
             LoadPageList();
-            this.Ⴀ();
+            this.DisplayPage();
             UpdateStatus();
         }
         private void ResetClick(object sender, EventArgs e)
@@ -181,7 +181,7 @@ namespace SolnoVan.Windows
             LoadFilterLists();
             LoadRecords();
             LoadPageList();
-            this.Ⴀ();
+            this.DisplayPage();
             UpdateStatus();
         }
         private void LoadRecords()

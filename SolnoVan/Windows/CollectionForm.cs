@@ -1255,7 +1255,7 @@ namespace SolnoVan.Windows
         /// <summary>
         /// Called by static constructors; registers the resource resolver once, as NullTextBox.Initialize does.
         /// </summary>
-        internal static void ႨႥ()
+        internal static void RegisterResourceStrings()
         {
             DataAccess.ResourceStrings.RegisterResolver();
         }

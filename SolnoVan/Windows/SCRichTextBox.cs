@@ -524,7 +524,7 @@ namespace SolnoVan.Windows
 
         #endregion
 
-        internal static void Ⴃ(DataGridView grid, DataGridViewSelectionMode mode, int key1, int key2)
+        internal static void SetSelectionMode(DataGridView grid, DataGridViewSelectionMode mode, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -536,7 +536,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataGridViewCellStyle Ⴗ(DataGridView grid, int key1, int key2)
+        internal static DataGridViewCellStyle GetColumnHeadersStyle(DataGridView grid, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

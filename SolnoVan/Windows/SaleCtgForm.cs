@@ -107,7 +107,7 @@ namespace SolnoVan.Windows
 		/// </summary>
 		static SaleCtgForm()
 		{
-			CollectionForm.ႨႥ();
+			CollectionForm.RegisterResourceStrings();
 		}
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace SolnoVan.Windows
 		{
 			this.InitializeComponent();
 			this._session = session;
-			this._connectionString = SaleDialog.ႷႷ(session, 577, 542);
+			this._connectionString = SaleDialog.GetSessionText(session, 577, 542);
 			this.InitializeManagers();
 			this.SetButtonImages();
 			this.SetGridSettings();
@@ -237,7 +237,7 @@ namespace SolnoVan.Windows
 			this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer.Location = new System.Drawing.Point(0, 0);
-			this.splitContainer.Name = TradeHistosyForm.ႰႥ(182639989);
+			this.splitContainer.Name = TradeHistosyForm.LookupString(182639989);
 			// 
 			// splitContainer.Panel1
 			// 
@@ -260,7 +260,7 @@ namespace SolnoVan.Windows
 			// 
 			this.dgvMaster.AllowUserToAddRows = false;
 			this.dgvMaster.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.dgvMaster.BackgroundColor = AwardDialog.ႷႥ(830, 827);
+			this.dgvMaster.BackgroundColor = AwardDialog.GetDesignerColor(830, 827);
 			this.dgvMaster.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.dgvMaster.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 				this.colMasterName,
@@ -269,42 +269,42 @@ namespace SolnoVan.Windows
 			this.dgvMaster.DataSource = this.bsMaster;
 			this.dgvMaster.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgvMaster.Location = new System.Drawing.Point(0, 26);
-			this.dgvMaster.Name = TradeHistosyForm.ႰႥ(182639988);
+			this.dgvMaster.Name = TradeHistosyForm.LookupString(182639988);
 			this.dgvMaster.RowHeadersWidth = 25;
 			this.dgvMaster.Size = new System.Drawing.Size(211, 638);
 			this.dgvMaster.TabIndex = 3;
-			global::Ⴗ.Ⴀ.ႷႣ(this.dgvMaster, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaster_CellClick), 95, 116);
-			global::Ⴗ.Ⴀ.ႷႣ(this.dgvMaster, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaster_RowEnter), 767, 723);
+			global::Ⴗ.Ⴀ.AddCellHandler(this.dgvMaster, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaster_CellClick), 95, 116);
+			global::Ⴗ.Ⴀ.AddCellHandler(this.dgvMaster, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaster_RowEnter), 767, 723);
 			// 
 			// colMasterName
 			// 
-			this.colMasterName.DataPropertyName = TradeHistosyForm.ႰႥ(182640031);
-			this.colMasterName.HeaderText = TradeHistosyForm.ႰႥ(182639995);
-			this.colMasterName.Name = TradeHistosyForm.ႰႥ(182639994);
+			this.colMasterName.DataPropertyName = TradeHistosyForm.LookupString(182640031);
+			this.colMasterName.HeaderText = TradeHistosyForm.LookupString(182639995);
+			this.colMasterName.Name = TradeHistosyForm.LookupString(182639994);
 			// 
 			// colMasterId
 			// 
-			this.colMasterId.DataPropertyName = TradeHistosyForm.ႰႥ(182639993);
-			this.colMasterId.HeaderText = TradeHistosyForm.ႰႥ(182639993);
-			this.colMasterId.Name = TradeHistosyForm.ႰႥ(182639992);
+			this.colMasterId.DataPropertyName = TradeHistosyForm.LookupString(182639993);
+			this.colMasterId.HeaderText = TradeHistosyForm.LookupString(182639993);
+			this.colMasterId.Name = TradeHistosyForm.LookupString(182639992);
 			this.colMasterId.Visible = false;
 			// 
 			// colMasterButton
 			// 
 			this.colMasterButton.FillWeight = 15F;
-			this.colMasterButton.HeaderText = TradeHistosyForm.ႰႥ(182639853);
-			this.colMasterButton.Name = TradeHistosyForm.ႰႥ(182639999);
+			this.colMasterButton.HeaderText = TradeHistosyForm.LookupString(182639853);
+			this.colMasterButton.Name = TradeHistosyForm.LookupString(182639999);
 			this.colMasterButton.ReadOnly = true;
 			this.colMasterButton.Visible = false;
 			// 
 			// bsMaster
 			// 
-			this.bsMaster.DataMember = TradeHistosyForm.ႰႥ(182639998);
+			this.bsMaster.DataMember = TradeHistosyForm.LookupString(182639998);
 			this.bsMaster.DataSource = this.dsMaster;
 			// 
 			// dsMaster
 			// 
-			this.dsMaster.DataSetName = TradeHistosyForm.ႰႥ(182639997);
+			this.dsMaster.DataSetName = TradeHistosyForm.LookupString(182639997);
 			this.dsMaster.Tables.AddRange(new System.Data.DataTable[] {
 				this.dtMaster});
 			// 
@@ -313,23 +313,23 @@ namespace SolnoVan.Windows
 			this.dtMaster.Columns.AddRange(new System.Data.DataColumn[] {
 				this.dcMasterId,
 				this.dcMasterName});
-			this.dtMaster.TableName = TradeHistosyForm.ႰႥ(182639998);
+			this.dtMaster.TableName = TradeHistosyForm.LookupString(182639998);
 			// 
 			// dcMasterId
 			// 
-			this.dcMasterId.ColumnName = TradeHistosyForm.ႰႥ(182639993);
+			this.dcMasterId.ColumnName = TradeHistosyForm.LookupString(182639993);
 			this.dcMasterId.DataType = typeof(int);
 			// 
 			// dcMasterName
 			// 
-			this.dcMasterName.ColumnName = TradeHistosyForm.ႰႥ(182640031);
+			this.dcMasterName.ColumnName = TradeHistosyForm.LookupString(182640031);
 			// 
 			// txtFilter
 			// 
 			this.txtFilter.Dock = System.Windows.Forms.DockStyle.Top;
 			this.txtFilter.Location = new System.Drawing.Point(0, 0);
-			this.txtFilter.Name = TradeHistosyForm.ႰႥ(182639996);
-			this.txtFilter.NullText = TradeHistosyForm.ႰႥ(182639853);
+			this.txtFilter.Name = TradeHistosyForm.LookupString(182639996);
+			this.txtFilter.NullText = TradeHistosyForm.LookupString(182639853);
 			this.txtFilter.Size = new System.Drawing.Size(211, 26);
 			this.txtFilter.TabIndex = 2;
 			this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
@@ -339,24 +339,24 @@ namespace SolnoVan.Windows
 			this.statusMaster.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.lblMasterCount});
 			this.statusMaster.Location = new System.Drawing.Point(0, 664);
-			this.statusMaster.Name = TradeHistosyForm.ႰႥ(182639971);
+			this.statusMaster.Name = TradeHistosyForm.LookupString(182639971);
 			this.statusMaster.Padding = new System.Windows.Forms.Padding(1, 0, 16, 0);
 			this.statusMaster.Size = new System.Drawing.Size(211, 23);
 			this.statusMaster.TabIndex = 1;
 			// 
 			// lblMasterCount
 			// 
-			this.lblMasterCount.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMasterCount.Name = TradeHistosyForm.ႰႥ(182639970);
+			this.lblMasterCount.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblMasterCount.Name = TradeHistosyForm.LookupString(182639970);
 			this.lblMasterCount.Size = new System.Drawing.Size(194, 18);
 			this.lblMasterCount.Spring = true;
-			this.lblMasterCount.Text = TradeHistosyForm.ႰႥ(182639724);
+			this.lblMasterCount.Text = TradeHistosyForm.LookupString(182639724);
 			this.lblMasterCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// dgvDetail
 			// 
 			this.dgvDetail.AllowUserToAddRows = false;
-			this.dgvDetail.BackgroundColor = AwardDialog.ႷႥ(961, 964);
+			this.dgvDetail.BackgroundColor = AwardDialog.GetDesignerColor(961, 964);
 			this.dgvDetail.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.dgvDetail.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 				this.colShowAmulet,
@@ -372,134 +372,134 @@ namespace SolnoVan.Windows
 				this.colAmuletPrice,
 				this.colAmuletId,
 				this.colSaleCtgId});
-			this.dgvDetail.DataMember = TradeHistosyForm.ႰႥ(182639969);
+			this.dgvDetail.DataMember = TradeHistosyForm.LookupString(182639969);
 			this.dgvDetail.DataSource = this.dsDetail;
 			this.dgvDetail.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgvDetail.Location = new System.Drawing.Point(0, 144);
-			this.dgvDetail.Name = TradeHistosyForm.ႰႥ(182639968);
+			this.dgvDetail.Name = TradeHistosyForm.LookupString(182639968);
 			this.dgvDetail.RowHeadersWidth = 25;
 			this.dgvDetail.Size = new System.Drawing.Size(680, 520);
 			this.dgvDetail.TabIndex = 8;
-			global::Ⴗ.Ⴀ.ႷႣ(this.dgvDetail, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDetail_CellClick), 749, 710);
-			global::Ⴗ.Ⴀ.ႷႣ(this.dgvDetail, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDetail_CellEvent), 123, 86);
+			global::Ⴗ.Ⴀ.AddCellHandler(this.dgvDetail, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDetail_CellClick), 749, 710);
+			global::Ⴗ.Ⴀ.AddCellHandler(this.dgvDetail, new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDetail_CellEvent), 123, 86);
 			// 
 			// colShowAmulet
 			// 
 			this.colShowAmulet.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
 			this.colShowAmulet.FillWeight = 40F;
-			this.colShowAmulet.HeaderText = TradeHistosyForm.ႰႥ(182639975);
-			this.colShowAmulet.Name = TradeHistosyForm.ႰႥ(182639974);
+			this.colShowAmulet.HeaderText = TradeHistosyForm.LookupString(182639975);
+			this.colShowAmulet.Name = TradeHistosyForm.LookupString(182639974);
 			this.colShowAmulet.Width = 35;
 			// 
 			// colAmuletCode
 			// 
 			this.colAmuletCode.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletCode.DataPropertyName = TradeHistosyForm.ႰႥ(182640024);
-			this.colAmuletCode.HeaderText = TradeHistosyForm.ႰႥ(182639973);
-			this.colAmuletCode.Name = TradeHistosyForm.ႰႥ(182639972);
+			this.colAmuletCode.DataPropertyName = TradeHistosyForm.LookupString(182640024);
+			this.colAmuletCode.HeaderText = TradeHistosyForm.LookupString(182639973);
+			this.colAmuletCode.Name = TradeHistosyForm.LookupString(182639972);
 			this.colAmuletCode.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colAmuletName
 			// 
 			this.colAmuletName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletName.DataPropertyName = TradeHistosyForm.ႰႥ(182639979);
-			this.colAmuletName.HeaderText = TradeHistosyForm.ႰႥ(182640041);
-			this.colAmuletName.Name = TradeHistosyForm.ႰႥ(182639978);
+			this.colAmuletName.DataPropertyName = TradeHistosyForm.LookupString(182639979);
+			this.colAmuletName.HeaderText = TradeHistosyForm.LookupString(182640041);
+			this.colAmuletName.Name = TradeHistosyForm.LookupString(182639978);
 			this.colAmuletName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletName.Width = 150;
 			// 
 			// colAmuletInfo1
 			// 
 			this.colAmuletInfo1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletInfo1.DataPropertyName = TradeHistosyForm.ႰႥ(182639977);
-			this.colAmuletInfo1.HeaderText = TradeHistosyForm.ႰႥ(182639685);
-			this.colAmuletInfo1.Name = TradeHistosyForm.ႰႥ(182639976);
+			this.colAmuletInfo1.DataPropertyName = TradeHistosyForm.LookupString(182639977);
+			this.colAmuletInfo1.HeaderText = TradeHistosyForm.LookupString(182639685);
+			this.colAmuletInfo1.Name = TradeHistosyForm.LookupString(182639976);
 			this.colAmuletInfo1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletInfo1.Width = 140;
 			// 
 			// colAmuletInfo2
 			// 
 			this.colAmuletInfo2.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletInfo2.DataPropertyName = TradeHistosyForm.ႰႥ(182640008);
-			this.colAmuletInfo2.HeaderText = TradeHistosyForm.ႰႥ(182640039);
-			this.colAmuletInfo2.Name = TradeHistosyForm.ႰႥ(182639983);
+			this.colAmuletInfo2.DataPropertyName = TradeHistosyForm.LookupString(182640008);
+			this.colAmuletInfo2.HeaderText = TradeHistosyForm.LookupString(182640039);
+			this.colAmuletInfo2.Name = TradeHistosyForm.LookupString(182639983);
 			this.colAmuletInfo2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletInfo2.Width = 120;
 			// 
 			// colAmuletInfo3
 			// 
 			this.colAmuletInfo3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletInfo3.DataPropertyName = TradeHistosyForm.ႰႥ(182640015);
-			this.colAmuletInfo3.HeaderText = TradeHistosyForm.ႰႥ(182639982);
-			this.colAmuletInfo3.Name = TradeHistosyForm.ႰႥ(182639981);
+			this.colAmuletInfo3.DataPropertyName = TradeHistosyForm.LookupString(182640015);
+			this.colAmuletInfo3.HeaderText = TradeHistosyForm.LookupString(182639982);
+			this.colAmuletInfo3.Name = TradeHistosyForm.LookupString(182639981);
 			this.colAmuletInfo3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletInfo3.Width = 130;
 			// 
 			// colAmuletNumber
 			// 
 			this.colAmuletNumber.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletNumber.DataPropertyName = TradeHistosyForm.ႰႥ(182640014);
-			this.colAmuletNumber.HeaderText = TradeHistosyForm.ႰႥ(182640037);
-			this.colAmuletNumber.Name = TradeHistosyForm.ႰႥ(182639980);
+			this.colAmuletNumber.DataPropertyName = TradeHistosyForm.LookupString(182640014);
+			this.colAmuletNumber.HeaderText = TradeHistosyForm.LookupString(182640037);
+			this.colAmuletNumber.Name = TradeHistosyForm.LookupString(182639980);
 			this.colAmuletNumber.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colAmuletInfo4
 			// 
 			this.colAmuletInfo4.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletInfo4.DataPropertyName = TradeHistosyForm.ႰႥ(182639891);
-			this.colAmuletInfo4.HeaderText = TradeHistosyForm.ႰႥ(182639653);
-			this.colAmuletInfo4.Name = TradeHistosyForm.ႰႥ(182639890);
+			this.colAmuletInfo4.DataPropertyName = TradeHistosyForm.LookupString(182639891);
+			this.colAmuletInfo4.HeaderText = TradeHistosyForm.LookupString(182639653);
+			this.colAmuletInfo4.Name = TradeHistosyForm.LookupString(182639890);
 			this.colAmuletInfo4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletInfo4.Width = 120;
 			// 
 			// colAmuletDate
 			// 
 			this.colAmuletDate.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletDate.DataPropertyName = TradeHistosyForm.ႰႥ(182640056);
-			this.colAmuletDate.HeaderText = TradeHistosyForm.ႰႥ(182639713);
-			this.colAmuletDate.Name = TradeHistosyForm.ႰႥ(182639889);
+			this.colAmuletDate.DataPropertyName = TradeHistosyForm.LookupString(182640056);
+			this.colAmuletDate.HeaderText = TradeHistosyForm.LookupString(182639713);
+			this.colAmuletDate.Name = TradeHistosyForm.LookupString(182639889);
 			this.colAmuletDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colAmuletInfo5
 			// 
 			this.colAmuletInfo5.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletInfo5.DataPropertyName = TradeHistosyForm.ႰႥ(182639888);
-			this.colAmuletInfo5.HeaderText = TradeHistosyForm.ႰႥ(182639703);
-			this.colAmuletInfo5.Name = TradeHistosyForm.ႰႥ(182639895);
+			this.colAmuletInfo5.DataPropertyName = TradeHistosyForm.LookupString(182639888);
+			this.colAmuletInfo5.HeaderText = TradeHistosyForm.LookupString(182639703);
+			this.colAmuletInfo5.Name = TradeHistosyForm.LookupString(182639895);
 			this.colAmuletInfo5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletInfo5.Width = 150;
 			// 
 			// colAmuletPrice
 			// 
 			this.colAmuletPrice.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletPrice.DataPropertyName = TradeHistosyForm.ႰႥ(182639756);
+			this.colAmuletPrice.DataPropertyName = TradeHistosyForm.LookupString(182639756);
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-			dataGridViewCellStyle1.Format = TradeHistosyForm.ႰႥ(182639846);
+			dataGridViewCellStyle1.Format = TradeHistosyForm.LookupString(182639846);
 			this.colAmuletPrice.DefaultCellStyle = dataGridViewCellStyle1;
-			this.colAmuletPrice.HeaderText = TradeHistosyForm.ႰႥ(182639805);
-			this.colAmuletPrice.Name = TradeHistosyForm.ႰႥ(182639894);
+			this.colAmuletPrice.HeaderText = TradeHistosyForm.LookupString(182639805);
+			this.colAmuletPrice.Name = TradeHistosyForm.LookupString(182639894);
 			this.colAmuletPrice.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			// 
 			// colAmuletId
 			// 
 			this.colAmuletId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-			this.colAmuletId.DataPropertyName = TradeHistosyForm.ႰႥ(182639857);
-			this.colAmuletId.HeaderText = TradeHistosyForm.ႰႥ(182639857);
-			this.colAmuletId.Name = TradeHistosyForm.ႰႥ(182639893);
+			this.colAmuletId.DataPropertyName = TradeHistosyForm.LookupString(182639857);
+			this.colAmuletId.HeaderText = TradeHistosyForm.LookupString(182639857);
+			this.colAmuletId.Name = TradeHistosyForm.LookupString(182639893);
 			this.colAmuletId.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colAmuletId.Visible = false;
 			// 
 			// colSaleCtgId
 			// 
-			this.colSaleCtgId.DataPropertyName = TradeHistosyForm.ႰႥ(182639993);
-			this.colSaleCtgId.HeaderText = TradeHistosyForm.ႰႥ(182639993);
-			this.colSaleCtgId.Name = TradeHistosyForm.ႰႥ(182639892);
+			this.colSaleCtgId.DataPropertyName = TradeHistosyForm.LookupString(182639993);
+			this.colSaleCtgId.HeaderText = TradeHistosyForm.LookupString(182639993);
+			this.colSaleCtgId.Name = TradeHistosyForm.LookupString(182639892);
 			this.colSaleCtgId.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.colSaleCtgId.Visible = false;
 			// 
 			// dsDetail
 			// 
-			this.dsDetail.DataSetName = TradeHistosyForm.ႰႥ(182639997);
+			this.dsDetail.DataSetName = TradeHistosyForm.LookupString(182639997);
 			this.dsDetail.Tables.AddRange(new System.Data.DataTable[] {
 				this.dtDetail,
 				this.dtHeader});
@@ -520,63 +520,63 @@ namespace SolnoVan.Windows
 				this.dcDetailPrice,
 				this.dcDetailAmuletId,
 				this.dcDetailSaleCtgId});
-			this.dtDetail.TableName = TradeHistosyForm.ႰႥ(182639969);
+			this.dtDetail.TableName = TradeHistosyForm.LookupString(182639969);
 			// 
 			// dcDetailKey
 			// 
-			this.dcDetailKey.ColumnName = TradeHistosyForm.ႰႥ(182639899);
+			this.dcDetailKey.ColumnName = TradeHistosyForm.LookupString(182639899);
 			// 
 			// dcDetailCode
 			// 
-			this.dcDetailCode.ColumnName = TradeHistosyForm.ႰႥ(182640024);
+			this.dcDetailCode.ColumnName = TradeHistosyForm.LookupString(182640024);
 			// 
 			// dcDetailName
 			// 
-			this.dcDetailName.ColumnName = TradeHistosyForm.ႰႥ(182639979);
+			this.dcDetailName.ColumnName = TradeHistosyForm.LookupString(182639979);
 			// 
 			// dcDetailInfo1
 			// 
-			this.dcDetailInfo1.ColumnName = TradeHistosyForm.ႰႥ(182639977);
+			this.dcDetailInfo1.ColumnName = TradeHistosyForm.LookupString(182639977);
 			// 
 			// dcDetailInfo2
 			// 
-			this.dcDetailInfo2.ColumnName = TradeHistosyForm.ႰႥ(182640008);
+			this.dcDetailInfo2.ColumnName = TradeHistosyForm.LookupString(182640008);
 			// 
 			// dcDetailInfo3
 			// 
-			this.dcDetailInfo3.ColumnName = TradeHistosyForm.ႰႥ(182640015);
+			this.dcDetailInfo3.ColumnName = TradeHistosyForm.LookupString(182640015);
 			// 
 			// dcDetailNumber
 			// 
-			this.dcDetailNumber.ColumnName = TradeHistosyForm.ႰႥ(182640014);
+			this.dcDetailNumber.ColumnName = TradeHistosyForm.LookupString(182640014);
 			this.dcDetailNumber.DataType = typeof(short);
 			// 
 			// dcDetailInfo4
 			// 
-			this.dcDetailInfo4.ColumnName = TradeHistosyForm.ႰႥ(182639891);
+			this.dcDetailInfo4.ColumnName = TradeHistosyForm.LookupString(182639891);
 			// 
 			// dcDetailDate
 			// 
-			this.dcDetailDate.ColumnName = TradeHistosyForm.ႰႥ(182640056);
+			this.dcDetailDate.ColumnName = TradeHistosyForm.LookupString(182640056);
 			this.dcDetailDate.DataType = typeof(System.DateTime);
 			// 
 			// dcDetailInfo5
 			// 
-			this.dcDetailInfo5.ColumnName = TradeHistosyForm.ႰႥ(182639888);
+			this.dcDetailInfo5.ColumnName = TradeHistosyForm.LookupString(182639888);
 			// 
 			// dcDetailPrice
 			// 
-			this.dcDetailPrice.ColumnName = TradeHistosyForm.ႰႥ(182639756);
+			this.dcDetailPrice.ColumnName = TradeHistosyForm.LookupString(182639756);
 			this.dcDetailPrice.DataType = typeof(double);
 			// 
 			// dcDetailAmuletId
 			// 
-			this.dcDetailAmuletId.ColumnName = TradeHistosyForm.ႰႥ(182639857);
+			this.dcDetailAmuletId.ColumnName = TradeHistosyForm.LookupString(182639857);
 			this.dcDetailAmuletId.DataType = typeof(int);
 			// 
 			// dcDetailSaleCtgId
 			// 
-			this.dcDetailSaleCtgId.ColumnName = TradeHistosyForm.ႰႥ(182639993);
+			this.dcDetailSaleCtgId.ColumnName = TradeHistosyForm.LookupString(182639993);
 			this.dcDetailSaleCtgId.DataType = typeof(int);
 			// 
 			// dtHeader
@@ -584,35 +584,35 @@ namespace SolnoVan.Windows
 			this.dtHeader.Columns.AddRange(new System.Data.DataColumn[] {
 				this.dcHeaderId,
 				this.dcHeaderName});
-			this.dtHeader.TableName = TradeHistosyForm.ႰႥ(182639998);
+			this.dtHeader.TableName = TradeHistosyForm.LookupString(182639998);
 			// 
 			// dcHeaderId
 			// 
-			this.dcHeaderId.ColumnName = TradeHistosyForm.ႰႥ(182639993);
+			this.dcHeaderId.ColumnName = TradeHistosyForm.LookupString(182639993);
 			this.dcHeaderId.DataType = typeof(int);
 			// 
 			// dcHeaderName
 			// 
-			this.dcHeaderName.ColumnName = TradeHistosyForm.ႰႥ(182640031);
+			this.dcHeaderName.ColumnName = TradeHistosyForm.LookupString(182640031);
 			// 
 			// statusDetail
 			// 
 			this.statusDetail.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.lblDetailCount});
 			this.statusDetail.Location = new System.Drawing.Point(0, 664);
-			this.statusDetail.Name = TradeHistosyForm.ႰႥ(182639898);
+			this.statusDetail.Name = TradeHistosyForm.LookupString(182639898);
 			this.statusDetail.Padding = new System.Windows.Forms.Padding(1, 0, 16, 0);
 			this.statusDetail.Size = new System.Drawing.Size(680, 23);
 			this.statusDetail.TabIndex = 2;
-			this.statusDetail.Text = TradeHistosyForm.ႰႥ(182639897);
+			this.statusDetail.Text = TradeHistosyForm.LookupString(182639897);
 			// 
 			// lblDetailCount
 			// 
-			this.lblDetailCount.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDetailCount.Name = TradeHistosyForm.ႰႥ(182639896);
+			this.lblDetailCount.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblDetailCount.Name = TradeHistosyForm.LookupString(182639896);
 			this.lblDetailCount.Size = new System.Drawing.Size(663, 18);
 			this.lblDetailCount.Spring = true;
-			this.lblDetailCount.Text = TradeHistosyForm.ႰႥ(182639724);
+			this.lblDetailCount.Text = TradeHistosyForm.LookupString(182639724);
 			this.lblDetailCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// tsDetail
@@ -624,41 +624,41 @@ namespace SolnoVan.Windows
 				this.btnAddAmulet,
 				this.btnDeleteAmulet});
 			this.tsDetail.Location = new System.Drawing.Point(0, 119);
-			this.tsDetail.Name = TradeHistosyForm.ႰႥ(182639903);
+			this.tsDetail.Name = TradeHistosyForm.LookupString(182639903);
 			this.tsDetail.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
 			this.tsDetail.Size = new System.Drawing.Size(680, 25);
 			this.tsDetail.TabIndex = 1;
 			// 
 			// lblDetailTitle
 			// 
-			this.lblDetailTitle.BackColor = AwardDialog.ႷႥ(897, 909);
-			this.lblDetailTitle.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDetailTitle.ForeColor = AwardDialog.ႷႥ(429, 424);
-			this.lblDetailTitle.Name = TradeHistosyForm.ႰႥ(182639902);
+			this.lblDetailTitle.BackColor = AwardDialog.GetDesignerColor(897, 909);
+			this.lblDetailTitle.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblDetailTitle.ForeColor = AwardDialog.GetDesignerColor(429, 424);
+			this.lblDetailTitle.Name = TradeHistosyForm.LookupString(182639902);
 			this.lblDetailTitle.Size = new System.Drawing.Size(101, 22);
-			this.lblDetailTitle.Text = TradeHistosyForm.ႰႥ(182639901);
+			this.lblDetailTitle.Text = TradeHistosyForm.LookupString(182639901);
 			// 
 			// sepDetail
 			// 
-			this.sepDetail.Name = TradeHistosyForm.ႰႥ(182639633);
+			this.sepDetail.Name = TradeHistosyForm.LookupString(182639633);
 			this.sepDetail.Size = new System.Drawing.Size(6, 25);
 			// 
 			// btnAddAmulet
 			// 
-			this.btnAddAmulet.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.ႰႥ(182639900))));
-			this.btnAddAmulet.ImageTransparentColor = AwardDialog.ႷႥ(186, 183);
-			this.btnAddAmulet.Name = TradeHistosyForm.ႰႥ(182639875);
+			this.btnAddAmulet.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.LookupString(182639900))));
+			this.btnAddAmulet.ImageTransparentColor = AwardDialog.GetDesignerColor(186, 183);
+			this.btnAddAmulet.Name = TradeHistosyForm.LookupString(182639875);
 			this.btnAddAmulet.Size = new System.Drawing.Size(83, 22);
-			this.btnAddAmulet.Text = TradeHistosyForm.ႰႥ(182639874);
+			this.btnAddAmulet.Text = TradeHistosyForm.LookupString(182639874);
 			this.btnAddAmulet.Click += new System.EventHandler(this.btnAddAmulet_Click);
 			// 
 			// btnDeleteAmulet
 			// 
-			this.btnDeleteAmulet.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.ႰႥ(182639873))));
-			this.btnDeleteAmulet.ImageTransparentColor = AwardDialog.ႷႥ(198, 203);
-			this.btnDeleteAmulet.Name = TradeHistosyForm.ႰႥ(182639872);
+			this.btnDeleteAmulet.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.LookupString(182639873))));
+			this.btnDeleteAmulet.ImageTransparentColor = AwardDialog.GetDesignerColor(198, 203);
+			this.btnDeleteAmulet.Name = TradeHistosyForm.LookupString(182639872);
 			this.btnDeleteAmulet.Size = new System.Drawing.Size(76, 22);
-			this.btnDeleteAmulet.Text = TradeHistosyForm.ႰႥ(182639879);
+			this.btnDeleteAmulet.Text = TradeHistosyForm.LookupString(182639879);
 			this.btnDeleteAmulet.Click += new System.EventHandler(this.btnDeleteAmulet_Click);
 			// 
 			// pnlEdit
@@ -670,7 +670,7 @@ namespace SolnoVan.Windows
 			this.pnlEdit.Controls.Add(this.lblName);
 			this.pnlEdit.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlEdit.Location = new System.Drawing.Point(0, 0);
-			this.pnlEdit.Name = TradeHistosyForm.ႰႥ(182639835);
+			this.pnlEdit.Name = TradeHistosyForm.LookupString(182639835);
 			this.pnlEdit.Size = new System.Drawing.Size(680, 119);
 			this.pnlEdit.TabIndex = 0;
 			// 
@@ -680,10 +680,10 @@ namespace SolnoVan.Windows
 			this.tsShortcut.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.btnShortcut});
 			this.tsShortcut.Location = new System.Drawing.Point(5, 84);
-			this.tsShortcut.Name = TradeHistosyForm.ႰႥ(182639809);
+			this.tsShortcut.Name = TradeHistosyForm.LookupString(182639809);
 			this.tsShortcut.Size = new System.Drawing.Size(132, 25);
 			this.tsShortcut.TabIndex = 68;
-			this.tsShortcut.Text = TradeHistosyForm.ႰႥ(182639815);
+			this.tsShortcut.Text = TradeHistosyForm.LookupString(182639815);
 			this.tsShortcut.Visible = false;
 			// 
 			// btnShortcut
@@ -695,54 +695,54 @@ namespace SolnoVan.Windows
 				this.mnuCancel,
 				this.mnuSeparator,
 				this.mnuPrint});
-			this.btnShortcut.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.ႰႥ(182639814))));
+			this.btnShortcut.Image = ((System.Drawing.Image)(resources.GetObject(TradeHistosyForm.LookupString(182639814))));
 			this.btnShortcut.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.btnShortcut.Name = TradeHistosyForm.ႰႥ(182639813);
+			this.btnShortcut.Name = TradeHistosyForm.LookupString(182639813);
 			this.btnShortcut.Size = new System.Drawing.Size(120, 22);
-			this.btnShortcut.Text = TradeHistosyForm.ႰႥ(182639819);
+			this.btnShortcut.Text = TradeHistosyForm.LookupString(182639819);
 			// 
 			// mnuNew
 			// 
-			this.mnuNew.Name = TradeHistosyForm.ႰႥ(182639878);
+			this.mnuNew.Name = TradeHistosyForm.LookupString(182639878);
 			this.mnuNew.ShortcutKeys = System.Windows.Forms.Keys.F1;
 			this.mnuNew.Size = new System.Drawing.Size(171, 22);
-			this.mnuNew.Text = TradeHistosyForm.ႰႥ(182639877);
+			this.mnuNew.Text = TradeHistosyForm.LookupString(182639877);
 			this.mnuNew.Click += new System.EventHandler(this.btnNew_Click);
 			// 
 			// mnuSave
 			// 
-			this.mnuSave.Name = TradeHistosyForm.ႰႥ(182639876);
+			this.mnuSave.Name = TradeHistosyForm.LookupString(182639876);
 			this.mnuSave.ShortcutKeys = System.Windows.Forms.Keys.F2;
 			this.mnuSave.Size = new System.Drawing.Size(171, 22);
-			this.mnuSave.Text = TradeHistosyForm.ႰႥ(182639796);
+			this.mnuSave.Text = TradeHistosyForm.LookupString(182639796);
 			this.mnuSave.Click += new System.EventHandler(this.btnSave_Click);
 			// 
 			// mnuDelete
 			// 
-			this.mnuDelete.Name = TradeHistosyForm.ႰႥ(182639883);
+			this.mnuDelete.Name = TradeHistosyForm.LookupString(182639883);
 			this.mnuDelete.ShortcutKeys = System.Windows.Forms.Keys.F3;
 			this.mnuDelete.Size = new System.Drawing.Size(171, 22);
-			this.mnuDelete.Text = TradeHistosyForm.ႰႥ(182639882);
+			this.mnuDelete.Text = TradeHistosyForm.LookupString(182639882);
 			this.mnuDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// mnuCancel
 			// 
-			this.mnuCancel.Name = TradeHistosyForm.ႰႥ(182639881);
+			this.mnuCancel.Name = TradeHistosyForm.LookupString(182639881);
 			this.mnuCancel.ShortcutKeys = System.Windows.Forms.Keys.F4;
 			this.mnuCancel.Size = new System.Drawing.Size(171, 22);
-			this.mnuCancel.Text = TradeHistosyForm.ႰႥ(182639880);
+			this.mnuCancel.Text = TradeHistosyForm.LookupString(182639880);
 			// 
 			// mnuSeparator
 			// 
-			this.mnuSeparator.Name = TradeHistosyForm.ႰႥ(182639887);
+			this.mnuSeparator.Name = TradeHistosyForm.LookupString(182639887);
 			this.mnuSeparator.Size = new System.Drawing.Size(168, 6);
 			// 
 			// mnuPrint
 			// 
-			this.mnuPrint.Name = TradeHistosyForm.ႰႥ(182639886);
+			this.mnuPrint.Name = TradeHistosyForm.LookupString(182639886);
 			this.mnuPrint.ShortcutKeys = System.Windows.Forms.Keys.F5;
 			this.mnuPrint.Size = new System.Drawing.Size(171, 22);
-			this.mnuPrint.Text = TradeHistosyForm.ႰႥ(182639885);
+			this.mnuPrint.Text = TradeHistosyForm.LookupString(182639885);
 			this.mnuPrint.Click += new System.EventHandler(this.btnPrint_Click);
 			// 
 			// pnlButtons
@@ -755,73 +755,73 @@ namespace SolnoVan.Windows
 			this.pnlButtons.Controls.Add(this.btnSave);
 			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlButtons.Location = new System.Drawing.Point(0, 0);
-			this.pnlButtons.Name = TradeHistosyForm.ႰႥ(182639675);
+			this.pnlButtons.Name = TradeHistosyForm.LookupString(182639675);
 			this.pnlButtons.Size = new System.Drawing.Size(680, 48);
 			this.pnlButtons.TabIndex = 16;
 			// 
 			// btnCancel
 			// 
-			this.btnCancel.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.btnCancel.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.btnCancel.ForeColor = System.Drawing.Color.Red;
 			this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnCancel.Location = new System.Drawing.Point(389, 1);
-			this.btnCancel.Name = TradeHistosyForm.ႰႥ(182639884);
+			this.btnCancel.Name = TradeHistosyForm.LookupString(182639884);
 			this.btnCancel.Size = new System.Drawing.Size(161, 45);
 			this.btnCancel.TabIndex = 15;
-			this.btnCancel.Text = TradeHistosyForm.ႰႥ(182639923);
+			this.btnCancel.Text = TradeHistosyForm.LookupString(182639923);
 			this.btnCancel.UseVisualStyleBackColor = true;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// btnPrint
 			// 
 			this.btnPrint.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btnPrint.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold);
+			this.btnPrint.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold);
 			this.btnPrint.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnPrint.Location = new System.Drawing.Point(556, 1);
-			this.btnPrint.Name = TradeHistosyForm.ႰႥ(182639922);
+			this.btnPrint.Name = TradeHistosyForm.LookupString(182639922);
 			this.btnPrint.Size = new System.Drawing.Size(118, 45);
 			this.btnPrint.TabIndex = 3;
-			this.btnPrint.Text = TradeHistosyForm.ႰႥ(182639921);
+			this.btnPrint.Text = TradeHistosyForm.LookupString(182639921);
 			this.btnPrint.UseVisualStyleBackColor = true;
 			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
 			// 
 			// btnDelete
 			// 
-			this.btnDelete.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.btnDelete.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.btnDelete.ForeColor = System.Drawing.Color.Red;
 			this.btnDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnDelete.Location = new System.Drawing.Point(266, 1);
-			this.btnDelete.Name = TradeHistosyForm.ႰႥ(182639920);
+			this.btnDelete.Name = TradeHistosyForm.LookupString(182639920);
 			this.btnDelete.Size = new System.Drawing.Size(117, 45);
 			this.btnDelete.TabIndex = 15;
-			this.btnDelete.Text = TradeHistosyForm.ႰႥ(182639927);
+			this.btnDelete.Text = TradeHistosyForm.LookupString(182639927);
 			this.btnDelete.UseVisualStyleBackColor = true;
 			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// btnNew
 			// 
-			this.btnNew.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.btnNew.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.btnNew.ForeColor = System.Drawing.Color.Blue;
 			this.btnNew.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnNew.Location = new System.Drawing.Point(3, 1);
-			this.btnNew.Name = TradeHistosyForm.ႰႥ(182639926);
+			this.btnNew.Name = TradeHistosyForm.LookupString(182639926);
 			this.btnNew.Size = new System.Drawing.Size(117, 45);
 			this.btnNew.TabIndex = 15;
-			this.btnNew.Text = TradeHistosyForm.ႰႥ(182639925);
+			this.btnNew.Text = TradeHistosyForm.LookupString(182639925);
 			this.btnNew.UseVisualStyleBackColor = true;
 			this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
 			// 
 			// btnSave
 			// 
 			this.btnSave.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btnSave.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.btnSave.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.btnSave.ForeColor = System.Drawing.Color.Blue;
 			this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnSave.Location = new System.Drawing.Point(126, 1);
-			this.btnSave.Name = TradeHistosyForm.ႰႥ(182639869);
+			this.btnSave.Name = TradeHistosyForm.LookupString(182639869);
 			this.btnSave.Size = new System.Drawing.Size(134, 45);
 			this.btnSave.TabIndex = 2;
-			this.btnSave.Text = TradeHistosyForm.ႰႥ(182639924);
+			this.btnSave.Text = TradeHistosyForm.LookupString(182639924);
 			this.btnSave.UseVisualStyleBackColor = true;
 			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			// 
@@ -829,30 +829,30 @@ namespace SolnoVan.Windows
 			// 
 			this.txtName.BackColor = System.Drawing.Color.Azure;
 			this.txtName.Location = new System.Drawing.Point(172, 51);
-			this.txtName.Name = TradeHistosyForm.ႰႥ(182639931);
+			this.txtName.Name = TradeHistosyForm.LookupString(182639931);
 			this.txtName.Size = new System.Drawing.Size(450, 26);
 			this.txtName.TabIndex = 1;
 			this.txtName.TextChanged += new System.EventHandler(this.txtName_TextChanged);
 			// 
 			// lblNameNote
 			// 
-			this.lblNameNote.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.lblNameNote.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.lblNameNote.ForeColor = System.Drawing.Color.Red;
 			this.lblNameNote.Location = new System.Drawing.Point(172, 75);
-			this.lblNameNote.Name = TradeHistosyForm.ႰႥ(182639804);
+			this.lblNameNote.Name = TradeHistosyForm.LookupString(182639804);
 			this.lblNameNote.Size = new System.Drawing.Size(450, 42);
 			this.lblNameNote.TabIndex = 14;
-			this.lblNameNote.Text = TradeHistosyForm.ႰႥ(182639930);
+			this.lblNameNote.Text = TradeHistosyForm.LookupString(182639930);
 			this.lblNameNote.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// lblName
 			// 
-			this.lblName.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.lblName.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.lblName.Location = new System.Drawing.Point(22, 51);
-			this.lblName.Name = TradeHistosyForm.ႰႥ(182639929);
+			this.lblName.Name = TradeHistosyForm.LookupString(182639929);
 			this.lblName.Size = new System.Drawing.Size(144, 26);
 			this.lblName.TabIndex = 14;
-			this.lblName.Text = TradeHistosyForm.ႰႥ(182639928);
+			this.lblName.Text = TradeHistosyForm.LookupString(182639928);
 			this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// SaleCtgForm
@@ -861,14 +861,14 @@ namespace SolnoVan.Windows
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(897, 687);
 			this.Controls.Add(this.splitContainer);
-			this.Font = new System.Drawing.Font(TradeHistosyForm.ႰႥ(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.Font = new System.Drawing.Font(TradeHistosyForm.LookupString(182639834), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.MinimumSize = new System.Drawing.Size(897, 687);
-			this.Name = TradeHistosyForm.ႰႥ(182639935);
+			this.Name = TradeHistosyForm.LookupString(182639935);
 			this.ShowIcon = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.Text = TradeHistosyForm.ႰႥ(182639935);
+			this.Text = TradeHistosyForm.LookupString(182639935);
 			this.Activated += new System.EventHandler(this.SaleCtgForm_Activated);
 			this.Shown += new System.EventHandler(this.SaleCtgForm_Shown);
 			this.splitContainer.Panel1.ResumeLayout(false);
@@ -948,20 +948,20 @@ namespace SolnoVan.Windows
 
 		private void SetButtonImages()
 		{
-			btnNew.Image = TextViewlDialog.Ⴅ(this._session, 49, 98).Images[TradeHistosyForm.ႰႥ(182639934)];
-			btnSave.Image = TextViewlDialog.Ⴅ(this._session, 27, 72).Images[TradeHistosyForm.ႰႥ(182639751)];
-			btnDelete.Image = TextViewlDialog.Ⴅ(this._session, 473, 394).Images[TradeHistosyForm.ႰႥ(182639933)];
-			btnCancel.Image = TextViewlDialog.Ⴅ(this._session, 576, 531).Images[TradeHistosyForm.ႰႥ(182639932)];
-			btnPrint.Image = this._session.ImageList.Images[TradeHistosyForm.ႰႥ(182639907)];
-			btnAddAmulet.Image = this._session.ImageList2.Images[TradeHistosyForm.ႰႥ(182639906)];
-			btnDeleteAmulet.Image = this._session.ImageList2.Images[TradeHistosyForm.ႰႥ(182639933)];
+			btnNew.Image = TextViewlDialog.GetShortcutImages(this._session, 49, 98).Images[TradeHistosyForm.LookupString(182639934)];
+			btnSave.Image = TextViewlDialog.GetShortcutImages(this._session, 27, 72).Images[TradeHistosyForm.LookupString(182639751)];
+			btnDelete.Image = TextViewlDialog.GetShortcutImages(this._session, 473, 394).Images[TradeHistosyForm.LookupString(182639933)];
+			btnCancel.Image = TextViewlDialog.GetShortcutImages(this._session, 576, 531).Images[TradeHistosyForm.LookupString(182639932)];
+			btnPrint.Image = this._session.ImageList.Images[TradeHistosyForm.LookupString(182639907)];
+			btnAddAmulet.Image = this._session.ImageList2.Images[TradeHistosyForm.LookupString(182639906)];
+			btnDeleteAmulet.Image = this._session.ImageList2.Images[TradeHistosyForm.LookupString(182639933)];
 		}
 
 		private void SetGridSettings()
 		{
 			//setting datagridview
-			TradeHistosyForm.ႤႠ(dgvMaster, true, true, 878, 867);
-			TradeHistosyForm.ႤႠ(dgvDetail, true, true, 114, 127);
+			TradeHistosyForm.SetGridHeadersVisible(dgvMaster, true, true, 878, 867);
+			TradeHistosyForm.SetGridHeadersVisible(dgvDetail, true, true, 114, 127);
 
 			dgvMaster.ColumnHeadersHeight = 44;
 			dgvDetail.ColumnHeadersHeight = 44;
@@ -974,15 +974,15 @@ namespace SolnoVan.Windows
 		/// </summary>
 		private void SetNameMaxLength()
 		{
-			DataSet layout = AmuletListForm.ႥႥ(this._oleSaleCtgManager, 416, 471);
+			DataSet layout = AmuletListForm.GetSaleCtgSchemaOrList(this._oleSaleCtgManager, 416, 471);
 			int maxLength = 0;
 
-			foreach (DataRow row in layout.Tables[TradeHistosyForm.ႰႥ(182639998)].Rows)
+			foreach (DataRow row in layout.Tables[TradeHistosyForm.LookupString(182639998)].Rows)
 			{
-				maxLength = Convert.ToInt32(row[TradeHistosyForm.ႰႥ(182639905)]) < 0 ? 0 : Convert.ToInt32(row[TradeHistosyForm.ႰႥ(182639905)]);
+				maxLength = Convert.ToInt32(row[TradeHistosyForm.LookupString(182639905)]) < 0 ? 0 : Convert.ToInt32(row[TradeHistosyForm.LookupString(182639905)]);
 
-				string columnName = row[TradeHistosyForm.ႰႥ(182639904)].ToString();
-				if (columnName != null && columnName == TradeHistosyForm.ႰႥ(182640031))
+				string columnName = row[TradeHistosyForm.LookupString(182639904)].ToString();
+				if (columnName != null && columnName == TradeHistosyForm.LookupString(182640031))
 				{
 					txtName.MaxLength = maxLength;
 				}
@@ -999,18 +999,18 @@ namespace SolnoVan.Windows
 			{
 				this._isLoading = true;
 				this.dsMaster.Clear();
-				this.dsMaster.Merge(AmuletListForm.ႥႥ(this._oleSaleCtgManager, 768, 888));
+				this.dsMaster.Merge(AmuletListForm.GetSaleCtgSchemaOrList(this._oleSaleCtgManager, 768, 888));
 				this.dsMaster.AcceptChanges();
 
 				int count = this.bsMaster.Count;
-				this.lblMasterCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+				this.lblMasterCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 
 				// Reselects the category held in _currentKey after the reload. Callers must set
 				// the key first.
 				this.SelectCurrentMasterRow();
 				this._isLoading = false;
 			}
-			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToReadHeader, MessageSystem.FailToRead, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639911)); }
+			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToReadHeader, MessageSystem.FailToRead, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639911)); }
 		}
 
 		private void RefreshDetail()
@@ -1021,13 +1021,13 @@ namespace SolnoVan.Windows
 				if (!this._currentKey.HasValue) { return; }
 
 				this.dsDetail.Clear();
-				this.dsDetail.Merge(AmuletListForm.ႥႭ(this._oleSaleCtgManager, this._currentKey.Value, 25, 74));
+				this.dsDetail.Merge(AmuletListForm.GetSaleCtgRecord(this._oleSaleCtgManager, this._currentKey.Value, 25, 74));
 				this.dsDetail.AcceptChanges();
 
-				int count = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)].Rows.Count;
-				this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+				int count = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)].Rows.Count;
+				this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 			}
-			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToReadHeader, MessageSystem.FailToRead, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639910)); }
+			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToReadHeader, MessageSystem.FailToRead, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639910)); }
 		}
 
 		/// <summary>
@@ -1074,11 +1074,11 @@ namespace SolnoVan.Windows
 		{
 			this.ClearName();
 
-			DataTable header = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639998)];
+			DataTable header = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639998)];
 			if (header.Rows.Count != 1) { return; }
 
 			DataRow row = header.Rows[0];
-			UIHelper.FillControl(txtName, row[TradeHistosyForm.ႰႥ(182640031)]);
+			UIHelper.FillControl(txtName, row[TradeHistosyForm.LookupString(182640031)]);
 		}
 
 		/// <summary>
@@ -1087,7 +1087,7 @@ namespace SolnoVan.Windows
 		/// </summary>
 		private void FillHeaderRow()
 		{
-			DataTable header = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639998)];
+			DataTable header = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639998)];
 			DataRow row = null;
 
 			if (this._currentKey.HasValue && header.Rows.Count == 1)
@@ -1100,7 +1100,7 @@ namespace SolnoVan.Windows
 				row = header.NewRow();
 			}
 
-			UIHelper.FillRow(row, TradeHistosyForm.ႰႥ(182640031), txtName);
+			UIHelper.FillRow(row, TradeHistosyForm.LookupString(182640031), txtName);
 
 			if (!this._currentKey.HasValue)
 			{
@@ -1133,7 +1133,7 @@ namespace SolnoVan.Windows
 		{
 			if (!this.EditMode) { return false; }
 
-			if (AmuletForm.ႥႳ(594, 630) != DialogResult.Cancel) { return false; }
+			if (AmuletForm.ConfirmCancelEdit(594, 630) != DialogResult.Cancel) { return false; }
 
 			this.FocusName();
 			return true;
@@ -1192,8 +1192,8 @@ namespace SolnoVan.Windows
 			this.EditMode = false;
 			this.FocusName();
 
-			int count = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)].Rows.Count;
-			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+			int count = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)].Rows.Count;
+			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 		}
 
 		/// <summary>
@@ -1225,7 +1225,7 @@ namespace SolnoVan.Windows
 		{
 			bool status = true;
 
-			AwardDialog.ႷႨ(this, 487, 442);
+			AwardDialog.ValidateControls(this, 487, 442);
 
 			if (!this.ValidateHeader()) { return false; }
 
@@ -1235,11 +1235,11 @@ namespace SolnoVan.Windows
 			{
 				this._isLoading = true;
 
-				DataSet result = global::Ⴗ.Ⴀ.ႷႼ(this._oleSaleCtgManager, this.dsDetail, 473, 479);
+				DataSet result = global::Ⴗ.Ⴀ.UpdateRecord(this._oleSaleCtgManager, this.dsDetail, 473, 479);
 				// The id is read from the first header row of the result. It is assigned before
 				// RefreshMaster so the saved category is reselected, and so that a new category
 				// becomes a saved one.
-				this._currentKey = (int)result.Tables[TradeHistosyForm.ႰႥ(182639998)].Rows[0][TradeHistosyForm.ႰႥ(182639993)];
+				this._currentKey = (int)result.Tables[TradeHistosyForm.LookupString(182639998)].Rows[0][TradeHistosyForm.LookupString(182639993)];
 
 				this.RefreshMaster();
 				this.RefreshDetail();
@@ -1251,7 +1251,7 @@ namespace SolnoVan.Windows
 			}
 			catch (Exception ex)
 			{
-				ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, MessageSystem.FailToSave, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639751));
+				ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, MessageSystem.FailToSave, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639751));
 				status = false;
 			}
 
@@ -1324,7 +1324,7 @@ namespace SolnoVan.Windows
 		private void txtFilter_TextChanged(object sender, EventArgs e)
 		{
 			// When this check succeeds, the filter is left unchanged.
-			if (SaleDialog.ႷႼ(txtFilter.Text, 965, 899)) { return; }
+			if (SaleDialog.IsBlankOrFilterError(txtFilter.Text, 965, 899)) { return; }
 
 			this._isFiltering = true;
 
@@ -1333,7 +1333,7 @@ namespace SolnoVan.Windows
 			{
 				// Single quotes are doubled so that the typed text stays a literal inside the
 				// DataView filter expression. For example, O'Neil becomes O''Neil.
-				filterText = string.Format(TradeHistosyForm.ႰႥ(182639908), txtFilter.Text.Replace("'", "''"));
+				filterText = string.Format(TradeHistosyForm.LookupString(182639908), txtFilter.Text.Replace("'", "''"));
 			}
 
 			// A filter expression the DataView rejects is ignored, and the previous filter stays
@@ -1342,7 +1342,7 @@ namespace SolnoVan.Windows
 			catch { }
 
 			int count = this.bsMaster.Count;
-			this.lblMasterCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+			this.lblMasterCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 
 			this._isFiltering = false;
 		}
@@ -1363,7 +1363,7 @@ namespace SolnoVan.Windows
 		{
 			// The right is checked only when creating a new category. Saving an existing one needs
 			// no check here.
-			if (!this._currentKey.HasValue && !this.CheckRight(TradeHistosyForm.ႰႥ(182639998))) { return; }
+			if (!this._currentKey.HasValue && !this.CheckRight(TradeHistosyForm.LookupString(182639998))) { return; }
 
 			if (!this.ValidateBeforeSave()) { return; }
 
@@ -1383,7 +1383,7 @@ namespace SolnoVan.Windows
 		{
 			if (this.IsDiscardCancelled()) { return; }
 
-			AwardDialog.ႷႨ(this, 862, 771);
+			AwardDialog.ValidateControls(this, 862, 771);
 
 			this._isLoading = true;
 			// Restores the detail set to its state at the last AcceptChanges, then redisplays the
@@ -1399,13 +1399,13 @@ namespace SolnoVan.Windows
 		{
 			AppSession session = this._session;
 			string[] rights = new string[1];
-			rights[0] = TradeHistosyForm.ႰႥ(182639998);
+			rights[0] = TradeHistosyForm.LookupString(182639998);
 			if (!AmuletForm.ႥႣ(session, rights, 364, 293)) { return; }
 
 			try
 			{
 				// Uses _currentKey.Value. The print button is enabled only while a key is set.
-				using (PreviewDocDialog previewDialog = new PreviewDocDialog(this._session, TextViewlDialog.ႷႥ(this._oleSlipManager, this._session.ConfigKey, this._currentKey.Value, 493, 417), TradeHistosyForm.ႰႥ(182639915)))
+				using (PreviewDocDialog previewDialog = new PreviewDocDialog(this._session, TextViewlDialog.GetSlip(this._oleSlipManager, this._session.ConfigKey, this._currentKey.Value, 493, 417), TradeHistosyForm.LookupString(182639915)))
 				{
 					previewDialog.ShowDialog();
 				}
@@ -1424,7 +1424,7 @@ namespace SolnoVan.Windows
 		{
 			bool status = true;
 
-			if (TextViewlDialog.Ⴜ(MessageSystem.DeleteDataHeader, string.Format(MessageSystem.DeleteData, txtName.Text), this.Text, 292, 329) != DialogResult.OK)
+			if (TextViewlDialog.ShowConfirm(MessageSystem.DeleteDataHeader, string.Format(MessageSystem.DeleteData, txtName.Text), this.Text, 292, 329) != DialogResult.OK)
 			{
 				return status;
 			}
@@ -1434,7 +1434,7 @@ namespace SolnoVan.Windows
 				// The key and name are cleared under _isLoading, so clearing the name does not
 				// start edit mode.
 				this._isLoading = true;
-				TextViewlDialog.ႷႣ(this._oleSaleCtgManager, id, 118, 98);
+				TextViewlDialog.DeleteSaleCtgRecord(this._oleSaleCtgManager, id, 118, 98);
 				this.ClearCurrent();
 				this.ClearName();
 				this._isLoading = false;
@@ -1442,8 +1442,8 @@ namespace SolnoVan.Windows
 				this.RefreshMaster();
 				this.FocusName();
 
-				int count = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)].Rows.Count;
-				this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+				int count = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)].Rows.Count;
+				this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 
 				this.EditMode = false;
 
@@ -1455,7 +1455,7 @@ namespace SolnoVan.Windows
 			}
 			catch (Exception ex)
 			{
-				ShareMessageDialog.Show(MessageSystem.FailToDeleteHeader, MessageSystem.FailToDelete, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639909));
+				ShareMessageDialog.Show(MessageSystem.FailToDeleteHeader, MessageSystem.FailToDelete, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639909));
 				status = false;
 			}
 
@@ -1506,8 +1506,8 @@ namespace SolnoVan.Windows
 		{
 			if (this._amuletDialog.ShowDialog() != DialogResult.OK) { return; }
 
-			DataTable selectedItems = AmuletWindowMenuForm.ႳႨ(this._amuletDialog, 921, 902);
-			DataTable detail = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)];
+			DataTable selectedItems = AmuletWindowMenuForm.GetSelectedRows(this._amuletDialog, 921, 902);
+			DataTable detail = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)];
 
 			// Only a selection that contains rows triggers a save or edit mode.
 			if (selectedItems.Rows.Count > 0)
@@ -1515,13 +1515,13 @@ namespace SolnoVan.Windows
 				foreach (DataRow row in selectedItems.Rows)
 				{
 					//skip amulets already in the detail
-					if (detail.Select(string.Format(TradeHistosyForm.ႰႥ(182639914), row[TradeHistosyForm.ႰႥ(182639857)])).Length == 1)
+					if (detail.Select(string.Format(TradeHistosyForm.LookupString(182639914), row[TradeHistosyForm.LookupString(182639857)])).Length == 1)
 					{
 						continue;
 					}
 
-					DataSet amulet = AwardDialog.ႳႳ(new OleAmuletManager(this._connectionString), Convert.ToInt32(row[TradeHistosyForm.ႰႥ(182639857)]), 604, 732);
-					DataTable amuletTable = amulet.Tables[TradeHistosyForm.ႰႥ(182639858)];
+					DataSet amulet = AwardDialog.GetAmuletRecord(new OleAmuletManager(this._connectionString), Convert.ToInt32(row[TradeHistosyForm.LookupString(182639857)]), 604, 732);
+					DataTable amuletTable = amulet.Tables[TradeHistosyForm.LookupString(182639858)];
 					// An amulet whose lookup does not return exactly one row is skipped.
 					if (amuletTable.Rows.Count != 1)
 					{
@@ -1529,7 +1529,7 @@ namespace SolnoVan.Windows
 					}
 
 					DataRow newRow = rowIndex < 0 ? detail.NewRow() : detail.Rows[rowIndex];
-					newRow[TradeHistosyForm.ႰႥ(182639857)] = row[TradeHistosyForm.ႰႥ(182639857)];
+					newRow[TradeHistosyForm.LookupString(182639857)] = row[TradeHistosyForm.LookupString(182639857)];
 
 					if (rowIndex < 0)
 					{
@@ -1545,16 +1545,16 @@ namespace SolnoVan.Windows
 
 					//Clone amulet data as detail row
 					DataRow amuletRow = amuletTable.Rows[0];
-					newRow[TradeHistosyForm.ႰႥ(182640024)] = amuletRow[TradeHistosyForm.ႰႥ(182640024)];
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182639979), amuletRow[TradeHistosyForm.ႰႥ(182639979)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182639977), amuletRow[TradeHistosyForm.ႰႥ(182639977)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182640008), amuletRow[TradeHistosyForm.ႰႥ(182640008)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182640015), amuletRow[TradeHistosyForm.ႰႥ(182640015)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182640014), amuletRow[TradeHistosyForm.ႰႥ(182640014)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182639891), amuletRow[TradeHistosyForm.ႰႥ(182639891)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182640056), amuletRow[TradeHistosyForm.ႰႥ(182640056)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182639888), amuletRow[TradeHistosyForm.ႰႥ(182639888)]);
-					UIHelper.FillRow(newRow, TradeHistosyForm.ႰႥ(182639756), amuletRow[TradeHistosyForm.ႰႥ(182639756)]);
+					newRow[TradeHistosyForm.LookupString(182640024)] = amuletRow[TradeHistosyForm.LookupString(182640024)];
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182639979), amuletRow[TradeHistosyForm.LookupString(182639979)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182639977), amuletRow[TradeHistosyForm.LookupString(182639977)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182640008), amuletRow[TradeHistosyForm.LookupString(182640008)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182640015), amuletRow[TradeHistosyForm.LookupString(182640015)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182640014), amuletRow[TradeHistosyForm.LookupString(182640014)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182639891), amuletRow[TradeHistosyForm.LookupString(182639891)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182640056), amuletRow[TradeHistosyForm.LookupString(182640056)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182639888), amuletRow[TradeHistosyForm.LookupString(182639888)]);
+					UIHelper.FillRow(newRow, TradeHistosyForm.LookupString(182639756), amuletRow[TradeHistosyForm.LookupString(182639756)]);
 				}
 
 				// Existing categories are saved at once. A new category only enters edit mode and
@@ -1573,15 +1573,15 @@ namespace SolnoVan.Windows
 			// shown.
 			this.RemoveEmptyDetailRows();
 
-			int count = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)].Rows.Count;
-			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+			int count = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)].Rows.Count;
+			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 		}
 
 		private void RemoveEmptyDetailRows()
 		{
 			foreach (DataGridViewRow row in this.dgvDetail.Rows)
 			{
-				if (AwardDialog.ႥႭ(row.Cells[colAmuletId.Name].Value, 762, 703))
+				if (AwardDialog.IsNotNull(row.Cells[colAmuletId.Name].Value, 762, 703))
 				{
 					continue;
 				}
@@ -1607,7 +1607,7 @@ namespace SolnoVan.Windows
 			string amuletCode = Convert.ToString(row.Cells[colAmuletCode.Name].Value);
 
 			if (amuletId > 0
-				&& ShareConfirmDialog.Show(MessageSystem.DeleteDataHeader, string.Format(TradeHistosyForm.ႰႥ(182639913), amuletCode), this.Text) == DialogResult.OK)
+				&& ShareConfirmDialog.Show(MessageSystem.DeleteDataHeader, string.Format(TradeHistosyForm.LookupString(182639913), amuletCode), this.Text) == DialogResult.OK)
 			{
 				if (saleCtgId > 0)
 				{
@@ -1620,7 +1620,7 @@ namespace SolnoVan.Windows
 					}
 					catch (Exception ex)
 					{
-						ShareMessageDialog.Show(MessageSystem.FailToDeleteHeader, MessageSystem.FailToDelete, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639912));
+						ShareMessageDialog.Show(MessageSystem.FailToDeleteHeader, MessageSystem.FailToDelete, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639912));
 						status = false;
 					}
 				}
@@ -1632,8 +1632,8 @@ namespace SolnoVan.Windows
 				}
 			}
 
-			int count = this.dsDetail.Tables[TradeHistosyForm.ႰႥ(182639969)].Rows.Count;
-			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.ႰႥ(182640000)));
+			int count = this.dsDetail.Tables[TradeHistosyForm.LookupString(182639969)].Rows.Count;
+			this.lblDetailCount.Text = string.Format(MessageSystem.ListCount, count.ToString(TradeHistosyForm.LookupString(182640000)));
 
 			return status;
 		}
@@ -1642,38 +1642,38 @@ namespace SolnoVan.Windows
 		{
 			try
 			{
-				TradeHistosyForm.ႤႳ(this._amuletShowDialog, AwardDialog.ႷႠ(AwardDialog.ႷႤ(this._session, 951, 921), 267, 353), 931, 969);
-				this._amuletShowDialog.Text = TradeHistosyForm.ႰႥ(182639985);
+				TradeHistosyForm.SetIcon(this._amuletShowDialog, AwardDialog.GetIcon(AwardDialog.GetMdiParent(this._session, 951, 921), 267, 353), 931, 969);
+				this._amuletShowDialog.Text = TradeHistosyForm.LookupString(182639985);
 				this._amuletShowDialog.ShowDialog(amuletId);
 			}
-			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToInitializeFormSysMsg, MessageSystem.FailToInitializeForm, (string[])null, ex, this.Text, TradeHistosyForm.ႰႥ(182639991)); }
+			catch (Exception ex) { ShareMessageDialog.Show(MessageSystem.FailToInitializeFormSysMsg, MessageSystem.FailToInitializeForm, (string[])null, ex, this.Text, TradeHistosyForm.LookupString(182639991)); }
 		}
 
 		#endregion
 
 		#region shared helpers
 
-		internal static void ႳႷ(PictureBox pictureBox, bool value, int key1, int key2)
+		internal static void SetTabStop(PictureBox pictureBox, bool value, int key1, int key2)
 		{
 			pictureBox.TabStop = value;
 		}
 
-		internal static void ႳႳ(SolnoVan.Sky.SmartLookup lookup, object value, int key1, int key2)
+		internal static void SetLookupValue(SolnoVan.Sky.SmartLookup lookup, object value, int key1, int key2)
 		{
 			lookup.LookupValue = value;
 		}
 
-		internal static void ႳႥ(TabPage tabPage, bool value, int key1, int key2)
+		internal static void SetUseVisualStyleBackColor(TabPage tabPage, bool value, int key1, int key2)
 		{
 			tabPage.UseVisualStyleBackColor = value;
 		}
 
-		internal static void ႳႣ(Panel panel, BorderStyle value, int key1, int key2)
+		internal static void SetBorderStyle(Panel panel, BorderStyle value, int key1, int key2)
 		{
 			panel.BorderStyle = value;
 		}
 
-		internal static void ႳႭ(ToolStripItem item, bool value, int key1, int key2)
+		internal static void SetEnabled(ToolStripItem item, bool value, int key1, int key2)
 		{
 			item.Enabled = value;
 		}
@@ -1683,7 +1683,7 @@ namespace SolnoVan.Windows
 		/// else gives ConfigKey. For example, key1 = 5 and key2 = 4 give 1, so TBHeight is
 		/// returned.
 		/// </summary>
-		internal static int ႳႨ(AppSession session, int key1, int key2)
+		internal static int GetSessionNumber(AppSession session, int key1, int key2)
 		{
 			switch (key2 ^ key1)
 			{
@@ -1696,7 +1696,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static string ႳႤ(object value, int key1, int key2)
+		internal static string ToText(object value, int key1, int key2)
 		{
 			return value.ToString();
 		}
@@ -1705,22 +1705,22 @@ namespace SolnoVan.Windows
 		/// When key2 XOR key1 is 16, this tests inequality; any other value tests equality. For
 		/// example, key1 = 3 and key2 = 19 give 16, so this returns first != second.
 		/// </summary>
-		internal static bool ႳႠ(string first, string second, int key1, int key2)
+		internal static bool CompareText(string first, string second, int key1, int key2)
 		{
 			return (key2 ^ key1) == 16 ? first != second : first == second;
 		}
 
-		internal static bool ႳႼ(AppSession session, int key1, int key2)
+		internal static bool IsAutoSequence(AppSession session, int key1, int key2)
 		{
 			return session.IsAutoSequnce;
 		}
 
-		internal static string[] ႥႰ(string text, char[] separators, int key1, int key2)
+		internal static string[] SplitText(string text, char[] separators, int key1, int key2)
 		{
 			return text.Split(separators);
 		}
 
-		internal static void ႥႷ(ComboBox comboBox, int value, int key1, int key2)
+		internal static void SetDropDownWidth(ComboBox comboBox, int value, int key1, int key2)
 		{
 			comboBox.DropDownWidth = value;
 		}
@@ -1729,7 +1729,7 @@ namespace SolnoVan.Windows
 		/// When key2 XOR key1 is 69, the value is filled into the combo box as a selection.
 		/// Otherwise it becomes the DataSource. For example, key1 = 64 and key2 = 5 give 69.
 		/// </summary>
-		internal static void ႥႳ(ComboBox comboBox, object value, int key1, int key2)
+		internal static void FillComboBox(ComboBox comboBox, object value, int key1, int key2)
 		{
 			if ((key2 ^ key1) == 69)
 			{
@@ -1739,42 +1739,42 @@ namespace SolnoVan.Windows
 			comboBox.DataSource = value;
 		}
 
-		internal static void ႥႥ(DataRow row, string columnName, SolnoVan.Sky.SmartLookup lookup, int key1, int key2)
+		internal static void FillRowFromLookup(DataRow row, string columnName, SolnoVan.Sky.SmartLookup lookup, int key1, int key2)
 		{
 			UIHelper.FillRow(row, columnName, lookup);
 		}
 
-		internal static void ႥႣ(DataRow row, string columnName, ComboBox comboBox, int key1, int key2)
+		internal static void FillRowFromComboBox(DataRow row, string columnName, ComboBox comboBox, int key1, int key2)
 		{
 			UIHelper.FillRow(row, columnName, comboBox);
 		}
 
-		internal static void ႥႭ(DataGridViewColumn column, float value, int key1, int key2)
+		internal static void SetFillWeight(DataGridViewColumn column, float value, int key1, int key2)
 		{
 			column.FillWeight = value;
 		}
 
-		internal static void ႥႨ(SolnoVan.Sky.NullTextBox textBox, string value, int key1, int key2)
+		internal static void SetNullText(SolnoVan.Sky.NullTextBox textBox, string value, int key1, int key2)
 		{
 			textBox.NullText = value;
 		}
 
-		internal static void ႥႤ(ToolStripStatusLabel label, bool value, int key1, int key2)
+		internal static void SetSpring(ToolStripStatusLabel label, bool value, int key1, int key2)
 		{
 			label.Spring = value;
 		}
 
-		internal static void ႥႠ(DataGridViewTextBoxColumn column, DataGridViewColumnSortMode value, int key1, int key2)
+		internal static void SetSortMode(DataGridViewTextBoxColumn column, DataGridViewColumnSortMode value, int key1, int key2)
 		{
 			column.SortMode = value;
 		}
 
-		internal static void ႥႼ(DataGridViewCellStyle style, DataGridViewContentAlignment value, int key1, int key2)
+		internal static void SetAlignment(DataGridViewCellStyle style, DataGridViewContentAlignment value, int key1, int key2)
 		{
 			style.Alignment = value;
 		}
 
-		internal static void ႣႰ(AppDomain domain, string name, object data, int key1, int key2)
+		internal static void SetDomainData(AppDomain domain, string name, object data, int key1, int key2)
 		{
 			domain.SetData(name, data);
 		}

@@ -324,7 +324,7 @@ namespace SolnoVan.Windows
         this.Calculator();
     }
 
-    internal static string ႷႷ(AppSession session, int key1, int key2)
+    internal static string GetSessionText(AppSession session, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -337,7 +337,7 @@ namespace SolnoVan.Windows
       }
     }
 
-    internal static bool ႷႼ(string text, int key1, int key2)
+    internal static bool IsBlankOrFilterError(string text, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -353,7 +353,7 @@ namespace SolnoVan.Windows
     /// <summary>
     /// 69 formats the text with the value, 70 appends the value.
     /// </summary>
-    internal static string ႳႠ(string text, object value, int key1, int key2)
+    internal static string FormatOrConcat(string text, object value, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -366,7 +366,7 @@ namespace SolnoVan.Windows
       }
     }
 
-    internal static DataSet ႳႳ(SolnoVan.Media.OleMediaManager manager, int key, int key1, int key2)
+    internal static DataSet GetMediaRecord(SolnoVan.Media.OleMediaManager manager, int key, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -377,7 +377,7 @@ namespace SolnoVan.Windows
       }
     }
 
-    internal static void ႷႰ(Control control, EventHandler handler, int key1, int key2)
+    internal static void AddDoubleClickHandler(Control control, EventHandler handler, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -403,7 +403,7 @@ namespace SolnoVan.Windows
       }
     }
 
-    internal static int ႥႨ(System.IO.Stream stream, int key1, int key2)
+    internal static int ReadByte(System.IO.Stream stream, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {
@@ -414,7 +414,7 @@ namespace SolnoVan.Windows
       }
     }
 
-    internal static DataTableCollection ႷႨ(DataSet dataSet, int key1, int key2)
+    internal static DataTableCollection GetTables(DataSet dataSet, int key1, int key2)
     {
       switch ((key2 ^ key1))
       {

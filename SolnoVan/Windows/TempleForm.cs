@@ -596,7 +596,7 @@ namespace SolnoVan.Windows
                 e.Cancel = true;
         }
 
-        internal static void ႤႥ(DataSet dataSet, string fileName, int key1, int key2)
+        internal static void ExportToExcel(DataSet dataSet, string fileName, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -608,7 +608,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DialogResult ႤႨ(int key1, int key2)
+        internal static DialogResult ShowCancelUpdateDialog(int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -619,7 +619,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႤႳ(Form form, int key1, int key2)
+        internal static void ValidateControls(Form form, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -631,7 +631,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static void ႳႠ(SolnoVan.Sky.SmartLookup lookup, EventHandler handler, int key1, int key2)
+        internal static void AddLookupHandler(SolnoVan.Sky.SmartLookup lookup, EventHandler handler, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -646,7 +646,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataSet ႳႭ(OleAjarnManager manager, DataSet dataSet, int key1, int key2)
+        internal static DataSet UpdateAjarnRecord(OleAjarnManager manager, DataSet dataSet, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -657,7 +657,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DataSet ႳႰ(OleAjarnManager manager, int key1, int key2)
+        internal static DataSet GetAjarnSchemaOrList(OleAjarnManager manager, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

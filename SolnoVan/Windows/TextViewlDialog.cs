@@ -31,7 +31,7 @@ namespace SolnoVan.Windows
             this.PerformLayout();
         }
 
-        internal static string ႷႷ(ListViewItem item, int key1, int key2)
+        internal static string GetImageKey(ListViewItem item, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -42,7 +42,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static ImageList Ⴅ(AppSession session, int key1, int key2)
+        internal static ImageList GetShortcutImages(AppSession session, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -53,7 +53,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static DialogResult Ⴜ(string headerText, string text, string caption, int key1, int key2)
+        internal static DialogResult ShowConfirm(string headerText, string text, string caption, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -64,7 +64,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static int ႷႣ(SolnoVan.Manager.OleSaleCtgManager manager, int key, int key1, int key2)
+        internal static int DeleteSaleCtgRecord(SolnoVan.Manager.OleSaleCtgManager manager, int key, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {
@@ -78,7 +78,7 @@ namespace SolnoVan.Windows
         /// <summary>
         /// The slip data: XOR 74 and 75 an amulet's slip, 76 a sale catalogue's slip.
         /// </summary>
-        internal static System.Data.DataSet ႷႥ(SolnoVan.Manager.OleSlipManager manager, int configKey, int key, int key1, int key2)
+        internal static System.Data.DataSet GetSlip(SolnoVan.Manager.OleSlipManager manager, int configKey, int key, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

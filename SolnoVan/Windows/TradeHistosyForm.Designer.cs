@@ -120,12 +120,12 @@ namespace SolnoVan.Windows
 		}
 
 		// Hidden strings are not decoded here.
-		internal static string ႰႥ(int id)
+		internal static string LookupString(int id)
 		{
 			return string.Empty;
 		}
 
-		internal static void ႤႠ(DataGridView grid, bool rowHeadersVisible, bool columnHeadersVisible, int key1, int key2)
+		internal static void SetGridHeadersVisible(DataGridView grid, bool rowHeadersVisible, bool columnHeadersVisible, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -137,7 +137,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static bool ႭႠ(Control control, int key1, int key2)
+		internal static bool FocusOrIsDisposed(Control control, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -151,7 +151,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static void ႤႳ(Form form, System.Drawing.Icon icon, int key1, int key2)
+		internal static void SetIcon(Form form, System.Drawing.Icon icon, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -163,7 +163,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static void ႰႼ(Control container, int key1, int key2)
+		internal static void ClearTextBoxModify(Control container, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -181,7 +181,7 @@ namespace SolnoVan.Windows
 			return string.Empty;
 		}
 
-		internal static object ႳႣ(ComboBox comboBox, int key1, int key2)
+		internal static object GetSelectedValue(ComboBox comboBox, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -192,7 +192,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static int ႤႥ(object value, int key1, int key2)
+		internal static int ToInt32(object value, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -203,7 +203,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static System.Security.Policy.Evidence ႳႥ(System.Reflection.Assembly assembly, int key1, int key2)
+		internal static System.Security.Policy.Evidence GetEvidence(System.Reflection.Assembly assembly, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{
@@ -238,7 +238,7 @@ namespace SolnoVan.Windows
 			}
 		}
 
-		internal static object ႤႣ(System.Data.DataRow row, string columnName, int key1, int key2)
+		internal static object GetRowValue(System.Data.DataRow row, string columnName, int key1, int key2)
 		{
 			switch ((key2 ^ key1))
 			{

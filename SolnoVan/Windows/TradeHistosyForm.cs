@@ -15,7 +15,7 @@ namespace SolnoVan.Windows
         {
             // The null check must come first; the second call is only reached with a non-null
             // instance.
-            if (ee == null || ႭႠ(ee, 442, 457))
+            if (ee == null || FocusOrIsDisposed(ee, 442, 457))
             {
                 ee = new TradeHistosyForm(session);
             }
@@ -34,7 +34,7 @@ namespace SolnoVan.Windows
 
         static TradeHistosyForm()
         {
-            CollectionForm.ႨႥ();
+            CollectionForm.RegisterResourceStrings();
             byte[] token = Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
             int length = token.Length;
             char[] chars = new char[length];
@@ -52,12 +52,12 @@ namespace SolnoVan.Windows
 
         private void InitDateFilters()
         {
-            AmuletSaveAllDialog.ႷႷ(this.ct, SolnoVan.Sky.DateFilterMode.OnlyMonthYear, 376, 300);
+            AmuletSaveAllDialog.SetDateFilterControl(this.ct, SolnoVan.Sky.DateFilterMode.OnlyMonthYear, 376, 300);
             UIHelper.SetDateFilterControl(this.cv, SolnoVan.Sky.DateFilterMode.OnlyMonthYear);
         }
         private void FillBrowsers()
         {
-            AwardDialog.ႷႭ(this.cy, 935, 978);
+            AwardDialog.FillBrowserDefaults(this.cy, 935, 978);
             UIHelper.FillSCBrowserDef(this.cz);
 
 
@@ -66,7 +66,7 @@ namespace SolnoVan.Windows
 
         private void DecorateGrid()
         {
-            ႤႠ(this.di, true, true, 952, 949);
+            SetGridHeadersVisible(this.di, true, true, 952, 949);
 
         }
 
