@@ -1225,7 +1225,7 @@ namespace SolnoVan.Windows
         //查询条件。
         private void NullTextBox1_TextChanged(object sender, EventArgs e)
         {
-            if (MasterWindowsMenuForm.IsBlankText(NullTextBox1.Text, 302, 310))
+            if (MasterWindowsMenuForm.IsBlankOrFilterError(NullTextBox1.Text, 302, 310))
                 return;
 
             // okListFilter stops FocusFirst from taking focus away from the search box while the

@@ -289,7 +289,7 @@ namespace SolnoVan.Windows
             }
         }
 
-        internal static bool IsBlankText(string text, int key1, int key2)
+        internal static bool IsBlankOrFilterError(string text, int key1, int key2)
         {
             switch ((key2 ^ key1))
             {

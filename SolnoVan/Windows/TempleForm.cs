@@ -55,7 +55,7 @@ namespace SolnoVan.Windows
             {
                 isChanged = value;
                 MasterWindowsMenuForm.SetControlFlag(btCreate, true, 925, 1003);
-                MasterWindowsMenuForm.SetControlFlag(btDelete, !isChanged && !MasterWindowsMenuForm.IsBlankText(RowID, 142, 153), 105, 31);
+                MasterWindowsMenuForm.SetControlFlag(btDelete, !isChanged && !MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 142, 153), 105, 31);
                 btSave.Enabled = isChanged;
                 btCancel.Enabled = isChanged;
             }
@@ -179,7 +179,7 @@ namespace SolnoVan.Windows
         {
             // Reselects the grid row whose key equals RowID, for example after a save reloads the
             // list. A blank RowID leaves the default selection.
-            if (MasterWindowsMenuForm.IsBlankText(RowID, 141, 154))
+            if (MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 141, 154))
                 return;
 
             foreach (DataGridViewRow item in dgvData.Rows)
@@ -194,7 +194,7 @@ namespace SolnoVan.Windows
 
         private void LoadRecord()
         {
-            if (!MasterWindowsMenuForm.IsBlankText(RowID, 67, 84))
+            if (!MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 67, 84))
             {
                 try
                 {
@@ -267,7 +267,7 @@ namespace SolnoVan.Windows
 
             // An existing record reuses its loaded row, so the change is saved as an edit.
             // Otherwise the table is cleared and a single new row is built.
-            if (!MasterWindowsMenuForm.IsBlankText(RowID, 42, 61) && this.dataSet.Tables[tableName].Rows.Count == 1)
+            if (!MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 42, 61) && this.dataSet.Tables[tableName].Rows.Count == 1)
             {
                 row = this.dataSet.Tables[tableName].Rows[0];
             }
@@ -325,7 +325,7 @@ namespace SolnoVan.Windows
 
             // If the user keeps editing, RowID and the detail fields are left unchanged, even
             // though the grid has moved to another row.
-            if (MasterWindowsMenuForm.IsBlankText(selectedRowID, 796, 779) || this.KeepEditing())
+            if (MasterWindowsMenuForm.IsBlankOrFilterError(selectedRowID, 796, 779) || this.KeepEditing())
                 return;
 
             isIint = true;
@@ -368,7 +368,7 @@ namespace SolnoVan.Windows
         {
             var result = true;
 
-            if (MasterWindowsMenuForm.IsBlankText(RowID, 668, 651) && !this.CheckUpdate())
+            if (MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 668, 651) && !this.CheckUpdate())
                 return false;
 
             // Commits the value of the focused control before it is validated and copied into the
@@ -412,7 +412,7 @@ namespace SolnoVan.Windows
         {
             bool result = true;
 
-            if (!MasterWindowsMenuForm.IsBlankText(RowID, 929, 950))
+            if (!MasterWindowsMenuForm.IsBlankOrFilterError(RowID, 929, 950))
             {
                 if (TraderForm.ShowConfirmDialog(MessageSystem.DeleteDataHeader, string.Format(MessageSystem.DeleteData, txtAWAST_CTRL_ID.Text), this.Text, 276, 306) == DialogResult.OK)
                 {
@@ -470,7 +470,7 @@ namespace SolnoVan.Windows
 
         private void txtKEYWORD_TextChanged(object sender, EventArgs e)
         {
-            if (MasterWindowsMenuForm.IsBlankText(txtKEYWORD.Text, 292, 316))
+            if (MasterWindowsMenuForm.IsBlankOrFilterError(txtKEYWORD.Text, 292, 316))
                 return;
 
             isSearching = true;
