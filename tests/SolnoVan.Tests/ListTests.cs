@@ -66,7 +66,7 @@ namespace SolnoVan.Tests
                 ((CurrencyTextBox)Field(dialog, "ig_Discount")).Value = 50m;
                 ((CurrencyTextBox)Field(dialog, "igp_Cost")).Value = 30m;
                 ((CurrencyTextBox)Field(dialog, "igp_WinnerShare")).Value = 20m;
-                // A typed buyer that no trader matches is kept as typed.
+                // A typed buyer that no trader matches does not stop the save.
                 ((SmartLookup)Field(dialog, "sb_Buyer")).Text = "Khun Nobody";
                 Call(dialog, "Save_Click", null, EventArgs.Empty);
 
