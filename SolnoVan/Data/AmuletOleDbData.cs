@@ -16,7 +16,7 @@ namespace SolnoVan.Data {
 		// Private variables
 		//***************************************************************		
 	
-		private static OleDbConnection   connection = null;
+		private OleDbConnection   connection = null;
 	
 		private OleDbDataAdapter	adapter =   null;
 
@@ -33,9 +33,7 @@ namespace SolnoVan.Data {
 		/// </summary>
 		/// <param name="connection">An OleDbConnection object that represents the database connection.</param>
 		public AmuletOleDbData(OleDbConnection connection) {
-			// The connection is held in a static field and shared by every instance; constructing
-			// another instance replaces it for all of them.
-			AmuletOleDbData.connection = connection; 
+			this.connection = connection; 
 		}
 		
 		
@@ -76,7 +74,7 @@ namespace SolnoVan.Data {
 			// The parameter name is ignored by OLE DB; only its position, matching the single
 			// question mark, counts.
 			command.Parameters.Add(new System.Data.OleDb.OleDbParameter("Select", amuletKey));
-			// The shared connection must already be open, because this runs the command directly
+			// This instance's connection must already be open, because this runs the command directly
 			// instead of through the adapter.
 			return command.ExecuteNonQuery();
 		}

@@ -7,7 +7,7 @@ namespace SolnoVan.Data
 {
 	public class AwardOleDbData
 	{
-		private static OleDbConnection connection;
+		private OleDbConnection connection;
 
 		private OleDbDataAdapter adapter;
 
@@ -33,7 +33,7 @@ namespace SolnoVan.Data
 
 		public AwardOleDbData(OleDbConnection connection)
 		{
-			AwardOleDbData.connection = connection;
+			this.connection = connection;
 		}
 
 		private OleDbDataAdapter Adapter

@@ -61,19 +61,17 @@ namespace SolnoVan.Data
     }
 
     // Data access for the tbAjarn table.  Inserts, updates and deletes go
-    // through parameterized commands on a shared OLE DB connection.
+    // through parameterized commands on the OLE DB connection given to each instance.
     public class AjarnOleDbData
     {
-        private static OleDbConnection connection;
+        private OleDbConnection connection;
         private OleDbDataAdapter adapter;                                        // Create datasets through this data adapter
         private OleDbCommand command;                                            // Used to set up paramenters in adapter
         private OleDbParameter parameter;                                        // Used to map one parameter
 
         public AjarnOleDbData(OleDbConnection connection)
         {
-            // The connection field is static, so constructing another instance replaces the
-            // connection used by every instance.
-            AjarnOleDbData.connection = connection;                            // Save connection info      
+            this.connection = connection;                            // Save connection info      
         }
 
         /// <summary>
@@ -117,7 +115,7 @@ namespace SolnoVan.Data
 
             // OLE DB binds "?" markers by position, not by name, so parameters must be added in
             // the same order as the placeholders.
-            this.command = new OleDbCommand("INSERT INTO tbAjarn (AjarnFirstName, AjarnLastName, Rectitude, Strict, OtherInfo) " + "VALUES (?, ?, ?, ?, ?)", AjarnOleDbData.connection);
+            this.command = new OleDbCommand("INSERT INTO tbAjarn (AjarnFirstName, AjarnLastName, Rectitude, Strict, OtherInfo) " + "VALUES (?, ?, ?, ?, ?)", this.connection);
             this.command.CommandType = CommandType.Text;
             // A size of 0 lets the provider infer the size from each value.
             this.command.Parameters.Add("AjarnFirstName", OleDbType.VarWChar, 0, "AjarnFirstName");
@@ -127,7 +125,7 @@ namespace SolnoVan.Data
             this.command.Parameters.Add("OtherInfo", OleDbType.Integer, 0, "OtherInfo");
             this.adapter.InsertCommand = this.command;
 
-            this.command = new OleDbCommand("UPDATE tbAjarn SET AjarnFirstName = ?, AjarnLastName = ?, Rectitude = ?, Strict = ?, " + "OtherInfo = ? WHERE (AjarnKey = ?)", AjarnOleDbData.connection);
+            this.command = new OleDbCommand("UPDATE tbAjarn SET AjarnFirstName = ?, AjarnLastName = ?, Rectitude = ?, Strict = ?, " + "OtherInfo = ? WHERE (AjarnKey = ?)", this.connection);
             this.command.CommandType = CommandType.Text;
             this.command.Parameters.Add("AjarnFirstName", OleDbType.VarWChar, 0, "AjarnFirstName");
             this.command.Parameters.Add("AjarnLastName", OleDbType.VarWChar, 0, "AjarnLastName");
@@ -142,7 +140,7 @@ namespace SolnoVan.Data
             this.parameter.SourceVersion = DataRowVersion.Original;
             this.adapter.UpdateCommand = this.command;
 
-            this.command = new OleDbCommand("DELETE FROM tbAjarn WHERE (AjarnKey = ?)", AjarnOleDbData.connection);
+            this.command = new OleDbCommand("DELETE FROM tbAjarn WHERE (AjarnKey = ?)", this.connection);
             this.command.CommandType = CommandType.Text;
             this.parameter = this.command.Parameters.Add("@Original_AjarnKey", OleDbType.Integer, 0, "AjarnKey");
             this.parameter.SourceVersion = DataRowVersion.Original;
@@ -188,13 +186,13 @@ namespace SolnoVan.Data
         }   // okay to push subsets
 
         /// <summary>
-        /// Runs at once on the shared connection, apart from the adapter, and returns 0 when no row
+        /// Runs at once on this instance's connection, apart from the adapter, and returns 0 when no row
         /// has that key.
         /// </summary>
         public int DeleteRecord(Int32 ajarnKey)
         {
             OleDbCommand deleteCommand;                                        // Use this to delete a record in the table.  Need to create own
-            deleteCommand = new OleDbCommand("DELETE FROM tbAjarn WHERE (AjarnKey = ?)", AjarnOleDbData.connection);
+            deleteCommand = new OleDbCommand("DELETE FROM tbAjarn WHERE (AjarnKey = ?)", this.connection);
             // The name is ignored by OLE DB, and this single value fills the only placeholder.
             deleteCommand.Parameters.Add(new OleDbParameter("AjarnKey", (object)ajarnKey));
             return deleteCommand.ExecuteNonQuery();

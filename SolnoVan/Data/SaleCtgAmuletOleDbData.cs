@@ -5,18 +5,14 @@ namespace SolnoVan.Data
 { 
 	public class SaleCtgAmuletOleDbData
 	{
-        /// <summary>
-        /// Static, so every instance shares one connection, and each new instance replaces it for
-        /// all existing ones.
-        /// </summary>
-        private static OleDbConnection connection;
+        private OleDbConnection connection;
         private OleDbCommand selectCommand, updateCommand, deleteCommand;
         private OleDbDataAdapter adapter;
         private OleDbParameter parameter;
 
 		public SaleCtgAmuletOleDbData(OleDbConnection connection)
 		{
-            SaleCtgAmuletOleDbData.connection = connection;
+            this.connection = connection;
 		}
 
         /// <summary>
@@ -105,7 +101,7 @@ namespace SolnoVan.Data
             return this.Adapter.Update(dataRows);
         }
         /// <summary>
-        /// Runs straight away on the shared connection, without the adapter, so that connection
+        /// Runs straight away on this instance's connection, without the adapter, so that connection
         /// must already be open; returns the number of rows removed, or 0 if no row matched the
         /// pair.
         /// </summary>

@@ -7,11 +7,7 @@ namespace SolnoVan.Data
 	public class TempleOleDbData 
 	{
 
-        /// <summary>
-        /// Static, so the connection given to the most recent instance is the one every instance
-        /// uses.
-        /// </summary>
-        private static OleDbConnection connection;
+        private OleDbConnection connection;
         private OleDbCommand selectCommand, updateCommand, deleteCommand;
         private OleDbDataAdapter adapter;
         private OleDbParameter parameter;
@@ -19,7 +15,7 @@ namespace SolnoVan.Data
         public TempleOleDbData(OleDbConnection connection) :
             base()
         {
-            TempleOleDbData.connection = connection;
+            this.connection = connection;
         }
     
         private OleDbDataAdapter Adapter
@@ -95,8 +91,8 @@ namespace SolnoVan.Data
         }
 
         /// <summary>
-        /// Removes every Temple row with the given name and returns how many were deleted; the
-        /// shared connection must already be open.
+        /// Removes every Temple row with the given name and returns how many were deleted; this
+        /// instance's connection must already be open.
         /// </summary>
         public int DeleteRecord(string name)
         {

@@ -51,7 +51,7 @@ namespace SolnoVan.Manager
              DataSet ds= null;
 
              int j = 0;
-             int amuletkeyMax = 0;
+             int amuletkeyMax = int.MaxValue;
              string  sql = string.Empty;
 
              while(true) 

@@ -6,8 +6,8 @@ namespace SolnoVan.Sky {
     public partial class DateFilterControl : UserControl {
 
         /// <summary>
-        /// SetMLang replaces this map; any replacement needs the keys All, Today, Last7Days,
-        /// Last30Days, ThisMonth and LastMonth, or the indexer throws.
+        /// SetMLang replaces this map; any replacement needs the keys All, Today, CurrentMonth,
+        /// Custom, ThisMonth and LastMonth, or the indexer throws.
         /// </summary>
         private Dictionary<string, string> dict = new Dictionary<string, string>();
 
@@ -16,8 +16,8 @@ namespace SolnoVan.Sky {
 
             dict.Add("All", "全部");
             dict.Add("Today", "今天");
-            dict.Add("Last7Days", "最近7天");
-            dict.Add("Last30Days", "最近30天");
+            dict.Add("CurrentMonth", "本月");
+            dict.Add("Custom", "自定义");
             dict.Add("ThisMonth", "本月");
             dict.Add("LastMonth", "上个月");
 
@@ -26,8 +26,8 @@ namespace SolnoVan.Sky {
             cbMode.Items.Clear();
             cbMode.Items.Add(GetCN(dict["All"]));
             cbMode.Items.Add(dict["Today"]);
-            cbMode.Items.Add(dict["Last7Days"]);
-            cbMode.Items.Add(dict["Last30Days"]);
+            cbMode.Items.Add(dict["CurrentMonth"]);
+            cbMode.Items.Add(dict["Custom"]);
             cbMode.SelectedIndex = (int)defaultMode;
 
             txtFromDate.CallerForm = ParentForm;
@@ -50,8 +50,8 @@ namespace SolnoVan.Sky {
             cbMode.Items.Clear();
             cbMode.Items.Add(GetCN(dict["All"]));
             cbMode.Items.Add(dict["Today"]);
-            cbMode.Items.Add(dict["Last7Days"]);
-            cbMode.Items.Add(dict["Last30Days"]);
+            cbMode.Items.Add(dict["CurrentMonth"]);
+            cbMode.Items.Add(dict["Custom"]);
             cbMode.SelectedIndex = (int)defaultMode;
 
             txtFromDate.NullText = dict["ThisMonth"];

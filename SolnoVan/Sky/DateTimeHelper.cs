@@ -106,13 +106,13 @@ namespace SolnoVan.Sky
             switch (languageID)
             {
                 case "en":
-                    unitName[DateTimeUnit.Second] = "Seconds";
-                    unitName[DateTimeUnit.Minute] = "Minutes";
-                    unitName[DateTimeUnit.Hour] = "Hours";
-                    unitName[DateTimeUnit.Day] = "Days";
-                    unitName[DateTimeUnit.Week] = "Weeks";
-                    unitName[DateTimeUnit.Month] = "Months";
-                    unitName[DateTimeUnit.Year] = "Years";
+                    unitName[DateTimeUnit.Second] = "Second";
+                    unitName[DateTimeUnit.Minute] = "Minute";
+                    unitName[DateTimeUnit.Hour] = "Hour";
+                    unitName[DateTimeUnit.Day] = "Day";
+                    unitName[DateTimeUnit.Week] = "Week";
+                    unitName[DateTimeUnit.Month] = "Month";
+                    unitName[DateTimeUnit.Year] = "Year";
                     break;
                 default:
                     unitName[DateTimeUnit.Second] = "秒";
@@ -135,12 +135,12 @@ namespace SolnoVan.Sky
             switch (languageID)
             {
                 case "en":
-                    break;
-                default:
                     if (num > 1)
                     {
                         retStr = "s ";
                     }
+                    break;
+                default:
                     break;
             }
 

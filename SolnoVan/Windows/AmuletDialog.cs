@@ -146,6 +146,12 @@ namespace SolnoVan.Windows
 		/// </summary>
 		private void RefreshDisplaySelection()
 		{
+			// Resetting the box raises CheckedChanged only when it was checked. The grid-side
+			// handler then writes false into the grid rows that are currently visible, so the
+			// state is kept first and written after it.
+			bool isSelected = this.checkBoxIsSelected.Checked;
+			this.checkBoxIsSelected.Checked = false;
+
 			// Writes the "Select All" state into every row of the table, including rows hidden by
 			// the current filter. Pending events are pumped for each row, so the dialog keeps
 			// responding during a long loop.
@@ -153,12 +159,8 @@ namespace SolnoVan.Windows
 			{
 				PreviewDocDialog.ProcessPendingEvents(94, 97);
 
-				row["IsSelected"] = this.checkBoxIsSelected.Checked;
+				row["IsSelected"] = isSelected;
 			}
-
-			// Resetting the box raises CheckedChanged only when it was checked. The grid-side
-			// handler then writes false into the grid rows that are currently visible.
-			this.checkBoxIsSelected.Checked = false;
 		}
 
 		private void AmuletDialog_Shown(object sender, EventArgs e)

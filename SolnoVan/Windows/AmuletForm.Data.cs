@@ -86,7 +86,7 @@ namespace SolnoVan.Windows
             #region Add Row
             // Only a new row is added here; a row taken from the table is already attached, and
             // adding it again would throw.
-            if (!this.itemId.HasValue || this.itemId.Value == 0)
+            if (rowHeader.RowState == DataRowState.Detached)
             {
                 this.reportDataSet.Tables[TradeHistosyForm.GetString(182639858)].Rows.Add(rowHeader);
             }

@@ -82,6 +82,7 @@ namespace SolnoVan.Windows
                 this._IsLoading = true;
 
                 this.reportDataSet.Clear();
+                this.LoadAmulet();
                 this.RefreshData();
 
                 this._IsLoading = false;

@@ -110,10 +110,13 @@ namespace SolnoVan.Windows {
             }
             catch (OleDbException ex) {
                 // -2147217900 is the HRESULT the OLE DB provider returns here; only that code
-                // shows the duplicate-code message, and every other OleDbException fails the save
-                // with no dialog.
+                // shows the duplicate-code message, and every other OleDbException shows the
+                // failed-save message.
                 if (ex.ErrorCode == -2147217900) {
                     this.ShowDuplicateCodeMessage();
+                }
+                else {
+                    ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, MessageSystem.FailToSave, null, ex, this.Text, TradeHistosyForm.LookupString(182640321));
                 }
 
                 result = false;

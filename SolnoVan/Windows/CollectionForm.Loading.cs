@@ -255,8 +255,9 @@ namespace SolnoVan.Windows
                 return;
             }
             this.statusLabelMain.Text = ("ทั้งหมด " + this.hz.Value.ToString("#,##0"));
-            // When there are no pages, "0" is shown in place of the current page number.
-            this.statusLabelSub.Text = ("หน้า " + (this.ia.Value.ToString("#,##0") + ((this.ia.Value <= 0) ? "0" : this.pageNo.Value.ToString("#,##0"))));
+            // The current page over the page count; when there are no pages, "0" is shown in place
+            // of the current page number.
+            this.statusLabelSub.Text = ("หน้า " + (((this.ia.Value <= 0) ? "0" : this.pageNo.Value.ToString("#,##0")) + "/" + this.ia.Value.ToString("#,##0")));
             this.isBinding = true;
             comboBox3.SelectedValue = this.pageNo.Value;
             this.isBinding = false;

@@ -21,9 +21,9 @@ namespace SolnoVan.Windows
         /// <returns></returns>
         public static bool IsTimeOverlap(DataRow[] fromDTSortedRows, string fromDTColName, string toDTColName, bool IsClosed)
         {
-            // lastDate starts at today, so with no earlier row the first row's start is checked
-            // against today. When IsClosed is true a start before today counts as overlap; when it
-            // is false a start on or before today counts.
+            // lastDate starts at the earliest date, so the first row's start has no earlier row to
+            // overlap. When IsClosed is true a start before the previous end counts as overlap;
+            // when it is false a start on or before it counts.
             DateTime lastDate,
                 targetToDate,
                 targetFromDate;
@@ -41,7 +41,7 @@ namespace SolnoVan.Windows
 
             #endregion
 
-            lastDate = DateTime.Today;
+            lastDate = DateTime.MinValue;
 
             // Rows must already be sorted by start date. Only each row and the one before it are
             // compared, so an unsorted array can miss overlaps.

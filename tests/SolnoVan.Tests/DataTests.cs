@@ -61,6 +61,23 @@ namespace SolnoVan.Tests
 
             Assert.Equal(1, key);
             Assert.Equal("Luang Pho Tuad", manager.GetRecord(1).Tables["Ajarn"].Rows[0]["tt_name"]);
+
+            // A data object writes through the connection it was given, even after another one is
+            // made on another database.
+            string otherConnStr = connStr.Replace("SolnoVan.mdb", "Other.mdb");
+            Assert.True(AppDataClass.CreateDatabase(otherConnStr));
+            Type connectionType = typeof(AjarnOleDbData).Assembly.GetType("System.Data.OleDb.OleDbConnection");
+            object connection = Activator.CreateInstance(connectionType, connStr);
+            connectionType.GetMethod("Open").Invoke(connection, null);
+            var ajarnData = (AjarnOleDbData)Activator.CreateInstance(typeof(AjarnOleDbData), connection);
+            Activator.CreateInstance(typeof(AjarnOleDbData), Activator.CreateInstance(connectionType, otherConnStr));
+            data = manager.GetRecord(1);
+            row = data.Tables["Ajarn"].NewRow();
+            row["tt_name"] = "Luang Pu Thuat";
+            data.Tables["Ajarn"].Rows.Add(row);
+            ajarnData.UpdateRecord(data.Tables["Ajarn"]);
+            connectionType.GetMethod("Dispose", Type.EmptyTypes).Invoke(connection, null);
+            Assert.Equal(2L, TestDb.Scalar(connStr, "SELECT Count(*) FROM tbAjarn"));
         }
 
         // A temple name the amulets don't use yet joins the temple list.
