@@ -6,8 +6,8 @@ namespace SolnoVan.Sky {
     public partial class DateFilterControl : UserControl {
 
         /// <summary>
-        /// SetMLang replaces this map; any replacement needs the keys All, Today, CurrentMonth,
-        /// Custom, ThisMonth and LastMonth, or the indexer throws.
+        /// SetMLang replaces this map; any replacement needs the keys All, Today, ThisMonth,
+        /// Custom and LastMonth, or the indexer throws.
         /// </summary>
         private Dictionary<string, string> dict = new Dictionary<string, string>();
 
@@ -16,7 +16,6 @@ namespace SolnoVan.Sky {
 
             dict.Add("All", "全部");
             dict.Add("Today", "今天");
-            dict.Add("CurrentMonth", "本月");
             dict.Add("Custom", "自定义");
             dict.Add("ThisMonth", "本月");
             dict.Add("LastMonth", "上个月");
@@ -26,7 +25,7 @@ namespace SolnoVan.Sky {
             cbMode.Items.Clear();
             cbMode.Items.Add(GetCN(dict["All"]));
             cbMode.Items.Add(dict["Today"]);
-            cbMode.Items.Add(dict["CurrentMonth"]);
+            cbMode.Items.Add(dict["ThisMonth"]);
             cbMode.Items.Add(dict["Custom"]);
             cbMode.SelectedIndex = (int)defaultMode;
 
@@ -50,7 +49,7 @@ namespace SolnoVan.Sky {
             cbMode.Items.Clear();
             cbMode.Items.Add(GetCN(dict["All"]));
             cbMode.Items.Add(dict["Today"]);
-            cbMode.Items.Add(dict["CurrentMonth"]);
+            cbMode.Items.Add(dict["ThisMonth"]);
             cbMode.Items.Add(dict["Custom"]);
             cbMode.SelectedIndex = (int)defaultMode;
 

@@ -108,16 +108,11 @@ namespace SolnoVan.Windows {
                 saved = null;
                 this._IsLoading = false;
             }
-            catch (OleDbException ex) {
+            catch (OleDbException ex) when (ex.ErrorCode == -2147217900) {
                 // -2147217900 is the HRESULT the OLE DB provider returns here; only that code
-                // shows the duplicate-code message, and every other OleDbException shows the
-                // failed-save message.
-                if (ex.ErrorCode == -2147217900) {
-                    this.ShowDuplicateCodeMessage();
-                }
-                else {
-                    ShareMessageDialog.Show(MessageSystem.FailToSaveHeader, MessageSystem.FailToSave, null, ex, this.Text, TradeHistosyForm.LookupString(182640321));
-                }
+                // shows the duplicate-code message, and every other OleDbException falls to the
+                // failed-save message below.
+                this.ShowDuplicateCodeMessage();
 
                 result = false;
             }
